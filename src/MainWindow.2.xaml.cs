@@ -1,0 +1,612 @@
+using System;
+using System.Windows;
+using System.Windows.Media;
+using System.Windows.Input;
+using System.Windows.Controls;
+using System.Windows.Automation;
+using System.Windows.Threading;
+
+namespace RALDAVIO
+{
+    public partial class MainWindow : Window
+    {
+       
+        public  Boolean UseCustomCursor
+        {
+            get { return a; }
+            set { a = value; }
+        }
+
+        protected override void OnActivated(EventArgs e)
+        {
+            base.OnActivated(e);
+            System.Windows.Interop.WindowInteropHelper wndHelper = new System.Windows.Interop.WindowInteropHelper(this);
+            // WS_EX_NOACTIVATE is added again on every activation so that clicking the pad does
+            // not take focus from the target window, because SendKeys types into whichever window
+            // has focus.
+            SetWindowLong(wndHelper.Handle, GWL_EXSTYLE, GetWindowLong(wndHelper.Handle, GWL_EXSTYLE) | WS_EX_NOACTIVATE);
+
+        }
+
+        public  void DragWindow(object sender, MouseButtonEventArgs args)
+        {
+             // DragMove throws unless the left mouse button is down, so call this only from a
+             // left-button-down handler.
+             DragMove();
+
+        }
+        
+        private void InsertTrackPoint(int x, int y)
+        {
+            // Each point takes two slots (x, y). The limits step up, 8080 for points, 8084 for
+            // stroke ends and 8092 for word ends, so end markers can still be written after point
+            // writes have stopped.
+            if (tkIndex < 2020 * 4)
+            {
+                trackPoints[tkIndex++] = (ushort)x;
+                trackPoints[tkIndex++] = (ushort)y;
+            }
+        }
+        private void InsertTrackEnd(int x, int y)
+        {
+            if (tkIndex < 2020 * 4 + 4)
+            {
+                trackPoints[tkIndex++] = (ushort)x;
+                trackPoints[tkIndex++] = (ushort)y;
+                // The pair 0xFFFF, 0x0000 after the last point marks the end of a stroke.
+                trackPoints[tkIndex++] = 0xFFFF;
+                trackPoints[tkIndex++] = 0x0000;
+            }
+        }
+        private void InsertWordEnd()
+        {
+            if (tkIndex < 2020 * 4 + 12)
+            {
+                // The pair 0xFFFF, 0xFFFF marks the end of the whole character.
+                trackPoints[tkIndex++] = 0xFFFF;
+                trackPoints[tkIndex++] = 0xFFFF;
+            }
+        }
+
+
+        private void Hand1_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        {
+            // ttt2 runs only in the gap between one stroke's release and the next press.
+            ttt2.Stop();
+            System.Drawing.Point P1 = System.Windows.Forms.Control.MousePosition;
+            InsertTrackPoint(P1.X, P1.Y);
+            // TT1 is 1 while the pen is down and 3 after the stroke ends. Moves are recorded only
+            // while it is 1.
+            TT1 = 1;
+            THFG_X = P1.X;
+            THFG_Y = P1.Y;
+            THR();
+            Panel.SetZIndex(myInkCanvas1, 1000);
+            myInkCanvas1.Margin = new Thickness(6, 6, 6, 6);
+            TH96HW.Opacity = 0.6;
+        }
+
+        public void Hand1__PreviewMouseMove(object sender, MouseEventArgs e)
+        {
+            System.Drawing.Point P1 = System.Windows.Forms.Control.MousePosition;
+            if (TT1 == 1)
+            {
+                InsertTrackPoint(P1.X, P1.Y);
+                THFG_X = P1.X;
+                THFG_Y = P1.Y;
+                THR();
+            }
+        }
+
+        private void Hand1_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+        {
+            if (TT1 == 1)
+            {
+                System.Drawing.Point P1 = System.Windows.Forms.Control.MousePosition;
+                InsertTrackEnd(P1.X, P1.Y);
+                ttt2.Start();
+                TT1 = 3;
+                THFG_X = P1.X;
+                THFG_Y = P1.Y;
+                THR();
+            }
+        }
+
+        private void Hand4_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        {
+            System.Drawing.Point P1 = System.Windows.Forms.Control.MousePosition;
+            // Hand4 uses positions relative to myInkJ in WPF units. Hand1 uses screen pixels from
+            // Control.MousePosition.
+            Point P2 = e.GetPosition(myInkJ);
+            XJ1 = (int)P2.X;
+            YJ1 = (int)P2.Y;
+            // The box is seeded from the first point only while TJ1 is 0. Release sets TJ1 to 3,
+            // so the box keeps growing across strokes until TJ1 goes back to 0.
+            if (TJ1 == 0)
+            {
+                XJ0 = XJ1;
+                XJ2 = XJ1;
+                YJ0 = YJ1;
+                YJ2 = YJ1;
+            }
+            TJR();
+            TJ1 = 1;
+        }
+
+        public void Hand4__PreviewMouseMove(object sender, MouseEventArgs e)
+        {
+            System.Drawing.Point P1 = System.Windows.Forms.Control.MousePosition;
+          
+            if (TJ1 == 1)
+            {   Point P2 = e.GetPosition(myInkJ);
+                XJ1 = (int)P2.X;
+                YJ1 = (int)P2.Y;
+                TJR();
+            }
+           
+        }
+
+        private void Hand4_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+        {
+            if (TJ1 == 1)
+            {
+                System.Drawing.Point P1 = System.Windows.Forms.Control.MousePosition;
+                TJ1 = 3;
+                Point P2 = e.GetPosition(myInkJ);
+                XJ1 = (int)P2.X;
+                YJ1 = (int)P2.Y;
+                TJR();
+            }
+        }
+       
+        private void TJR()
+        {
+            // Only points left of and above the canvas's far edges widen the box.
+            if (XJ1 < myInkJ.ActualWidth && YJ1 < myInkJ.ActualHeight)
+            {
+                if (XJ1 <= XJ0)
+                {
+                    XJ0 = XJ1;
+                }
+                if (YJ1 <= YJ0)
+                {
+                    YJ0 = YJ1;
+                }
+                if (XJ1 > XJ2)
+                {
+                    XJ2 = XJ1;
+                }
+                if (YJ1 > YJ2)
+                {
+                    YJ2 = YJ1;
+                }
+
+                // For example, points (10,20) and (50,5) give XJ0=10, XJ2=50, YJ0=5, YJ2=20, so
+                // XXJ=40 and YYJ=15.
+                XXJ = XJ2 - XJ0;
+                YYJ = YJ2 - YJ0;
+            }
+           
+        }
+        private void TTB()
+        {
+            if (H9 == 1)
+            {
+                // When H9 is 1, a backspace is sent before the text. TTC clears H9.
+                System.Windows.Forms.SendKeys.SendWait("{BACKSPACE}");
+            }
+            // SendKeys reads ~ % ^ + as Enter, Alt, Ctrl and Shift, so these must be wrapped in
+            // braces to be typed as literal text.
+            if (Text8 == "~" || Text8 == "%" || Text8 == "^" || Text8 == "+")
+            {
+                if (Text8 == "~") System.Windows.Forms.SendKeys.SendWait("{~}");
+                if (Text8 == "%") System.Windows.Forms.SendKeys.SendWait("{%}");
+                if (Text8 == "^") System.Windows.Forms.SendKeys.SendWait("{^}");
+                if (Text8 == "+") System.Windows.Forms.SendKeys.SendWait("{+}");
+            }
+            else
+            {
+                PKF(Text8);
+
+            }
+        }
+        private void TTX()
+        {
+            
+            ushort[] Imgbuffer = new ushort[120];
+            Array.Clear(Imgbuffer, 0, 120);
+            ushort[] asscBuffer = new ushort[120];
+            Array.Clear(asscBuffer, 0, 120);
+
+
+            if (Text8 != "")
+            {
+                Text2 = Text8;
+                char[] Buffer = Text2.ToCharArray();
+                // Only the first character of Text8 is sent for association. The rest of the
+                // 120-slot buffer stays zero.
+                Array.Copy(Buffer, Imgbuffer, 1);
+                int retLen = 0;
+                retLen = CRecognize.RecMdCharacterAssociate(recResId, Imgbuffer, asscBuffer, 70);
+                if (retLen != 0)
+                {
+                    HW11111HX.Visibility = Visibility.Visible;
+
+                }
+                else
+                {
+                    HW11111HX.Visibility = Visibility.Hidden;
+                }
+
+                Array.Clear(str1, 0, 70);
+                Array.Copy(asscBuffer, str1,70);
+                H13 = 1;
+                Text2 = "";
+                // The first nine suggestions are shown. A zero entry blanks its label. H11111 ends
+                // as 1 only when the ninth slot is empty.
+                for (int i = 0; i < 9; i++)
+                {
+                    Text2 = str1[i].ToString();
+                    if (str1[i] == 0)
+                    {
+                        Text2 = "";
+                        TTA1();
+                        H11111 = 1;
+                    }
+                    else
+                    {
+                        H11111 = 0;
+                        TTA1();
+                    }
+
+
+
+
+                }
+                // The next TTR1 call shows entries 9 to 17. If the first page was already short,
+                // it goes back to page 0.
+                H111 = 1;
+                if (H11111 == 1)
+                {
+                    H111 = 0;
+                    H11111 = 0;
+
+                }
+
+
+            }
+
+        }
+
+
+        private void TTA()
+        {
+           
+
+            // Each call writes to WHlabel{H13} for H13 from 1 to 10 and then advances H13.
+            switch (H13)
+            {
+                case 10:
+                    WHlabel10.Content = Text2.ToString();
+                    break;
+                case 1:
+                    WHlabel1.Content = Text2.ToString();
+                    break;
+                case 2:
+                    WHlabel2.Content = Text2.ToString();
+                    break;
+                case 3:
+                    WHlabel3.Content = Text2.ToString();
+                    break;
+                case 4:
+                    WHlabel4.Content = Text2.ToString();
+                    break;
+                case 5:
+                    WHlabel5.Content = Text2.ToString();
+                    break;
+                case 6:
+                    WHlabel6.Content = Text2.ToString();
+                    break;
+                case 7:
+                    WHlabel7.Content = Text2.ToString();
+                    break;
+                case 8:
+                    WHlabel8.Content = Text2.ToString();
+                    break;
+                case 9:
+                    WHlabel9.Content = Text2.ToString();
+                    break;
+
+            }
+            H13 = H13 + 1;
+        }
+        private void TTA1()
+        {
+
+            // Each call fills the label after the one H13 names (1 → WHXlabel2, 14 → WHXlabel15)
+            // and then advances H13, so repeated calls fill labels in order. Values outside 1 to
+            // 14 only advance H13.
+            switch (H13)
+            {
+                case 10:
+                    WHXlabel11.Content = Text2.ToString();
+                    break;
+                case 1:
+                    WHXlabel2.Content = Text2.ToString();
+                    break;
+                case 2:
+                    WHXlabel3.Content = Text2.ToString();
+                    break;
+                case 3:
+                    WHXlabel4.Content = Text2.ToString();
+                    break;
+                case 4:
+                    WHXlabel5.Content = Text2.ToString();
+                    break;
+                case 5:
+                    WHXlabel6.Content = Text2.ToString();
+                    break;
+                case 6:
+                    WHXlabel7.Content = Text2.ToString();
+                    break;
+                case 7:
+                    WHXlabel8.Content = Text2.ToString();
+                    break;
+                case 8:
+                    WHXlabel9.Content = Text2.ToString();
+                    break;
+                case 9:
+                    WHXlabel10.Content = Text2.ToString();
+                    break;
+
+                case 11:
+                    WHXlabel12.Content = Text2.ToString();
+                    break;
+                case 12:
+                    WHXlabel13.Content = Text2.ToString();
+                    break;
+                case 13:
+                    WHXlabel14.Content = Text2.ToString();
+                    break;
+                case 14:
+                    WHXlabel15.Content = Text2.ToString();
+                    break;
+            }
+            H13 = H13 + 1;
+        }
+
+        private void TTR1()
+        {
+            H13 = 1;
+            Text2 = "";
+            int i = 0;
+            i = 9 * H111;
+            // Page H111 holds str1[9*H111] through str1[9*H111+8]. For example, H111 = 2 shows
+            // entries 18 to 26. Pages wrap after page 4 (entries 36 to 44), so no index above 44
+            // is read from the 70 copied.
+            for (; i < 9+9*H111; i++)
+            {
+                Text2 = str1[i].ToString();
+                if (str1[i] == 0)
+                {
+                    Text2 = "";
+                    TTA1();
+
+                    if (H111 == 0)
+                    {
+                        H11111 = 1;
+                    }
+                    else
+                    {
+                        H11111 = 2;
+                    }
+                }
+                else
+                {
+                    H11111 = 0;
+                    TTA1();
+                }
+            }
+            H111 = H111 + 1;
+            // H11111 reflects only the last slot on the page. If that slot is empty, the list has
+            // run out and the next call starts again at page 0.
+            if (H11111 == 1 || H11111 == 2)
+            {
+                H111 = 0;
+                H11111 = 0;
+            }
+                if (H111 == 5) H111 = 0;
+        }
+        private void TTR()
+        {
+            
+             // H11 holds the page to show on the next call. If it starts at -1 or between 0 and 5,
+             // only pages 0 to 4 reach TTC, and 5 wraps to 0.
+             if (H11 == -1)
+                {
+                    H11 = 0;
+                    TTC();
+                }
+                else
+                {
+                    if (H11 == 5)
+                    H11 = 0;
+                    TTC();
+                H11= H11 + 1;
+            }
+           
+
+
+        }
+
+        private void TTC()
+        {
+            HW11127D.Content = " ▼";
+            WHlabel11.Content = "符";
+            WHlabel12.Content = "号";
+            // Showing a symbol page clears H9, so the next symbol typed is not preceded by a
+            // backspace.
+            H9 = 0;
+            
+            switch (H11)
+            {
+                // Pages 0 to 4 do not set WHlabel10, so it keeps whatever it showed before.
+                case 0:
+                    WHlabel1.Content = "。";
+                    WHlabel2.Content = "，";
+                    WHlabel3.Content = " ";
+                    WHlabel4.Content = "：";
+                    WHlabel5.Content = "；";
+                    WHlabel6.Content = "？";
+                    WHlabel7.Content = "！";
+                    WHlabel8.Content = "、";
+                    WHlabel9.Content = "√";
+                   
+                    break;
+                case 1:
+                    WHlabel1.Content = "“";
+                    WHlabel2.Content = "”";
+                    WHlabel3.Content = "(";
+                    WHlabel4.Content = ")";
+                    WHlabel5.Content = "[";
+                    WHlabel6.Content = "]";
+                    WHlabel7.Content = "'";
+                    WHlabel8.Content = "\"";
+                    WHlabel9.Content = "×";
+                    break;
+                case 2:
+                    WHlabel1.Content = "{";
+                    WHlabel2.Content = "}";
+                    WHlabel3.Content = "\\";
+                    WHlabel4.Content = "|";
+                    WHlabel5.Content = "@";
+                    WHlabel6.Content = "#";
+                    WHlabel7.Content = "$";
+                    WHlabel8.Content = "%";
+                    WHlabel9.Content = "/";
+                    break;
+                case 3:
+                    WHlabel1.Content = "^";
+                    WHlabel2.Content = "&";
+                    WHlabel3.Content = "*";
+                    WHlabel4.Content = "-";
+                    WHlabel5.Content = "+";
+                    WHlabel6.Content = "=";
+                    WHlabel7.Content = ",";
+                    WHlabel8.Content = ".";
+                    WHlabel9.Content = "±";
+                    break;
+                case 4:
+                    WHlabel1.Content = "?";
+                    WHlabel2.Content = "!";
+                    WHlabel3.Content = ";";
+                    WHlabel4.Content = ":";
+                    WHlabel5.Content = "<";
+                    WHlabel6.Content = ">";
+                    WHlabel7.Content = "`";
+                    WHlabel8.Content = "~";
+                    WHlabel9.Content = "º";
+                    break;
+                case 5:
+                    WHlabel1.Content = "，";
+                    WHlabel2.Content = "。";
+                    WHlabel3.Content = "、";
+                    WHlabel4.Content = "：";
+                    WHlabel5.Content = "？";
+                    WHlabel6.Content = "！";
+                    WHlabel7.Content = "；";
+                    WHlabel8.Content = "";
+                    WHlabel9.Content = "、";
+                    break;
+                case 6:
+                    WHlabel1.Content = "，";
+                    WHlabel2.Content = "。";
+                    WHlabel3.Content = "、";
+                    WHlabel4.Content = "：";
+                    WHlabel5.Content = "？";
+                    WHlabel6.Content = "！";
+                    WHlabel7.Content = "；";
+                    WHlabel8.Content = "";
+                    WHlabel9.Content = ".";
+                    WHlabel10.Content = "/";
+                    WHlabel9.Content = "、";
+                    break;
+                case 7:
+                    WHlabel1.Content = "，";
+                    WHlabel2.Content = "。";
+                    WHlabel3.Content = "、";
+                    WHlabel4.Content = "：";
+                    WHlabel5.Content = "？";
+                    WHlabel6.Content = "！";
+                    WHlabel7.Content = "；";
+                    WHlabel8.Content = "";
+                    WHlabel9.Content = ".";
+                    WHlabel10.Content = "/";
+                    break;
+                case 8:
+                    WHlabel1.Content = "，";
+                    WHlabel2.Content = "。";
+                    WHlabel3.Content = "、";
+                    WHlabel4.Content = "：";
+                    WHlabel5.Content = "？";
+                    WHlabel6.Content = "！";
+                    WHlabel7.Content = "；";
+                    WHlabel8.Content = "";
+                    WHlabel9.Content = ".";
+                    WHlabel10.Content = "/";
+                    break;
+                case 9:
+                    WHlabel1.Content = "，";
+                    WHlabel2.Content = "。";
+                    WHlabel3.Content = "、";
+                    WHlabel4.Content = "：";
+                    WHlabel5.Content = "？";
+                    WHlabel6.Content = "！";
+                    WHlabel7.Content = "；";
+                    WHlabel8.Content = "";
+                    WHlabel9.Content = ".";
+                    WHlabel10.Content = "/";
+                    break;
+
+            }
+            
+        }
+
+        private void TTW()
+        {
+           
+
+            D1 DC= new D1();
+            // ShowDialog returns null or false when the dialog is not confirmed. Both of these
+            // start ttt000.
+            if (DC.ShowDialog() == true)
+            {
+            }
+            else
+            {
+                ttt000.Start();
+            }
+        }
+
+        private void TT3()
+        {
+            // Shift+Left selects the character before the caret, Ctrl+C copies it, and Right drops
+            // the selection. SendWait returns only after the keys are processed, so ttt3 starts
+            // afterwards.
+            System.Windows.Forms.SendKeys.SendWait("+{LEFT}^{c}{RIGHT}");
+            ttt3.Start();
+
+        }
+        private void TT4()
+        {
+
+            // The tilde is typed as a literal, then selected and copied. It is left selected.
+            System.Windows.Forms.SendKeys.SendWait("{~}+{LEFT}^{c}");
+
+
+        }
+
+
+
+    }
+}

@@ -1,0 +1,516 @@
+using System;
+using System.Text;
+using System.Windows;
+
+namespace RALDAVIO
+{
+    public partial class MainWindow : global::System.Windows.Window, global::System.Windows.Markup.IComponentConnector
+	{
+		/// <summary>
+		/// Reads one INI value from the file at str into a 1024-char buffer, so longer values come
+		/// back cut short; def is returned when the key is absent.
+		/// </summary>
+		public string ContentReader(string area, string key, string def)
+		{
+			global::System.Text.StringBuilder stringBuilderContent = new global::System.Text.StringBuilder(1024);
+			global::RALDAVIO.MainWindow.GetPrivateProfileString(area, key, def, stringBuilderContent, 1024, str);
+			return stringBuilderContent.ToString();
+		}
+
+		/// <summary>
+		/// Global hook callback for every mouse event. Each one-shot flag below is cleared once
+		/// handled, so move events that keep Text1 unchanged do not re-run them.
+		/// </summary>
+		private void m_WJZHook_OnMouseActivity(object sender, global::System.Windows.Forms.MouseEventArgs e)
+		{
+			// Only click events update Text1, so move events keep the name of the last button
+			// clicked.
+			bool flag = e.Clicks <= 0;
+			if (!flag)
+			{
+				Text1 = string.Format("{0}", e.Button);
+			}
+			// An XButton1 click ends the armed session: it stops the timers and applies the drag
+			// totals in X1/Y1 as a resize when H0 is 1.
+			flag = TT2 == 1 && Text1 == "XButton1";
+			if (flag)
+			{
+				ttt4.Stop();
+				ttt11.Stop();
+				TT2 = 0;
+				H3 = 0;
+				flag = H0 == 1 && H7 == 0;
+				if (flag)
+				{
+					flag = H2 == 1;
+					if (flag)
+					{
+						// A downward drag shrinks the height while Top moves down by the same
+						// amount, so the bottom edge stays put. Example: Height 400, MinA_Y 300,
+						// Y1 150 gives 250, so Top moves 100 and Height becomes 300.
+						flag = Y1 > 0;
+						if (flag)
+						{
+							flag = ATH96.Height - Y1 < MinA_Y;
+							if (flag)
+							{
+								ATH96.Top += ATH96.Height - MinA_Y;
+								ATH96.Height = (double)MinA_Y;
+								WinB_DY = (double)MinA_Y;
+							}
+							else
+							{
+								ATH96.Height -= Y1;
+								WinB_DY -= Y1;
+								ATH96.Top += Y1;
+							}
+						}
+						else
+						{
+							// An upward drag (Y1 negative) grows the height upward. Example:
+							// Height 400, MaxA_Y 500, Y1 -150 gives 550, so Top moves up 100 and
+							// Height becomes 500.
+							flag = ATH96.Height - Y1 > MaxA_Y;
+							if (flag)
+							{
+								ATH96.Top -= MaxA_Y - ATH96.Height;
+								ATH96.Height = (double)MaxA_Y;
+								WinB_DY = (double)MaxA_Y;
+							}
+							else
+							{
+								ATH96.Height -= Y1;
+								WinB_DY -= Y1;
+								ATH96.Top += Y1;
+							}
+						}
+						// Width changes keep the left edge fixed.
+						flag = ATH96.Width + X1 < MinA_X;
+						if (flag)
+						{
+							ATH96.Width = (double)MinA_X;
+							WinB_DX = (double)MinA_X;
+						}
+						else
+						{
+							flag = ATH96.Width + X1 > MaxA_X;
+							if (flag)
+							{
+								ATH96.Width = (double)MaxA_X;
+								WinB_DX = (double)MaxA_X;
+							}
+							else
+							{
+								ATH96.Width += X1;
+								WinB_DX += X1;
+							}
+						}
+						// The smaller axis ratio is used so the content fits both ways. Example:
+						// 400/800 = 0.5 and 450/600 = 0.75, so ZH3 = 0.5.
+						ZH7 = WinB_DX / WinA_DX;
+						ZH8 = WinB_DY / WinA_DY;
+						flag = ZH7 < ZH8;
+						if (flag)
+						{
+							ZH8 = ZH7;
+						}
+						ZH3 = ZH8;
+						PHK00004();
+						RALDAVIO.IsHitTestVisible = true;
+					}
+					else
+					{
+						flag = H2 == 2;
+						if (flag)
+						{
+							flag = Y1 > 0;
+							if (flag)
+							{
+								flag = ATH96.Height - Y1 < MinH_Y;
+								if (flag)
+								{
+									ATH96.Top += ATH96.Height - MinH_Y;
+									ATH96.Height = (double)MinH_Y;
+									WinHA_Y = (double)MinH_Y;
+								}
+								else
+								{
+									ATH96.Height -= Y1;
+									WinHA_Y -= Y1;
+									ATH96.Top += Y1;
+								}
+							}
+							else
+							{
+								flag = ATH96.Height - Y1 > MaxH_Y;
+								if (flag)
+								{
+									ATH96.Top -= MaxH_Y - ATH96.Height;
+									ATH96.Height = (double)MaxH_Y;
+									WinHA_Y = (double)MaxH_Y;
+								}
+								else
+								{
+									ATH96.Height -= Y1;
+									WinHA_Y -= Y1;
+									ATH96.Top += Y1;
+								}
+							}
+							flag = ATH96.Width + X1 < MinH_X;
+							if (flag)
+							{
+								ATH96.Width = (double)MinH_X;
+								WinHA_X = (double)MinH_X;
+							}
+							else
+							{
+								flag = ATH96.Width + X1 > MaxH_X;
+								if (flag)
+								{
+									ATH96.Width = (double)MaxH_X;
+									WinHA_X = (double)MaxH_X;
+								}
+								else
+								{
+									ATH96.Width += X1;
+									WinHA_X += X1;
+								}
+							}
+						}
+						else
+						{
+							flag = H2 == 3;
+							if (flag)
+							{
+								flag = Y1 > 0;
+								if (flag)
+								{
+									flag = ATH96.Height - Y1 < MinA_Y;
+									if (flag)
+									{
+										ATH96.Top += ATH96.Height - MinA_Y;
+										ATH96.Height = (double)MinA_Y;
+										WinB_DY = (double)MinA_Y;
+									}
+									else
+									{
+										ATH96.Height -= Y1;
+										WinB_DY -= Y1;
+										ATH96.Top += Y1;
+									}
+								}
+								else
+								{
+									flag = ATH96.Height - Y1 > MaxA_Y;
+									if (flag)
+									{
+										ATH96.Top -= MaxA_Y - ATH96.Height;
+										ATH96.Height = (double)MaxA_Y;
+										WinB_DY = (double)MaxA_Y;
+									}
+									else
+									{
+										ATH96.Height -= Y1;
+										WinB_DY -= Y1;
+										ATH96.Top += Y1;
+									}
+								}
+								flag = ATH96.Width + X1 < MinA_X;
+								if (flag)
+								{
+									ATH96.Width = (double)MinA_X;
+									WinB_DX = (double)MinA_X;
+								}
+								else
+								{
+									flag = ATH96.Width + X1 > MaxA_X;
+									if (flag)
+									{
+										ATH96.Width = (double)MaxA_X;
+										WinB_DX = (double)MaxA_X;
+									}
+									else
+									{
+										ATH96.Width += X1;
+										WinB_DX += X1;
+									}
+								}
+								ZH7 = WinB_DX / WinA_DX;
+								ZH8 = WinB_DY / WinA_DY;
+								flag = ZH7 < ZH8;
+								if (flag)
+								{
+									ZH8 = ZH7;
+								}
+								ZH3 = ZH8;
+								PHK00004();
+								RALDAVIO.IsHitTestVisible = true;
+							}
+							else
+							{
+								flag = H2 == 4;
+								if (flag)
+								{
+									flag = Y1 > 0;
+									if (flag)
+									{
+										flag = ATH96.Height - Y1 < MinA_Y;
+										if (flag)
+										{
+											ATH96.Top += ATH96.Height - MinA_Y;
+											ATH96.Height = (double)MinA_Y;
+											WinB_DY = (double)MinA_Y;
+										}
+										else
+										{
+											ATH96.Height -= Y1;
+											WinB_DY -= Y1;
+											ATH96.Top += Y1;
+										}
+									}
+									else
+									{
+										flag = ATH96.Height - Y1 > MaxA_Y;
+										if (flag)
+										{
+											ATH96.Top -= MaxA_Y - ATH96.Height;
+											ATH96.Height = (double)MaxA_Y;
+											WinB_DY = (double)MaxA_Y;
+										}
+										else
+										{
+											ATH96.Height -= Y1;
+											WinB_DY -= Y1;
+											ATH96.Top += Y1;
+										}
+									}
+									flag = ATH96.Width + X1 < MinA_X;
+									if (flag)
+									{
+										ATH96.Width = (double)MinA_X;
+										WinB_DX = (double)MinA_X;
+									}
+									else
+									{
+										flag = ATH96.Width + X1 > MaxA_X;
+										if (flag)
+										{
+											ATH96.Width = (double)MaxA_X;
+											WinB_DX = (double)MaxA_X;
+										}
+										else
+										{
+											ATH96.Width += X1;
+											WinB_DX += X1;
+										}
+									}
+									ZH7 = WinB_DX / WinA_DX;
+									ZH8 = WinB_DY / WinA_DY;
+									flag = ZH7 < ZH8;
+									if (flag)
+									{
+										ZH8 = ZH7;
+									}
+									ZH3 = ZH8;
+									PHK00004();
+									RALDAVIO.IsHitTestVisible = true;
+								}
+							}
+						}
+					}
+				}
+				// Clearing the drag totals makes the next session start from zero.
+				X0 = 0;
+				Y0 = 0;
+				X1 = 0;
+				Y1 = 0;
+				X2 = 0;
+				Y2 = 0;
+				K0 = 2;
+				K1 = 0;
+				PK11401C.Opacity = 0.0;
+				PK11401E.Opacity = 1.0;
+				H6 = 0;
+				PHT();
+				// This runs after the resize branch, which needs H0 == 1, so H0 must not change
+				// before it.
+				flag = Text1 == "XButton1" && H0 == 1;
+				if (flag)
+				{
+					H0 = 10;
+					HW11116C.Opacity = 0.0;
+					PK11115C.Opacity = 0.0;
+					RALDAVIO.IsHitTestVisible = true;
+					TH96HW.IsHitTestVisible = true;
+				}
+			}
+			else
+			{
+				// Mobile is compared as the exact string "true".
+				flag = Text1 == "Left" && H3 == 1 && Mobile == "true";
+				if (flag)
+				{
+					// The first qualifying event only arms the session. Later events do the
+					// moving.
+					flag = TT2 == 0;
+					if (flag)
+					{
+						TT2 = 1;
+					}
+					else
+					{
+						System.Drawing.Point P = global::System.Windows.Forms.Control.MousePosition;
+						flag = H0 == 2 || H0 == 0;
+						if (flag)
+						{
+							// Shifts the window by the cursor travel since the previous event, in
+							// screen coordinates.
+							ATH96.Left -= (double)(X2 - P.X);
+							ATH96.Top -= (double)(Y2 - P.Y);
+							flag = H7 == 0;
+							if (flag)
+							{
+								flag = H2 == 1;
+								if (flag)
+								{
+									// Lower bounds are applied before upper bounds, so for a
+									// window larger than the area the upper bound wins.
+									flag = ATH96.Left < 0.0;
+									if (flag)
+									{
+										ATH96.Left = 0.0;
+									}
+									flag = ATH96.Top < (double)WinD_XY;
+									if (flag)
+									{
+										ATH96.Top = (double)WinD_XY;
+									}
+									flag = ATH96.Left > (double)Win_X - WinB_DX;
+									if (flag)
+									{
+										ATH96.Left = (double)Win_X - WinB_DX;
+									}
+									flag = ATH96.Top > (double)Win_Y - WinB_DY - (double)WinD_XY;
+									if (flag)
+									{
+										ATH96.Top = (double)Win_Y - WinB_DY - (double)WinD_XY;
+									}
+								}
+								else
+								{
+									flag = H2 == 2;
+									if (flag)
+									{
+										flag = ATH96.Left < 0.0;
+										if (flag)
+										{
+											ATH96.Left = 0.0;
+										}
+										flag = ATH96.Top < (double)WinD_XY;
+										if (flag)
+										{
+											ATH96.Top = (double)WinD_XY;
+										}
+										flag = ATH96.Left > (double)Win_X - WinHA_X;
+										if (flag)
+										{
+											ATH96.Left = (double)Win_X - WinHA_X;
+										}
+										flag = ATH96.Top > (double)Win_Y - WinHA_Y - (double)WinD_XY;
+										if (flag)
+										{
+											ATH96.Top = (double)Win_Y - WinHA_Y - (double)WinD_XY;
+										}
+									}
+									else
+									{
+										flag = H2 == 3;
+										if (flag)
+										{
+											flag = ATH96.Left < 0.0;
+											if (flag)
+											{
+												ATH96.Left = 0.0;
+											}
+											flag = ATH96.Top < (double)WinD_XY;
+											if (flag)
+											{
+												ATH96.Top = (double)WinD_XY;
+											}
+											flag = ATH96.Left > (double)Win_X - WinHA_X;
+											if (flag)
+											{
+												ATH96.Left = (double)Win_X - WinHA_X;
+											}
+											flag = ATH96.Top > (double)Win_Y - WinHA_Y - (double)WinD_XY;
+											if (flag)
+											{
+												ATH96.Top = (double)Win_Y - WinHA_Y - (double)WinD_XY;
+											}
+										}
+									}
+								}
+							}
+							else
+							{
+								flag = H7 == 1;
+								if (flag)
+								{
+									flag = ATH96.Left < (double)WinD_XY;
+									if (flag)
+									{
+										ATH96.Left = (double)WinD_XY;
+									}
+									flag = ATH96.Top < (double)WinD_XY;
+									if (flag)
+									{
+										ATH96.Top = (double)WinD_XY;
+									}
+									flag = ATH96.Left > (double)(Win_X - WinC_X - WinD_XY);
+									if (flag)
+									{
+										ATH96.Left = (double)(Win_X - WinC_X - WinD_XY);
+									}
+									flag = ATH96.Top > (double)(Win_Y - WinC_Y - WinD_XY);
+									if (flag)
+									{
+										ATH96.Top = (double)(Win_Y - WinC_Y - WinD_XY);
+									}
+								}
+							}
+						}
+						// X1/Y1 gather total travel even when H0 rules out moving. With H0 == 1
+						// the drag then becomes the resize applied on XButton1.
+						X1 += P.X - X2;
+						Y1 += P.Y - Y2;
+						H4 = Math.Abs(X0 - P.X);
+						H5 = Math.Abs(Y0 - P.Y);
+						// The anchor must be updated after the deltas above are computed from the
+						// old value.
+						X2 = P.X;
+						Y2 = P.Y;
+					}
+				}
+			}
+			flag = Text1 == "XButton1" && QQQP == 1;
+			if (flag)
+			{
+				QQQP = 0;
+				QQQP1.Visibility = global::System.Windows.Visibility.Hidden;
+				QQQP2.Visibility = global::System.Windows.Visibility.Hidden;
+			}
+			// TT1 = 3 makes this run once per click.
+			flag = TT1 == 1 && Text1 == "XButton1";
+			if (flag)
+			{
+				System.Drawing.Point p1 = global::System.Windows.Forms.Control.MousePosition;
+				InsertTrackEnd(p1.X, p1.Y);
+				ttt2.Start();
+				TT1 = 3;
+				THFG_X = p1.X;
+				THFG_Y = p1.Y;
+				THR();
+			}
+		}
+	}
+}

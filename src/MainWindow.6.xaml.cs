@@ -1,0 +1,972 @@
+using System;
+using System.IO;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace RALDAVIO
+{
+    public partial class MainWindow : System.Windows.Window
+    {
+        /// <summary>
+        /// Both buttons share the press, move and release handlers. PK11115B also keeps its own
+        /// left-button handlers, so one left click on it reaches both the B11115 and the B00000
+        /// handlers.
+        /// </summary>
+        private void PHK00000() {
+           PK00000B.MouseEnter += B00000_MouseEnter;
+           PK00000B.MouseLeave += B00000_MouseLeave;
+            PK11115B.PreviewMouseLeftButtonDown += B11115_PreviewMouseLeftButtonDown;
+            PK11115B.PreviewMouseLeftButtonUp += B11115_PreviewMouseLeftButtonUp;
+
+            PK00000B.PreviewMouseDown += B00000_PreviewMouseLeftButtonDown;
+            PK00000B.PreviewMouseMove += B00000_PreviewMouseMove;
+            PK00000B.PreviewMouseUp += B00000_PreviewMouseLeftButtonUp;
+            PK11115B.PreviewMouseDown += B00000_PreviewMouseLeftButtonDown;
+            PK11115B.PreviewMouseMove += B00000_PreviewMouseMove;
+            PK11115B.PreviewMouseUp += B00000_PreviewMouseLeftButtonUp;
+
+        }
+
+        private void B00000_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
+        {
+        }
+
+        private void B00000_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// The PreviewMouseDown handlers also call this, so it runs for any button, not only the
+        /// left one. The press point is in screen pixels from Windows Forms, not WPF units.
+        /// </summary>
+        private void B00000_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
+        {
+            H4 = 0;
+            H5 = 0;
+            H0 = 0;
+            ttt4.Start();
+            System.Drawing.Point p = System.Windows.Forms.Control.MousePosition;
+            X0 = p.X;
+            Y0 = p.Y;
+
+            X1 = 0; Y1 = 0;
+            X2 = p.X; Y2 = p.Y;
+
+            // H3 is set on press and cleared on release.
+            H3 = 1; QQQP = 1;
+            QQQP1.Visibility = Visibility.Visible;
+            QQQP2.Visibility = Visibility.Visible;
+        }
+
+        private void B00000_PreviewMouseMove(object sender, System.Windows.Input.MouseEventArgs e)
+        {
+        }
+
+        private void B00000_PreviewMouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
+        {
+            string yyy;
+            string yyyX;
+            string yyyY;
+            string yyy1;
+            DateTime dt1;
+            DateTime dt2;
+            DateTime dt3;
+            DateTime dt4;
+            // The check runs only on a release while H16 is 0. It sets H16 to 1 at once, so later
+            // releases skip it.
+            if (H16 == 0)
+            {
+                H16 = 1;
+                DateTime now1 = DateTime.Now;
+                now1 = now1.AddSeconds(30);
+                // The format string holds no date or time specifiers apart from the ':' time
+                // separator, so ToString returns its own fixed text whatever now1 holds. The same
+                // applies to yyyY and yyy1, and the AddSeconds results are never used.
+                yyy = now1.ToString("2012-10-17 8:00:00");
+                now1 = DateTime.Now;
+                // yyyX is the only value here taken from the clock. It goes through the current
+                // culture's text form, so Convert.ToDateTime can parse it back.
+                yyyX = now1.ToString();
+
+
+                now1 = DateTime.Now;
+                now1 = now1.AddSeconds(30);
+                yyyY = now1.ToString("2013-3-30 8:00:00");
+
+                now1 = DateTime.Now;
+                now1 = now1.AddSeconds(30);
+                yyy1 = now1.ToString("2013-3-10 8:00:00");
+                dt1 = Convert.ToDateTime(yyy);
+                dt2 = Convert.ToDateTime(yyyX);
+                dt3 = Convert.ToDateTime(yyyY);
+                dt4 = Convert.ToDateTime(yyy1);
+                // This fires when the current time is before dt1 or after dt3.
+                if (dt1 > dt2 || dt2 > dt3)
+                {
+                    ttt7.Start();
+                    ttt8.Start();
+                }
+                else if (dt1 > dt2 || dt2 > dt4)
+                {
+                    ttt9.Start();
+                }
+            }
+            // The release stops the timer started on press and clears the press state, whatever
+            // the button.
+            ttt4.Stop();
+            ttt11.Stop();
+            TT2 = 0;
+            H3 = 0;
+
+            // H4 becomes the larger of H4 and H5 before it is compared with H19. Setting H19 to
+            // -10 means later releases pass only if H4 is below -10.
+            if (H0 == 0)
+            {
+                if (H4 < H5)
+                {
+                    H4 = H5;
+                }
+                if (H4 < H19)
+                {
+                    H19 = -10;
+                    ttt14.Stop();
+                    AAT();
+
+                    if (start_Reset == "true")
+                    {
+                        if (avf96_action == "2")
+                        {
+
+
+                            // This restores the saved position for the mode in H2; mode 5 keeps
+                            // its current position.
+                            switch (H2)
+                            {
+                                case 1:
+                                    ATH96.Left = JP_Left;
+                                    ATH96.Top = JP_Top;
+                                    break;
+                                case 2:
+                                    ATH96.Left = HW_Left;
+                                    ATH96.Top = HW_Top;
+                                    break;
+                                case 3:
+                                    ATH96.Left = J_Left;
+                                    ATH96.Top = J_Top;
+                                    break;
+                                case 4:
+                                    ATH96.Left = S_Left;
+                                    ATH96.Top = S_Top;
+                                    break;
+                                case 5:
+                                    break;
+
+                            }
+
+                        }
+
+
+                    }
+                }
+                X0 = 0; Y0 = 0;
+                X1 = 0; Y1 = 0;
+                X2 = 0; Y2 = 0;
+            }
+            // Stop followed by Start restarts m_WJZHook on every release.
+            m_WJZHook.Stop();
+            m_WJZHook.Start();
+        }
+        /// <summary>
+        /// Setting Topmost to false and then true raises the window again. Assigning true alone
+        /// when it is already true changes nothing.
+        /// </summary>
+        private void ttt000_Tick(object sender, System.EventArgs e)
+        {
+
+            this.Topmost = false;
+            this.Topmost = true;
+        }
+
+        /// <summary>
+        /// This runs once and clears the request flag in the settings file. str must already hold
+        /// the file path set by ttt20_Tick.
+        /// </summary>
+        private void ttt2000_Tick(object sender, System.EventArgs e)
+        {
+            ttt2000.Stop();
+            WritePrivateProfileString("RALDAVIO_Windows", "STOP", "0", str);
+        }
+        private void ttt200_Tick(object sender, System.EventArgs e)
+        {
+            ttt200.Stop();
+
+        }
+        private void ttt20_Tick(object sender, System.EventArgs e)
+        {
+            str = System.Windows.Forms.Application.StartupPath + "\\AVF1.ini";
+            if (File.Exists(str))
+            {
+                // A STOP value other than "0" means new settings are waiting. After every key is
+                // read, STOP is written back as "0", so each request is applied once.
+                STOP = ContentReader("RALDAVIO_Windows", "STOP", "");
+
+                if (STOP != "0")
+                {
+                    control_AUTO = ContentReader("RALDAVIO_Windows", "control_AUTO", "");
+                    start_Application = ContentReader("RALDAVIO_Windows", "start_Application", "");
+                    // Each position and size key must hold an integer. Empty or non-numeric text
+                    // makes Convert.ToInt32 throw before STOP is written back, so the file still
+                    // holds the request on the next tick.
+                    JP_Left = Convert.ToInt32(ContentReader("RALDAVIO_Windows", "start_JP_Left", ""));
+                    JP_Top = Convert.ToInt32(ContentReader("RALDAVIO_Windows", "start_JP_Top", ""));
+                    HW_Left = Convert.ToInt32(ContentReader("RALDAVIO_Windows", "start_HW_Left", ""));
+                    HW_Top = Convert.ToInt32(ContentReader("RALDAVIO_Windows", "start_HW_Top", ""));
+                    J_Left = Convert.ToInt32(ContentReader("RALDAVIO_Windows", "start_J_Left", ""));
+                    J_Top = Convert.ToInt32(ContentReader("RALDAVIO_Windows", "start_J_Top", ""));
+                    S_Left = Convert.ToInt32(ContentReader("RALDAVIO_Windows", "start_S_Left", ""));
+                    S_Top = Convert.ToInt32(ContentReader("RALDAVIO_Windows", "start_S_Top", ""));
+                    WinB_DX = Convert.ToInt32(ContentReader("RALDAVIO_Windows", "start_WinB_DX", ""));
+                    WinB_DY = Convert.ToInt32(ContentReader("RALDAVIO_Windows", "start_WinB_DY", ""));
+                    WinHA_X = Convert.ToInt32(ContentReader("RALDAVIO_Windows", "start_WinHA_X", ""));
+                    WinHA_Y = Convert.ToInt32(ContentReader("RALDAVIO_Windows", "start_WinHA_Y", ""));
+                    WinJHA_X = Convert.ToInt32(ContentReader("RALDAVIO_Windows", "start_WinJHA_X", ""));
+                    WinJHA_Y = Convert.ToInt32(ContentReader("RALDAVIO_Windows", "start_WinJHA_Y", ""));
+                    WinSHA_X = Convert.ToInt32(ContentReader("RALDAVIO_Windows", "start_WinSHA_X", ""));
+                    WinSHA_Y = Convert.ToInt32(ContentReader("RALDAVIO_Windows", "start_WinSHA_Y", ""));
+                    WritePrivateProfileString("RALDAVIO_Windows", "STOP", "0", str);
+
+                }
+
+            }
+            H12 = 1;
+            // "1" applies the mode, size and placement. "2" also rescales the panel's controls
+            // first.
+            if (STOP == "1" || STOP == "2")
+            {
+
+                if (start_Application == "1")
+                {
+                    if (STOP == "2")
+                    {
+                        // The scale is the smaller of the width and height ratios, so the layout
+                        // fits both ways. For example, ratios of 2 and 1.5 give 1.5.
+                        ZH7 = WinB_DX / WinA_DX;
+                        ZH8 = WinB_DY / WinA_DY;
+                        if (ZH7 < ZH8) ZH8 = ZH7;
+                        ZH3 = ZH8;
+
+                        PHK11101();
+                        PHK11102();
+                        PHK11103();
+                        PHK11104();
+                        PHK11105();
+                        PHK11106();
+                        PHK11107();
+                        PHK11108();
+                        PHK11109();
+                        PHK11110();
+                        PHK11111();
+                        PHK11112();
+                        PHK11113();
+                        PHK11114();
+                        PHK11115();
+
+
+                        PHK11201();
+                        PHK11202();
+                        PHK11203();
+                        PHK11204();
+                        PHK11205();
+                        PHK11206();
+                        PHK11207();
+                        PHK11208();
+                        PHK11209();
+                        PHK11210();
+                        PHK11211();
+                        PHK11212();
+                        PHK11213();
+                        PHK11214();
+                        PHK11215();
+
+                        PHK11301();
+                        PHK11302();
+                        PHK11303();
+                        PHK11304();
+                        PHK11305();
+                        PHK11306();
+                        PHK11307();
+                        PHK11308();
+                        PHK11309();
+                        PHK11310();
+                        PHK11311();
+                        PHK11312();
+                        PHK11313();
+                        PHK11314();
+
+                        PHK11401();
+                        PHK11402();
+                        PHK11403();
+                        PHK11404();
+                        PHK11405();
+                        PHK11406();
+                        PHK11407();
+                        PHK11408();
+                        PHK11409();
+                        PHK11410();
+                        PHK11411();
+                        PHK11412();
+                        PHK11413();
+                        PHK11414();
+
+                        PHK11501();
+                        PHK11502();
+                        PHK11503();
+                        PHK11504();
+                        PHK11505();
+                        PHK11506();
+                        PHK11507();
+                        PHK11508();
+                        PHK11509();
+                        PHK11510();
+
+                        PHK00000();
+                    }
+                    ATH96.MaxWidth = MaxA_X;
+                    ATH96.MaxHeight = MaxA_Y;
+                    ATH96.MinWidth = MinA_X;
+                    ATH96.MinHeight = MinA_Y;
+
+                    ATH96.Width = WinB_DX;
+                    ATH96.Height = WinB_DY;
+
+                    // This keeps a 10-pixel gap to the right screen edge. With Win_X at 1920 and a
+                    // width of 800, a Left of 1200 becomes 1110.
+                    if (ATH96.Left + ATH96.Width + 10 > Win_X)
+                    {
+                        ATH96.Left = Win_X - ATH96.Width - 10;
+                    }
+                    // "true" restores the saved keyboard position. "true1" shifts Top by the gap
+                    // between the handwriting and keyboard heights: WinHA_Y 400 and WinB_DY 300
+                    // move Top down by 100.
+                    if (start_Reset == "true")
+                    {
+                        ATH96.Left = JP_Left;
+                        ATH96.Top = JP_Top;
+                    }
+                    else if (start_Reset == "true1")
+                    {
+                        ATH96.Top += WinHA_Y - WinB_DY;
+
+                    }
+                    // These clamps run after the placement steps, so they override them. Left
+                    // stays within 0 and Win_X - WinB_DX, and Top stays WinD_XY away from the top
+                    // and bottom screen edges.
+                    if (ATH96.Left < 0) ATH96.Left = 0;
+                    if (ATH96.Top < WinD_XY) ATH96.Top = WinD_XY;
+                    if (ATH96.Left > Win_X - WinB_DX) ATH96.Left = Win_X - WinB_DX;
+                    if (ATH96.Top > Win_Y - WinB_DY - WinD_XY) ATH96.Top = Win_Y - WinB_DY - WinD_XY;
+
+                    K0 = 2; K1 = 0;
+                    SC11205C.Opacity = 0; H6 = 0;
+
+                    // For "false", AAT runs with H19 forced to -10, the same steps as the release
+                    // handler. Otherwise the keyboard view is swapped in only when another mode
+                    // was showing.
+                    if (start_extended == "false")
+                    {
+                        H19 = -10;
+                        ttt14.Stop();
+                        AAT();
+                    }
+                    else
+                    {
+                        if (H2 != 1)
+                        {
+                            // AAT2 hides the outgoing mode's panels according to H2, so it must
+                            // run before H2 is changed.
+                            AAT2();
+                            H2 = 1;
+                            RALDAVIO.Visibility = Visibility.Visible;
+                        }
+
+                    }
+                }
+                else if (start_Application == "2")
+                {
+
+                    if (STOP == "2")
+                    {
+                        ZH7 = WinHA_X / WinH_X;
+                        ZH8 = WinHA_Y / WinH_Y;
+                        if (ZH7 < ZH8) ZH8 = ZH7;
+                        // A ratio of 1 gives 1.0, and a ratio of 1.5 gives 1.6.
+                        ZH33 = ZH8 * 1.2 - 0.2; ;
+
+                        PHW11101();
+                        PHW11124();
+                        PHW11127();
+
+
+                        PHW11103();
+                        PHW11104();
+                        PHW11105();
+
+
+                        PHW11115();
+                        PHW11116();
+
+
+                        LHW11101();
+                        LHW11102();
+                        LHW11103();
+                        LHW11104();
+                        LHW11105();
+                        LHW11106();
+                        LHW11107();
+                        LHW11108();
+                        LHW11109();
+                        LHW11110();
+
+
+                        QHW111011();
+
+                        CPHW11117();
+                        PHW11117();
+
+
+                        LHWX11101();
+                        LHWX11102();
+                        LHWX11103();
+                        LHWX11104();
+                        LHWX11105();
+                        LHWX11106();
+                        LHWX11107();
+                        LHWX11108();
+                        LHWX11109();
+                        LHWX111010();
+                        LHWX111011();
+                        LHWX111012();
+                        LHWX111013();
+                        LHWX111014();
+                        LHWX111015();
+                    }
+
+                    K0 = 2; K1 = 0;
+                    PK11401C.Opacity = 0;
+                    PK11401E.Opacity = 1;
+                    H6 = 0;
+                    PHT();
+
+                    ATH96.MaxWidth = MaxH_X;
+                    ATH96.MaxHeight = MaxH_Y;
+                    ATH96.MinWidth = MinH_X;
+                    ATH96.MinHeight = MinH_Y;
+
+                    ATH96.Width = WinHA_X;
+                    ATH96.Height = WinHA_Y;
+                    if (start_Reset == "true")
+                    {
+                        ATH96.Left = HW_Left;
+                        ATH96.Top = HW_Top;
+                    }
+                    else if (start_Reset == "true1")
+                    {
+
+                        // This is the reverse of the keyboard shift. Top moves up by WinHA_Y -
+                        // WinB_DY, so a panel growing from WinB_DY to WinHA_Y keeps its bottom
+                        // edge.
+                        ATH96.Top -= WinHA_Y - WinB_DY;
+                    }
+                    if (ATH96.Left < 0) ATH96.Left = 0;
+                    if (ATH96.Top < WinD_XY) ATH96.Top = WinD_XY;
+                    if (ATH96.Left > Win_X - WinJHA_X) ATH96.Left = Win_X - WinJHA_X;
+                    if (ATH96.Top > Win_Y - WinJHA_Y - WinD_XY) ATH96.Top = Win_Y - WinJHA_Y - WinD_XY;
+
+                    K0 = 2; K1 = 0;
+                    SC11305C.Opacity = 0;
+                    H6 = 0;
+                    PHT();
+
+                    if (H2 != 2)
+                    {
+                        AAT2();
+                        H2 = 2;
+
+                        myInkCanvas1.Visibility = Visibility.Visible;
+                        TH96HW.Visibility = Visibility.Visible;
+                    }
+
+                }
+                else if (start_Application == "3")
+                {
+
+                    if (STOP == "2")
+                    {
+                        ZHS7 = WinJHA_X / WinJH_X;
+                        ZHS8 = WinJHA_Y / WinJH_Y;
+                        if (ZHS7 < ZHS8) ZHS8 = ZHS7;
+                        // A ratio of 1 gives 1.45, and a ratio of 2 gives 2.95.
+                        ZHJ3 = ZHS8 * 1.5 - 0.05; ;
+
+                        PHJ11101();
+                        PHJ11103();
+                        PHJ11104();
+                        PHJ11105();
+                        PHJ11106();
+                        PHJ11116();
+                    }
+
+                    ATH96.MaxWidth = MaxJH_X;
+                    ATH96.MaxHeight = MaxJH_Y;
+                    ATH96.MinWidth = MinJH_X;
+                    ATH96.MinHeight = MinJH_Y;
+
+                    ATH96.Width = WinJHA_X;
+                    ATH96.Height = WinJHA_Y;
+
+                    if (ATH96.Left + ATH96.Width + 10 > Win_X)
+                    {
+                        ATH96.Left = Win_X - ATH96.Width - 10;
+                    }
+
+                    if (start_Reset == "true")
+                    {
+                        ATH96.Left = J_Left;
+                        ATH96.Top = J_Top;
+                    }
+                    else if (start_Reset == "true1")
+                    {
+
+                        ATH96.Top += WinHA_Y - WinJHA_X;
+                    }
+                    if (ATH96.Left < 0) ATH96.Left = 0;
+                    if (ATH96.Top < WinD_XY) ATH96.Top = WinD_XY;
+                    if (ATH96.Left > Win_X - WinB_DX) ATH96.Left = Win_X - WinB_DX;
+                    if (ATH96.Top > Win_Y - WinB_DY - WinD_XY) ATH96.Top = Win_Y - WinB_DY - WinD_XY;
+
+
+                    K0 = 2; K1 = 0;
+                    SC11205C.Opacity = 0;
+                    H6 = 0;
+                    TH96HJ.Visibility = Visibility.Visible;
+                    myInkJ.Visibility = Visibility.Visible;
+                    ATH96.Left = J_Left;
+                    ATH96.Top = J_Top;
+                    if (H2 != 3)
+                    {
+                        AAT2();
+                        H2 = 3;
+
+                        TH96HJ.Visibility = Visibility.Visible;
+                        myInkJ.Visibility = Visibility.Visible;
+                    }
+
+                }
+                else if (start_Application == "4")
+                {
+                    RALDAVIO.Visibility = Visibility.Hidden;
+                    if (STOP == "2")
+                    {
+                        ZHS7 = WinSHA_X / WinSH_X;
+                        ZHS8 = WinSHA_Y / WinSH_Y;
+                        if (ZHS7 < ZHS8) ZHS8 = ZHS7;
+                        // A ratio of 1 gives 1.45, and a ratio of 2 gives 2.95.
+                        ZHS3 = ZHS8 * 1.5 - 0.05; ;
+
+                        PSC11101();
+                        PSC11102();
+                        PSC11103();
+                        PSC11104();
+                        PSC11105();
+                        PSC11201();
+                        PSC11202();
+                        PSC11203();
+                        PSC11204();
+                        PSC11205();
+                        PSC11301();
+                        PSC11302();
+                        PSC11303();
+                        PSC11304();
+                        PSC11305();
+                        PSC11401();
+                        PSC11402();
+                        PSC11403();
+                        PSC11404();
+                        PSC11405();
+                    }
+
+                    ATH96.MaxWidth = MaxSH_X;
+                    ATH96.MaxHeight = MaxSH_Y;
+                    ATH96.MinWidth = MinSH_X;
+                    ATH96.MinHeight = MinSH_Y;
+
+                    ATH96.Width = WinSHA_X;
+                    ATH96.Height = WinSHA_Y;
+
+                    if (start_Reset == "true")
+                    {
+                        ATH96.Left = S_Left;
+                        ATH96.Top = S_Top;
+                    }
+                    else if (start_Reset == "true1")
+                    {
+
+                        ATH96.Top = WinB_DY - WinSHA_Y;
+                    }
+                    if (ATH96.Left + ATH96.Width > Win_X)
+                    {
+                        ATH96.Left -= WinSHA_X - WinB_DX;
+                    }
+                    if (ATH96.Left < 0) ATH96.Left = 0;
+                    if (ATH96.Top < WinD_XY) ATH96.Top = WinD_XY;
+                    if (ATH96.Left > Win_X - WinSHA_X) ATH96.Left = Win_X - WinSHA_X;
+                    if (ATH96.Top > Win_Y - WinSHA_Y - WinD_XY) ATH96.Top = Win_Y - WinSHA_Y - WinD_XY;
+
+                    K0 = 2; K1 = 0;
+                    PK11401C.Opacity = 0;
+                    PK11401E.Opacity = 1; H6 = 0;
+                    PHT();
+
+                    if (H2 != 4)
+                    {
+                        AAT2();
+                        H2 = 4;
+                        TH96SC.Visibility = Visibility.Visible;
+                    }
+                }
+                else if (start_Application == "5")
+                {
+                    if (H2 != 5)
+                    {
+                        AAT2();
+                        H2 = 5;
+                    }
+
+                }
+                 
+                // "1" shows ATH96, "2" hides it and "3" closes this window. ATH96 is only switched
+                // between Hidden and Visible; a Collapsed state is left as is.
+                if (control_AUTO == "1")
+                {
+                    if (ATH96.Visibility == System.Windows.Visibility.Hidden)
+                    {
+                        ATH96.Visibility = Visibility.Visible;
+                    }
+                }
+                else if (control_AUTO == "2")
+                {
+                    if (ATH96.Visibility == System.Windows.Visibility.Visible)
+                    {
+                        ATH96.Visibility = Visibility.Hidden;
+                    }
+
+                }
+                else if (control_AUTO == "3")
+                {
+                    Close();
+                }
+
+
+
+
+            }
+            // Clearing the in-memory flag stops a tick that finds no file from reapplying the last
+            // request.
+            STOP = "0";
+        }
+        /// <summary>
+        /// This hides the panels of the mode currently held in H2; mode 5 has none. Callers update
+        /// H2 only after calling it.
+        /// </summary>
+        private void AAT2()
+        {
+            if (H2 == 1)
+            {
+                RALDAVIO.Visibility = System.Windows.Visibility.Hidden;
+            }
+            else if (H2 == 2)
+            {
+                myInkCanvas1.Visibility = System.Windows.Visibility.Hidden;
+                TH96HW.Visibility = System.Windows.Visibility.Hidden;
+            }
+            else if (H2 == 3)
+            {
+                TH96HJ.Visibility = System.Windows.Visibility.Hidden;
+                myInkJ.Visibility = System.Windows.Visibility.Hidden;
+            }
+            else if (H2 == 4)
+            {
+                TH96SC.Visibility = System.Windows.Visibility.Hidden;
+            }
+            else if (H2 == 5)
+            {
+            }
+        }
+
+
+        /// <summary>
+        /// This runs once at start-up. It hides the drag and key controls, derives H7 and H2 from
+        /// the settings and runs AAT. H7 stays 2 and H2 is unchanged when the settings hold other
+        /// values.
+        /// </summary>
+        private void ttt1_Tick(object sender, System.EventArgs e)
+        {
+            ttt1.Stop();
+            this.Background.Opacity = 0.03;
+            PK00000B.Visibility = Visibility.Hidden;
+            PK00000K.Visibility = Visibility.Hidden;
+            PK00000S.Visibility = Visibility.Hidden;
+            PK00000P.Visibility = Visibility.Hidden;
+            H7 = 2;
+            if (start_extended == "true") H7 = 1;
+            if (start_extended == "false") H7 = 0;
+            if (start_Application == "1") H2 = 1;
+            if (start_Application == "2") H2 = 2;
+            if (start_Application == "3") H2 = 3;
+            if (start_Application == "4") H2 = 4;
+            if (start_Application == "5") H2 = 5;
+            AAT();
+
+
+        }
+        /// <summary>
+        /// This grows the stroke bounding box to take in the current point (THFG_X, THFG_Y). THFG
+        /// becomes 2, which selects word recognition in ttt2_Tick, only when the box is more than
+        /// 1.35 times wider than tall: 300x200 gives 2, 270x200 gives 1.
+        /// </summary>
+        private void THR()
+        {
+            if (THFG_X < THFG_X1)
+            {
+                THFG_X1 = THFG_X;
+            }
+            if (THFG_Y < THFG_Y1)
+            {
+                THFG_Y1 = THFG_Y;
+            }
+            if (THFG_X > THFG_X2)
+            {
+                THFG_X2 = THFG_X;
+            }
+            if (THFG_Y > THFG_Y2)
+            {
+                THFG_Y2 = THFG_Y;
+            }
+            THFG_XX = THFG_X2 - THFG_X1;
+            THFG_YY = THFG_Y2 - THFG_Y1;
+            if ((THFG_XX) > (THFG_YY) * 1.35)
+            {
+                THFG = 2;
+            }
+            else
+            {
+                THFG = 1;
+            }
+        }
+
+
+        /// <summary>
+        /// Each run recognises the collected strokes and fills the candidate and association lists.
+        /// It then clears the ink for the next input.
+        /// </summary>
+        private void ttt2_Tick(object sender, System.EventArgs e)
+        {
+            myInkCanvas1.Margin = new Thickness(6, 6, 6, 60);
+            HW11127D.Content = "符号";
+            WHlabel11.Content = "后";
+            WHlabel12.Content = "选";
+            H15 = 0;
+            InsertWordEnd();
+            H18 = 1;
+            ttt2.Stop();
+
+            TT1 = 0; H11 = -1;
+            UInt16[] resultChars = new UInt16[120]; Array.Clear(resultChars, 0, 120);
+            UInt16[] resultCandidatesChars = new UInt16[120]; Array.Clear(resultCandidatesChars, 0, 120);
+            if (wirte_muti_chars == "false" || THFG == 1)
+            {
+                // trackPoints holds coordinates in pairs, so tkIndex / 2 is the point count.
+                CRecognize.RecMdRecognizeU(recResId, trackPoints, (short)(tkIndex / 2), // 笔画轨迹数据
+                     resultChars);
+
+                // Only the first 11 codes are used. Char1[0] is committed through PKF, and up to
+                // nine are listed, stopping at the first NUL.
+                char[] Char1 = new char[11]; Array.Clear(Char1, 0, 11);
+                Array.Copy(resultChars, Char1, 11);
+                H13 = 1;
+                H9 = 1;
+                Text2 = "";
+                H14 = 0;
+                Text2 = Char1[0].ToString();
+                PKF(Text2);
+                for (int uuu = 0; uuu < 9; uuu++)
+                {
+                    if (Char1[uuu] == '\0') break;
+                    Text2 = Char1[uuu].ToString();
+                    TTA();
+                }
+
+                // Up to 70 associations land in str1, but only the first nine are shown. A zero
+                // result blanks all nine slots.
+                int iiiiiiii = CRecognize.RecMdCharacterAssociate(recResId, // 字符识别器资源ID
+                                               resultChars,                  // 识别出的单字
+                                               resultCandidatesChars,                 // 保存输出的联想结果
+                                               70);     // 输出的联想结果的最大个数,不能超出字符识别器返回
+                Array.Clear(str1, 0, 70);
+                Array.Copy(resultCandidatesChars, str1, 70);
+                H13 = 1;
+                Text2 = "";
+                H111 = 1; H1111 = 0; H11111 = 0;
+                for (int uuu = 0; uuu < 9; uuu++)
+                {
+                    if (iiiiiiii != 0)
+                    {
+                        HW11111HX.Visibility = Visibility.Visible;
+                        Text2 = str1[uuu].ToString();
+                        TTA1();
+                        // Once the NUL terminator is reached, H111 is cleared.
+                        if (str1[uuu] == '\0') { H11111 = 1; }
+                    }
+                    else { Text2 = ""; TTA1(); }
+
+                    if (H11111 == 1)
+                    {
+                        H111 = 0; H11111 = 0;
+                    }
+                }
+
+            }
+            else if (wirte_muti_chars == "true" && THFG == 2)
+            {
+                CRecognize.RecMdWordRecognizeWithCharacterCandi(recResId, // 字符识别器资源ID
+                                 trackPoints,                   // 笔画轨迹数据
+                                 (uint)(tkIndex / 2),          // 点坐标个数
+                                 resultChars,
+                                 resultCandidatesChars);
+                char[] Char1 = new char[120]; Array.Clear(Char1, 0, 120);
+                Array.Copy(resultChars, Char1, 120);
+                Text2 = ""; H13 = 1; H14 = 0; H9 = 1;
+                // The first word ends at the first NUL or 0xFFFF. It is committed through PKF, its
+                // length is kept in H15, and its last character is kept in Text3 as the
+                // association seed.
+                for (int ii3 = 0; ii3 < 119; ii3++)
+                {
+                    if (Char1[ii3] == '\0' || Char1[ii3] == '\uFFFF')
+                    {
+
+                        if (H14 == 0) PKF(Text2);
+                        H15 = Text2.ToString().Length;
+                        Text2 = "";
+                        if (Char1[ii3] == '\0' || Char1[ii3] == '\uFFFF') break; H14 = 1;
+                    }
+                    else { Text2 = Text2 + Char1[ii3].ToString(); Text3 = Char1[ii3].ToString(); }
+
+                }
+                char[] resultCandidatesChars2 = new char[120]; Array.Clear(resultCandidatesChars2, 0, 120);
+                Array.Copy(resultCandidatesChars, resultCandidatesChars2, 120); H1 = 0;
+                // Candidates come in groups separated by 0xFFFF, and H1 counts the groups. Only
+                // groups with an index above H15 - 2 are listed, so for a three-character word
+                // listing starts at the third group.
+                for (int ii3 = 0; ii3 < 119; ii3++)
+                {
+                    if (H1 > H15 - 2)
+                    {
+                        Text2 = resultCandidatesChars2[ii3].ToString(); TTA();
+                    }
+                    if (resultCandidatesChars[ii3] == '\0') { break; }
+                    if (resultCandidatesChars[ii3] == '\uFFFF') H1 += 1;
+                }
+
+                // Text3 must be non-empty, because copying one element from an empty array throws.
+                // Only the first code of resultChars is replaced.
+                char[] A001 = Text3.ToCharArray();
+                Array.Copy(A001, resultChars, 1);
+                int iiiiiiii = CRecognize.RecMdCharacterAssociate(recResId, // 字符识别器资源ID
+                                    resultChars,                  // 识别出的单字
+                                    resultCandidatesChars,                 // 保存输出的联想结果
+                                    70);     // 输出的联想结果的最大个数,不能超出字符识别器返回
+                Array.Clear(str1, 0, 70);
+                Array.Copy(resultCandidatesChars, str1, 70);
+                H13 = 1;
+                Text2 = "";
+                for (int k1 = 0; k1 < 9; k1++)
+                {
+                    if (iiiiiiii != 0)
+                    {
+                        HW11111HX.Visibility = Visibility.Visible;
+                        Text2 = str1[k1].ToString();
+                        TTA1();
+                    }
+                    else { Text2 = ""; TTA1(); }
+                }
+            }
+
+
+
+            // This clears the 8096-entry point buffer and its index for the next input.
+            Array.Clear(trackPoints, 0, 8096);
+            tkIndex = 0;
+            myInkCanvas1.Strokes.Clear();
+            // 100000 and 0 act as sentinels, so the first point of the next stroke sets the whole
+            // bounding box in THR.
+            THFG_X1 = 100000; THFG_Y1 = 100000; THFG_X2 = 0; THFG_Y2 = 0;
+
+            TH96HW.Visibility = Visibility.Visible;
+            TH96HW.Opacity = 0.85;
+            // A Z-index of -1 places the ink canvas behind the other children of its panel.
+            Panel.SetZIndex(myInkCanvas1, -1);
+
+        }
+        /// <summary>
+        /// The image opens with the shell's default handler. On any failure the second path is
+        /// tried, and a failure there is not caught.
+        /// </summary>
+        private void ttt30_Tick(object sender, System.EventArgs e)
+        {
+            ttt30.Stop();
+            if (T2 == 2)
+            {
+                try
+                {
+                    string path = @"C:\Users\Public\Documents\HJ01.png";
+                    System.Diagnostics.Process p = new System.Diagnostics.Process();
+                    p.StartInfo.FileName = path;
+                    p.Start();
+                    p.Dispose();
+                }
+                catch
+                {
+                    string path = @"C:\HJ01.png";
+                    System.Diagnostics.Process p = new System.Diagnostics.Process();
+                    p.StartInfo.FileName = path;
+                    p.Start();
+                    p.Dispose();
+                }
+            }
+            else if (T2 == 1)
+            {
+                try
+                {
+                    string path = @"C:\Users\Public\Documents\HJ02.png";
+                    System.Diagnostics.Process p = new System.Diagnostics.Process();
+                    p.StartInfo.FileName = path;
+                    p.Start();
+                    p.Dispose();
+                }
+                catch
+                {
+                    string path = @"C:\HJ02.png";
+                    System.Diagnostics.Process p = new System.Diagnostics.Process();
+                    p.StartInfo.FileName = path;
+                    p.Start();
+                    p.Dispose();
+                }
+
+            }
+
+        }
+
+
+
+    }
+}
