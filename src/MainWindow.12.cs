@@ -28,18 +28,18 @@ namespace RALDAVIO {
 		}
 
 		/// <summary>
-		/// Hovering enlarges the label by the ZRE0 factor. MouseLeave restores it with ZRST4.
+		/// Hovering enlarges the label by the ZH4 factor. MouseLeave restores it with ZH5.
 		/// </summary>
 		private void SC11201_MouseEnter(object sender, MouseEventArgs e) {
 			// Math.Abs turns a negative product positive before it reaches FontSize.
-			this.SC11201D.FontSize = Math.Abs(ZRC * ZRRDF * ZRRDF222 * ZRE0);
+			this.SC11201D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH4);
 		}
 
 		private void SC11201_MouseLeave(object sender, MouseEventArgs e) {
 			// Clears any pressed highlight when the pointer leaves, even if the button is still
 			// held.
 			this.SC11201C.Opacity = 0;
-			this.SC11201D.FontSize = Math.Abs(ZRC * ZRRDF * ZRRDF222 * ZRST4);
+			this.SC11201D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH5);
 		}
 
 		/// <summary>
@@ -67,8 +67,8 @@ namespace RALDAVIO {
 			this.SC11201C.Background = MPT1;
 			// Together the two conditions enter the key whenever AVF_MouseD30 and AVF_MouseD31 are
 			// each 0 or 1. Any other value enters nothing.
-			if ((AVF_MouseD30 == 0 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 1 && AVF_MouseD31 == 1)) { AV00_Visual_PKF("4"); }
-			if ((AVF_MouseD30 == 1 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 0 && AVF_MouseD31 == 1)) { AV00_Visual_PKF("4"); }
+			if ((AVF_MouseD30 == 0 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 1 && AVF_MouseD31 == 1)) { PKF("4"); }
+			if ((AVF_MouseD30 == 1 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 0 && AVF_MouseD31 == 1)) { PKF("4"); }
 			// Every release ends with AVF_MouseL 2 and AVF_MouseD30 0, so the next press starts
 			// from the same state.
 			AVF_MouseL = 2;
@@ -81,12 +81,12 @@ namespace RALDAVIO {
 		}
 
 		private void SC11202_MouseEnter(object sender, MouseEventArgs e) {
-			this.SC11202D.FontSize = Math.Abs(ZRC * ZRRDF * ZRRDF222 * ZRE0);
+			this.SC11202D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH4);
 		}
 
 		private void SC11202_MouseLeave(object sender, MouseEventArgs e) {
 			this.SC11202C.Opacity = 0;
-			this.SC11202D.FontSize = Math.Abs(ZRC * ZRRDF * ZRRDF222 * ZRST4);
+			this.SC11202D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH5);
 		}
 
 		private void SC11202_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e) {
@@ -107,8 +107,8 @@ namespace RALDAVIO {
 			this.SC11202C.BorderThickness = new Thickness(1);
 			this.SC11202C.CornerRadius = new CornerRadius(5);
 			this.SC11202C.Background = MPT1;
-			if ((AVF_MouseD30 == 0 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 1 && AVF_MouseD31 == 1)) { AV00_Visual_PKF("5"); }
-			if ((AVF_MouseD30 == 1 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 0 && AVF_MouseD31 == 1)) { AV00_Visual_PKF("5"); }
+			if ((AVF_MouseD30 == 0 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 1 && AVF_MouseD31 == 1)) { PKF("5"); }
+			if ((AVF_MouseD30 == 1 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 0 && AVF_MouseD31 == 1)) { PKF("5"); }
 			AVF_MouseL = 2;
 			AVF_MouseD30 = 0;
 			this.SC11202C.Opacity = 0;
@@ -116,12 +116,12 @@ namespace RALDAVIO {
 		}
 
 		private void SC11203_MouseEnter(object sender, MouseEventArgs e) {
-			this.SC11203D.FontSize = Math.Abs(ZRC * ZRRDF * ZRRDF222 * ZRE0);
+			this.SC11203D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH4);
 		}
 
 		private void SC11203_MouseLeave(object sender, MouseEventArgs e) {
 			this.SC11203C.Opacity = 0;
-			this.SC11203D.FontSize = Math.Abs(ZRC * ZRRDF * ZRRDF222 * ZRST4);
+			this.SC11203D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH5);
 		}
 
 		private void SC11203_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e) {
@@ -142,8 +142,8 @@ namespace RALDAVIO {
 			this.SC11203C.BorderThickness = new Thickness(1);
 			this.SC11203C.CornerRadius = new CornerRadius(5);
 			this.SC11203C.Background = MPT1;
-			if ((AVF_MouseD30 == 0 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 1 && AVF_MouseD31 == 1)) { AV00_Visual_PKF("6"); }
-			if ((AVF_MouseD30 == 1 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 0 && AVF_MouseD31 == 1)) { AV00_Visual_PKF("6"); }
+			if ((AVF_MouseD30 == 0 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 1 && AVF_MouseD31 == 1)) { PKF("6"); }
+			if ((AVF_MouseD30 == 1 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 0 && AVF_MouseD31 == 1)) { PKF("6"); }
 			AVF_MouseL = 2;
 			AVF_MouseD30 = 0;
 			this.SC11203C.Opacity = 0;
@@ -151,12 +151,12 @@ namespace RALDAVIO {
 		}
 
 		private void SC11204_MouseEnter(object sender, MouseEventArgs e) {
-			this.SC11204D.FontSize = Math.Abs(ZRC * ZRRDF * ZRRDF222 * ZRE0);
+			this.SC11204D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH4);
 		}
 
 		private void SC11204_MouseLeave(object sender, MouseEventArgs e) {
 			this.SC11204C.Opacity = 0;
-			this.SC11204D.FontSize = Math.Abs(ZRC * ZRRDF * ZRRDF222 * ZRST4);
+			this.SC11204D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH5);
 		}
 
 		private void SC11204_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e) {
@@ -188,12 +188,12 @@ namespace RALDAVIO {
 		}
 
 		private void SC11205_MouseEnter(object sender, MouseEventArgs e) {
-			this.SC11205D.FontSize = Math.Abs(ZRC * ZRRDF * ZRRDF222 * ZRE0);
+			this.SC11205D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH4);
 		}
 
 		private void SC11205_MouseLeave(object sender, MouseEventArgs e) {
 			this.SC11205C.Opacity = 0;
-			this.SC11205D.FontSize = Math.Abs(ZRC * ZRRDF * ZRRDF222 * ZRST4);
+			this.SC11205D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH5);
 		}
 
 		private void SC11205_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e) {
@@ -274,12 +274,12 @@ namespace RALDAVIO {
 		}
 
 		private void SC11301_MouseEnter(object sender, MouseEventArgs e) {
-			this.SC11301D.FontSize = Math.Abs(ZRC * ZRRDF * ZRRDF222 * ZRE0);
+			this.SC11301D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH4);
 		}
 
 		private void SC11301_MouseLeave(object sender, MouseEventArgs e) {
 			this.SC11301C.Opacity = 0;
-			this.SC11301D.FontSize = Math.Abs(ZRC * ZRRDF * ZRRDF222 * ZRST4);
+			this.SC11301D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH5);
 		}
 
 		private void SC11301_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e) {
@@ -300,8 +300,8 @@ namespace RALDAVIO {
 			this.SC11301C.BorderThickness = new Thickness(1);
 			this.SC11301C.CornerRadius = new CornerRadius(5);
 			this.SC11301C.Background = MPT1;
-			if ((AVF_MouseD30 == 0 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 1 && AVF_MouseD31 == 1)) { AV00_Visual_PKF("1"); };
-			if ((AVF_MouseD30 == 1 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 0 && AVF_MouseD31 == 1)) { AV00_Visual_PKF("1"); };
+			if ((AVF_MouseD30 == 0 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 1 && AVF_MouseD31 == 1)) { PKF("1"); };
+			if ((AVF_MouseD30 == 1 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 0 && AVF_MouseD31 == 1)) { PKF("1"); };
 			AVF_MouseL = 2;
 			AVF_MouseD30 = 0;
 			this.SC11301C.Opacity = 0;
@@ -309,12 +309,12 @@ namespace RALDAVIO {
 		}
 
 		private void SC11302_MouseEnter(object sender, MouseEventArgs e) {
-			this.SC11302D.FontSize = Math.Abs(ZRC * ZRRDF * ZRRDF222 * ZRE0);
+			this.SC11302D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH4);
 		}
 
 		private void SC11302_MouseLeave(object sender, MouseEventArgs e) {
 			this.SC11302C.Opacity = 0;
-			this.SC11302D.FontSize = Math.Abs(ZRC * ZRRDF * ZRRDF222 * ZRST4);
+			this.SC11302D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH5);
 		}
 
 		private void SC11302_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e) {
@@ -335,8 +335,8 @@ namespace RALDAVIO {
 			this.SC11302C.BorderThickness = new Thickness(1);
 			this.SC11302C.CornerRadius = new CornerRadius(5);
 			this.SC11302C.Background = MPT1;
-			if ((AVF_MouseD30 == 0 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 1 && AVF_MouseD31 == 1)) { AV00_Visual_PKF("2"); }
-			if ((AVF_MouseD30 == 1 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 0 && AVF_MouseD31 == 1)) { AV00_Visual_PKF("2"); }
+			if ((AVF_MouseD30 == 0 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 1 && AVF_MouseD31 == 1)) { PKF("2"); }
+			if ((AVF_MouseD30 == 1 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 0 && AVF_MouseD31 == 1)) { PKF("2"); }
 			AVF_MouseL = 2;
 			AVF_MouseD30 = 0;
 			this.SC11302C.Opacity = 0;
@@ -345,12 +345,12 @@ namespace RALDAVIO {
 		}
 
 		private void SC11303_MouseEnter(object sender, MouseEventArgs e) {
-			this.SC11303D.FontSize = Math.Abs(ZRC * ZRRDF * ZRRDF222 * ZRE0);
+			this.SC11303D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH4);
 		}
 
 		private void SC11303_MouseLeave(object sender, MouseEventArgs e) {
 			this.SC11303C.Opacity = 0;
-			this.SC11303D.FontSize = Math.Abs(ZRC * ZRRDF * ZRRDF222 * ZRST4);
+			this.SC11303D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH5);
 		}
 
 		private void SC11303_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e) {
@@ -371,8 +371,8 @@ namespace RALDAVIO {
 			this.SC11303C.BorderThickness = new Thickness(1);
 			this.SC11303C.CornerRadius = new CornerRadius(5);
 			this.SC11303C.Background = MPT1;
-			if ((AVF_MouseD30 == 0 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 1 && AVF_MouseD31 == 1)) { AV00_Visual_PKF("3"); }
-			if ((AVF_MouseD30 == 1 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 0 && AVF_MouseD31 == 1)) { AV00_Visual_PKF("3"); }
+			if ((AVF_MouseD30 == 0 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 1 && AVF_MouseD31 == 1)) { PKF("3"); }
+			if ((AVF_MouseD30 == 1 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 0 && AVF_MouseD31 == 1)) { PKF("3"); }
 			AVF_MouseL = 2;
 			AVF_MouseD30 = 0;
 			this.SC11303C.Opacity = 0;
@@ -381,12 +381,12 @@ namespace RALDAVIO {
 		}
 
 		private void SC11304_MouseEnter(object sender, MouseEventArgs e) {
-			this.SC11304D.FontSize = Math.Abs(ZRC * ZRRDF * ZRRDF222 * ZRE0);
+			this.SC11304D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH4);
 		}
 
 		private void SC11304_MouseLeave(object sender, MouseEventArgs e) {
 			this.SC11304C.Opacity = 0;
-			this.SC11304D.FontSize = Math.Abs(ZRC * ZRRDF * ZRRDF222 * ZRST4);
+			this.SC11304D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH5);
 		}
 
 		private void SC11304_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e) {
@@ -419,12 +419,12 @@ namespace RALDAVIO {
 		}
 
 		private void SC11305_MouseEnter(object sender, MouseEventArgs e) {
-			this.SC11305D.FontSize = Math.Abs(ZRC * ZRRDF * ZRRDF222 * ZRE0);
+			this.SC11305D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH4);
 		}
 
 		private void SC11305_MouseLeave(object sender, MouseEventArgs e) {
 			this.SC11305C.Opacity = 0;
-			this.SC11305D.FontSize = Math.Abs(ZRC * ZRRDF * ZRRDF222 * ZRST4);
+			this.SC11305D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH5);
 		}
 
 		private void SC11305_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e) {
@@ -509,12 +509,12 @@ namespace RALDAVIO {
 		}
 
 		private void SC11401_MouseEnter(object sender, MouseEventArgs e) {
-			this.SC11401D.FontSize = Math.Abs(ZRC * ZRRDF * ZRRDF222 * ZRE0);
+			this.SC11401D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH4);
 		}
 
 		private void SC11401_MouseLeave(object sender, MouseEventArgs e) {
 			this.SC11401C.Opacity = 0;
-			this.SC11401D.FontSize = Math.Abs(ZRC * ZRRDF * ZRRDF222 * ZRST4);
+			this.SC11401D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH5);
 		}
 
 		private void SC11401_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e) {
@@ -535,8 +535,8 @@ namespace RALDAVIO {
 			this.SC11401C.BorderThickness = new Thickness(1);
 			this.SC11401C.CornerRadius = new CornerRadius(5);
 			this.SC11401C.Background = MPT1;
-			if ((AVF_MouseD30 == 0 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 1 && AVF_MouseD31 == 1)) { AV00_Visual_PKF("0"); }
-			if ((AVF_MouseD30 == 1 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 0 && AVF_MouseD31 == 1)) { AV00_Visual_PKF("0"); }
+			if ((AVF_MouseD30 == 0 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 1 && AVF_MouseD31 == 1)) { PKF("0"); }
+			if ((AVF_MouseD30 == 1 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 0 && AVF_MouseD31 == 1)) { PKF("0"); }
 			AVF_MouseL = 2;
 			AVF_MouseD30 = 0;
 			this.SC11401C.Opacity = 0;
@@ -545,12 +545,12 @@ namespace RALDAVIO {
 		}
 
 		private void SC11402_MouseEnter(object sender, MouseEventArgs e) {
-			this.SC11402D.FontSize = Math.Abs(ZRC * ZRRDF * ZRRDF222 * ZRE0);
+			this.SC11402D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH4);
 		}
 
 		private void SC11402_MouseLeave(object sender, MouseEventArgs e) {
 			this.SC11402C.Opacity = 0;
-			this.SC11402D.FontSize = Math.Abs(ZRC * ZRRDF * ZRRDF222 * ZRST4);
+			this.SC11402D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH5);
 		}
 
 		private void SC11402_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e) {
@@ -571,8 +571,8 @@ namespace RALDAVIO {
 			this.SC11402C.BorderThickness = new Thickness(1);
 			this.SC11402C.CornerRadius = new CornerRadius(5);
 			this.SC11402C.Background = MPT1;
-			if ((AVF_MouseD30 == 0 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 1 && AVF_MouseD31 == 1)) { AV00_Visual_PKF("."); }
-			if ((AVF_MouseD30 == 1 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 0 && AVF_MouseD31 == 1)) { AV00_Visual_PKF("."); }
+			if ((AVF_MouseD30 == 0 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 1 && AVF_MouseD31 == 1)) { PKF("."); }
+			if ((AVF_MouseD30 == 1 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 0 && AVF_MouseD31 == 1)) { PKF("."); }
 			AVF_MouseL = 2;
 			AVF_MouseD30 = 0;
 			this.SC11402C.Opacity = 0;
@@ -581,12 +581,12 @@ namespace RALDAVIO {
 		}
 
 		private void SC11403_MouseEnter(object sender, MouseEventArgs e) {
-			this.SC11403D.FontSize = Math.Abs(ZRC * ZRRDF * ZRRDF222 * ZRE0);
+			this.SC11403D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH4);
 		}
 
 		private void SC11403_MouseLeave(object sender, MouseEventArgs e) {
 			this.SC11403C.Opacity = 0;
-			this.SC11403D.FontSize = Math.Abs(ZRC * ZRRDF * ZRRDF222 * ZRST4);
+			this.SC11403D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH5);
         }
     }
 }

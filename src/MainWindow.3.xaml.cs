@@ -18,10 +18,8 @@ using Microsoft.Win32;
 using System.Reflection.Emit;
 using System.Windows.Forms;
 using System.Windows.Interop;
-using Microsoft.Windows.Controls;
 using System.Windows.Threading;
 using System.Media;
-using FSO;
 using System.Diagnostics.Eventing.Reader;
 
 
@@ -182,6 +180,70 @@ namespace RALDAVIO
         int recResId = 0;
         public String str = "";
         public string strOne = "";
+
+        public string Text1 = "";//鼠标钩子最后按键
+        public string Text2 = "";
+        public string Text3 = "";
+        public string Text4 = "";
+        public string Text8 = "";
+
+        //AVF.ini 基础参数
+        public string single_instance = "";
+        public string Mobile = "";
+        public string start_extended = "";
+        public string start_Reset = "";
+        public string close_action = "";
+        public string zalvavex_action = "";
+        public string LanguageQ = "";
+        public string start_Application = "";
+        public string control_AUTO = "";
+        public string wirte_muti_chars = "";
+
+        //手写识别语言范围位
+        public string mix_bit0 = "", mix_bit1 = "", mix_bit2 = "", mix_bit3 = "", mix_bit4 = "", mix_bit5 = "", mix_bit6 = "", mix_bit7 = "", mix_bit8 = "", mix_bit9 = "", mix_bit10 = "", mix_bit11 = "", mix_bit12 = "", mix_bit13 = "", mix_bit14 = "", mix_bit15 = "", mix_bit16 = "";
+        public string mixT_bit0 = "", mixT_bit1 = "", mixT_bit2 = "", mixT_bit3 = "", mixT_bit4 = "", mixT_bit5 = "", mixT_bit6 = "", mixT_bit7 = "", mixT_bit8 = "", mixT_bit9 = "", mixT_bit10 = "", mixT_bit11 = "", mixT_bit12 = "", mixT_bit13 = "", mixT_bit14 = "", mixT_bit15 = "", mixT_bit16 = "";
+        public string mixE_bit0 = "", mixE_bit1 = "", mixE_bit2 = "", mixE_bit3 = "", mixE_bit4 = "", mixE_bit5 = "", mixE_bit6 = "", mixE_bit7 = "", mixE_bit8 = "", mixE_bit9 = "", mixE_bit10 = "", mixE_bit11 = "", mixE_bit12 = "", mixE_bit13 = "", mixE_bit14 = "", mixE_bit15 = "", mixE_bit16 = "";
+        public string mixJ_bit0 = "", mixJ_bit1 = "", mixJ_bit2 = "", mixJ_bit3 = "", mixJ_bit4 = "", mixJ_bit5 = "", mixJ_bit6 = "", mixJ_bit7 = "", mixJ_bit8 = "", mixJ_bit9 = "", mixJ_bit10 = "", mixJ_bit11 = "", mixJ_bit12 = "", mixJ_bit13 = "", mixJ_bit14 = "", mixJ_bit15 = "", mixJ_bit16 = "";
+        public string mixK_bit0 = "", mixK_bit1 = "", mixK_bit2 = "", mixK_bit3 = "", mixK_bit4 = "", mixK_bit5 = "", mixK_bit6 = "", mixK_bit7 = "", mixK_bit8 = "", mixK_bit9 = "", mixK_bit10 = "", mixK_bit11 = "", mixK_bit12 = "", mixK_bit13 = "", mixK_bit14 = "", mixK_bit15 = "", mixK_bit16 = "";
+
+        int LanguageR = 0;
+        int Zh_R = 0;
+        int wait_count = 0;
+        int pen_width = 0;
+        int AVF_MouseD30 = 0;
+        int AVF_MouseD31 = 0;
+        int AVF_MouseL = 0;
+        int AVF_1_2 = 0;
+        int High_family_font = 0;
+
+        byte pen_colorA = 0;
+        byte pen_colorR = 0;
+        byte pen_colorG = 0;
+        byte pen_colorB = 0;
+        byte Windows_colorA = 0;
+        byte Windows_colorR = 0;
+        byte Windows_colorG = 0;
+        byte Windows_colorB = 0;
+
+        double B_Left = 150;
+        double B_Top = 150;
+        double HW_Left = 150;
+        double HW_Top = 150;
+        double JP_Left = 150;
+        double JP_Top = 150;
+        double S_Left = 150;
+        double S_Top = 150;
+        double Q_Left = 150;
+        double Q_Top = 150;
+        double ZHS3 = 1.2;
+        double ZHJ3 = 1.2;
+
+        bool a = false;
+
+        DispatcherTimer ttt000, ttt1, ttt2, ttt3, ttt4, ttt7, ttt8, ttt9, ttt11, ttt12, ttt13, ttt14, ttt15, ttt16;
+        DispatcherTimer ttt20, ttt200, ttt2000, ttt30, ttt31, ttt41;
+
+        AVFH.WJZHook m_WJZHook;
         #endregion
 
 
@@ -687,6 +749,7 @@ namespace RALDAVIO
 
             //笔迹绘制窗口读取
             PHW11101(); PHW11124(); PHW11127(); PHW11103(); PHW11104(); PHW11105(); PHW11115(); PHW11116();
+            PHW11106();
 
             //手写识别键盘(深蓝)
             LHW11101();

@@ -18,6 +18,37 @@ namespace RALDAVIO
 		}
 
 		/// <summary>
+		/// Writes the window sizes and positions back to AVF.ini beside the exe, as whole numbers
+		/// for the constructor's Convert.ToInt32; a missing file stays missing.
+		/// </summary>
+		private void RALDAVIO_saveing_file()
+		{
+			string ini = System.Windows.Forms.Application.StartupPath + "\\AVF.ini";
+			if (!System.IO.File.Exists(ini))
+			{
+				return;
+			}
+			WritePrivateProfileString("RALDAVIO_Windows", "K.B.width", ((int)WinB_DX).ToString(), ini);
+			WritePrivateProfileString("RALDAVIO_Windows", "K.B.height", ((int)WinB_DY).ToString(), ini);
+			WritePrivateProfileString("RALDAVIO_Windows", "K.B.Left", ((int)B_Left).ToString(), ini);
+			WritePrivateProfileString("RALDAVIO_Windows", "K.B.Top", ((int)B_Top).ToString(), ini);
+			WritePrivateProfileString("RALDAVIO_Windows", "K.HW.Left", ((int)HW_Left).ToString(), ini);
+			WritePrivateProfileString("RALDAVIO_Windows", "K.HW.Top", ((int)HW_Top).ToString(), ini);
+			WritePrivateProfileString("RALDAVIO_Windows", "K.JP.Left", ((int)JP_Left).ToString(), ini);
+			WritePrivateProfileString("RALDAVIO_Windows", "K.JP.Top", ((int)JP_Top).ToString(), ini);
+			WritePrivateProfileString("RALDAVIO_Windows", "K.SC.Left", ((int)S_Left).ToString(), ini);
+			WritePrivateProfileString("RALDAVIO_Windows", "K.SC.Top", ((int)S_Top).ToString(), ini);
+			WritePrivateProfileString("RALDAVIO_Windows", "K.QM.Left", ((int)J_Left).ToString(), ini);
+			WritePrivateProfileString("RALDAVIO_Windows", "K.QM.Top", ((int)J_Top).ToString(), ini);
+			WritePrivateProfileString("RALDAVIO_H.W.", "H.W.width", ((int)WinHA_X).ToString(), ini);
+			WritePrivateProfileString("RALDAVIO_H.W.", "H.W.height", ((int)WinHA_Y).ToString(), ini);
+			WritePrivateProfileString("RALDAVIO_H.W.", "J.W.width", ((int)WinJHA_X).ToString(), ini);
+			WritePrivateProfileString("RALDAVIO_H.W.", "J.W.height", ((int)WinJHA_Y).ToString(), ini);
+			WritePrivateProfileString("RALDAVIO_H.W.", "S.W.width", ((int)WinSHA_X).ToString(), ini);
+			WritePrivateProfileString("RALDAVIO_H.W.", "S.W.height", ((int)WinSHA_Y).ToString(), ini);
+		}
+
+		/// <summary>
 		/// Global hook callback for every mouse event. Each one-shot flag below is cleared once
 		/// handled, so move events that keep Text1 unchanged do not re-run them.
 		/// </summary>

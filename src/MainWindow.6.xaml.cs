@@ -134,7 +134,7 @@ namespace RALDAVIO
 
                     if (start_Reset == "true")
                     {
-                        if (avf96_action == "2")
+                        if (zalvavex_action == "2")
                         {
 
 
@@ -410,6 +410,7 @@ namespace RALDAVIO
                         PHW11103();
                         PHW11104();
                         PHW11105();
+                        PHW11106();
 
 
                         PHW11115();

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Ink;
-using Interop.AVF960;
 using System.Runtime.InteropServices;
 using System.IO;
 using System.Windows.Automation;
@@ -571,10 +570,10 @@ namespace RALDAVIO
                 {
                     if (H7 == 0)
                     {
-                        // avf96_action selects what collapsing does: "2" shrinks to the button,
+                        // zalvavex_action selects what collapsing does: "2" shrinks to the button,
                         // "0" releases the recognizer before closing the window, and "1" changes
                         // no layout.
-                        if (avf96_action == "2")
+                        if (zalvavex_action == "2")
                         {        
                             this.RALDAVIO.Visibility = Visibility.Hidden;
                             TH96HW.Visibility = Visibility.Hidden;
@@ -632,13 +631,13 @@ namespace RALDAVIO
                         else
                         {
 
-                            if (avf96_action == "1")
+                            if (zalvavex_action == "1")
                             {
                                 H7 = 0;                                
                             }
                             else
                             {
-                                if (avf96_action == "0")//关闭处理入口
+                                if (zalvavex_action == "0")//关闭处理入口
                                 {
                                     CRecognize.RecMdRelease(recResId);
                                     Close();

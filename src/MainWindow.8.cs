@@ -10,8 +10,6 @@ using System.Windows.Resources;
 using System.Windows.Markup;
 using System.Windows.Threading;
 using Microsoft.Win32;
-using StrHandler;
-using PKT;
 using System.Media;
 
 namespace RALDAVIO
