@@ -199,7 +199,7 @@ namespace RALDAVIO
         private void ttt200_Tick(object sender, System.EventArgs e)
         {
             ttt200.Stop();
-
+            ttt20.Start();
         }
         private void ttt20_Tick(object sender, System.EventArgs e)
         {

@@ -21,6 +21,7 @@ namespace RALDAVIO
         public D1()
         {
             InitializeComponent();
+            CPU();
             // DispatcherTimer ticks on the UI thread, so the handlers can change Topmost and call
             // Close directly.
             ttt000 = new DispatcherTimer();
