@@ -21,10 +21,10 @@ namespace RALDAVIO {
 			this.SC11105C.BorderThickness = new Thickness(1);
 			this.SC11105C.CornerRadius = new CornerRadius(5);
 			this.SC11105C.Background = MPT1;
-			AVF_MouseL = 2;
-			AVF_MouseD30 = 0;
+			K0 = 2;
+			K1 = 0;
 			this.SC11105C.Opacity = 0;
-			High_family_font = 0;
+			H6 = 0;
 		}
 
 		/// <summary>
@@ -43,7 +43,7 @@ namespace RALDAVIO {
 		}
 
 		/// <summary>
-		/// The Preview event runs before child elements handle the press. AVF_MouseL 1 marks the
+		/// The Preview event runs before child elements handle the press. K0 1 marks the
 		/// press as in progress.
 		/// </summary>
 		private void SC11201_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e) {
@@ -54,7 +54,7 @@ namespace RALDAVIO {
 			this.SC11201C.BorderThickness = new Thickness(1);
 			this.SC11201C.CornerRadius = new CornerRadius(5);
 			// Stays 1 until the matching button-up sets 2.
-			AVF_MouseL = 1;
+			K0 = 1;
 		}
 
 		private void SC11201_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e) {
@@ -65,16 +65,16 @@ namespace RALDAVIO {
 			this.SC11201C.BorderThickness = new Thickness(1);
 			this.SC11201C.CornerRadius = new CornerRadius(5);
 			this.SC11201C.Background = MPT1;
-			// Together the two conditions enter the key whenever AVF_MouseD30 and AVF_MouseD31 are
+			// Together the two conditions enter the key whenever K1 and K2 are
 			// each 0 or 1. Any other value enters nothing.
-			if ((AVF_MouseD30 == 0 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 1 && AVF_MouseD31 == 1)) { PKF("4"); }
-			if ((AVF_MouseD30 == 1 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 0 && AVF_MouseD31 == 1)) { PKF("4"); }
-			// Every release ends with AVF_MouseL 2 and AVF_MouseD30 0, so the next press starts
+			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { PKF("4"); }
+			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { PKF("4"); }
+			// Every release ends with K0 2 and K1 0, so the next press starts
 			// from the same state.
-			AVF_MouseL = 2;
-			AVF_MouseD30 = 0;
+			K0 = 2;
+			K1 = 0;
 			this.SC11201C.Opacity = 0;
-			High_family_font = 0;
+			H6 = 0;
 			// Keys 4, 2, 3, 0, the decimal point and Right save settings on release. Keys 5, 6 and
 			// Left do not.
 			RALDAVIO_saveing_file();
@@ -96,7 +96,7 @@ namespace RALDAVIO {
 			this.SC11202C.Background = MPT1;
 			this.SC11202C.BorderThickness = new Thickness(1);
 			this.SC11202C.CornerRadius = new CornerRadius(5);
-			AVF_MouseL = 1;
+			K0 = 1;
 		}
 
 		private void SC11202_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e) {
@@ -107,12 +107,12 @@ namespace RALDAVIO {
 			this.SC11202C.BorderThickness = new Thickness(1);
 			this.SC11202C.CornerRadius = new CornerRadius(5);
 			this.SC11202C.Background = MPT1;
-			if ((AVF_MouseD30 == 0 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 1 && AVF_MouseD31 == 1)) { PKF("5"); }
-			if ((AVF_MouseD30 == 1 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 0 && AVF_MouseD31 == 1)) { PKF("5"); }
-			AVF_MouseL = 2;
-			AVF_MouseD30 = 0;
+			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { PKF("5"); }
+			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { PKF("5"); }
+			K0 = 2;
+			K1 = 0;
 			this.SC11202C.Opacity = 0;
-			High_family_font = 0;
+			H6 = 0;
 		}
 
 		private void SC11203_MouseEnter(object sender, MouseEventArgs e) {
@@ -131,7 +131,7 @@ namespace RALDAVIO {
 			this.SC11203C.Background = MPT1;
 			this.SC11203C.BorderThickness = new Thickness(1);
 			this.SC11203C.CornerRadius = new CornerRadius(5);
-			AVF_MouseL = 1;
+			K0 = 1;
 		}
 
 		private void SC11203_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e) {
@@ -142,12 +142,12 @@ namespace RALDAVIO {
 			this.SC11203C.BorderThickness = new Thickness(1);
 			this.SC11203C.CornerRadius = new CornerRadius(5);
 			this.SC11203C.Background = MPT1;
-			if ((AVF_MouseD30 == 0 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 1 && AVF_MouseD31 == 1)) { PKF("6"); }
-			if ((AVF_MouseD30 == 1 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 0 && AVF_MouseD31 == 1)) { PKF("6"); }
-			AVF_MouseL = 2;
-			AVF_MouseD30 = 0;
+			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { PKF("6"); }
+			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { PKF("6"); }
+			K0 = 2;
+			K1 = 0;
 			this.SC11203C.Opacity = 0;
-			High_family_font = 0;
+			H6 = 0;
 		}
 
 		private void SC11204_MouseEnter(object sender, MouseEventArgs e) {
@@ -166,7 +166,7 @@ namespace RALDAVIO {
 			this.SC11204C.Background = MPT1;
 			this.SC11204C.BorderThickness = new Thickness(1);
 			this.SC11204C.CornerRadius = new CornerRadius(5);
-			AVF_MouseL = 1;
+			K0 = 1;
 		}
 
 		private void SC11204_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e) {
@@ -179,12 +179,12 @@ namespace RALDAVIO {
 			this.SC11204C.Background = MPT1;
 			// SendWait sends the named key to the foreground window and waits for it to be
 			// processed. Named keys need the braces.
-			if ((AVF_MouseD30 == 0 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 1 && AVF_MouseD31 == 1)) { System.Windows.Forms.SendKeys.SendWait("{LEFT}"); }
-			if ((AVF_MouseD30 == 1 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 0 && AVF_MouseD31 == 1)) { System.Windows.Forms.SendKeys.SendWait("{LEFT}"); }
-			AVF_MouseL = 2;
-			AVF_MouseD30 = 0;
+			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { System.Windows.Forms.SendKeys.SendWait("{LEFT}"); }
+			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { System.Windows.Forms.SendKeys.SendWait("{LEFT}"); }
+			K0 = 2;
+			K1 = 0;
 			this.SC11204C.Opacity = 0;
-			High_family_font = 0;
+			H6 = 0;
 		}
 
 		private void SC11205_MouseEnter(object sender, MouseEventArgs e) {
@@ -203,7 +203,7 @@ namespace RALDAVIO {
 			this.SC11205C.Background = MPT1;
 			this.SC11205C.BorderThickness = new Thickness(1);
 			this.SC11205C.CornerRadius = new CornerRadius(5);
-			AVF_MouseL = 1;
+			K0 = 1;
 		}
 
 		private void SC11205_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e) {
@@ -221,12 +221,12 @@ namespace RALDAVIO {
             // The ini path is built from the executable's folder, not the working directory.
             str = System.Windows.Forms.Application.StartupPath + @"\AVF1.ini";
             strOne = System.IO.Path.GetFileNameWithoutExtension(str);
-            // Records keypad as the start mode, but only if the ini already exists; the file is
+            // Records keyboard as the start mode, but only if the ini already exists; the file is
             // never created here.
             if (System.IO.File.Exists(str)) { WritePrivateProfileString("RALDAVIO_Windows", "start_Application", "1", str); } else { }
-			// 1 marks keypad mode, matching the start_Application value written above.
-			AVF_1_2 = 1;
-			// Hides the TH96SC panel and then shows the RALDAVIO keypad at its final position.
+			// 1 marks keyboard mode, matching the start_Application value written above.
+			H2 = 1;
+			// Hides the TH96SC panel and then shows the RALDAVIO keyboard at its final position.
 			TH96SC.Visibility = Visibility.Hidden;
 			// Limits are set before the size so the new Width and Height fall in this mode's
 			// range, not the previous mode's.
@@ -267,10 +267,10 @@ namespace RALDAVIO {
             if (ATH96.Top > Win_Y - WinB_DY - WinD_XY) ATH96.Top = Win_Y - WinB_DY - WinD_XY;
             // Made visible only after size and position are final.
             this.RALDAVIO.Visibility = Visibility.Visible;
-			AVF_MouseL = 2;
-			AVF_MouseD30 = 0;
+			K0 = 2;
+			K1 = 0;
 			this.SC11205C.Opacity = 0;
-			High_family_font = 0;
+			H6 = 0;
 		}
 
 		private void SC11301_MouseEnter(object sender, MouseEventArgs e) {
@@ -289,7 +289,7 @@ namespace RALDAVIO {
 			this.SC11301C.Background = MPT1;
 			this.SC11301C.BorderThickness = new Thickness(1);
 			this.SC11301C.CornerRadius = new CornerRadius(5);
-			AVF_MouseL = 1;
+			K0 = 1;
 		}
 
 		private void SC11301_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e) {
@@ -300,12 +300,12 @@ namespace RALDAVIO {
 			this.SC11301C.BorderThickness = new Thickness(1);
 			this.SC11301C.CornerRadius = new CornerRadius(5);
 			this.SC11301C.Background = MPT1;
-			if ((AVF_MouseD30 == 0 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 1 && AVF_MouseD31 == 1)) { PKF("1"); };
-			if ((AVF_MouseD30 == 1 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 0 && AVF_MouseD31 == 1)) { PKF("1"); };
-			AVF_MouseL = 2;
-			AVF_MouseD30 = 0;
+			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { PKF("1"); };
+			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { PKF("1"); };
+			K0 = 2;
+			K1 = 0;
 			this.SC11301C.Opacity = 0;
-			High_family_font = 0;
+			H6 = 0;
 		}
 
 		private void SC11302_MouseEnter(object sender, MouseEventArgs e) {
@@ -324,7 +324,7 @@ namespace RALDAVIO {
 			this.SC11302C.Background = MPT1;
 			this.SC11302C.BorderThickness = new Thickness(1);
 			this.SC11302C.CornerRadius = new CornerRadius(5);
-			AVF_MouseL = 1;
+			K0 = 1;
 		}
 
 		private void SC11302_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e) {
@@ -335,12 +335,12 @@ namespace RALDAVIO {
 			this.SC11302C.BorderThickness = new Thickness(1);
 			this.SC11302C.CornerRadius = new CornerRadius(5);
 			this.SC11302C.Background = MPT1;
-			if ((AVF_MouseD30 == 0 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 1 && AVF_MouseD31 == 1)) { PKF("2"); }
-			if ((AVF_MouseD30 == 1 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 0 && AVF_MouseD31 == 1)) { PKF("2"); }
-			AVF_MouseL = 2;
-			AVF_MouseD30 = 0;
+			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { PKF("2"); }
+			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { PKF("2"); }
+			K0 = 2;
+			K1 = 0;
 			this.SC11302C.Opacity = 0;
-			High_family_font = 0;
+			H6 = 0;
 			RALDAVIO_saveing_file();
 		}
 
@@ -360,7 +360,7 @@ namespace RALDAVIO {
 			this.SC11303C.Background = MPT1;
 			this.SC11303C.BorderThickness = new Thickness(1);
 			this.SC11303C.CornerRadius = new CornerRadius(5);
-			AVF_MouseL = 1;
+			K0 = 1;
 		}
 
 		private void SC11303_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e) {
@@ -371,12 +371,12 @@ namespace RALDAVIO {
 			this.SC11303C.BorderThickness = new Thickness(1);
 			this.SC11303C.CornerRadius = new CornerRadius(5);
 			this.SC11303C.Background = MPT1;
-			if ((AVF_MouseD30 == 0 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 1 && AVF_MouseD31 == 1)) { PKF("3"); }
-			if ((AVF_MouseD30 == 1 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 0 && AVF_MouseD31 == 1)) { PKF("3"); }
-			AVF_MouseL = 2;
-			AVF_MouseD30 = 0;
+			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { PKF("3"); }
+			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { PKF("3"); }
+			K0 = 2;
+			K1 = 0;
 			this.SC11303C.Opacity = 0;
-			High_family_font = 0;
+			H6 = 0;
 			RALDAVIO_saveing_file();
 		}
 
@@ -396,7 +396,7 @@ namespace RALDAVIO {
 			this.SC11304C.Background = MPT1;
 			this.SC11304C.BorderThickness = new Thickness(1);
 			this.SC11304C.CornerRadius = new CornerRadius(5);
-			AVF_MouseL = 1;
+			K0 = 1;
 		}
 
 		private void SC11304_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e) {
@@ -409,12 +409,12 @@ namespace RALDAVIO {
 			this.SC11304C.Background = MPT1;
 			// Same flag rule as the digit keys, but it sends a Right arrow key press instead of a
 			// character.
-			if ((AVF_MouseD30 == 0 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 1 && AVF_MouseD31 == 1)) { System.Windows.Forms.SendKeys.SendWait("{RIGHT}"); }
-			if ((AVF_MouseD30 == 1 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 0 && AVF_MouseD31 == 1)) { System.Windows.Forms.SendKeys.SendWait("{RIGHT}"); }
-			AVF_MouseL = 2;
-			AVF_MouseD30 = 0;
+			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { System.Windows.Forms.SendKeys.SendWait("{RIGHT}"); }
+			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { System.Windows.Forms.SendKeys.SendWait("{RIGHT}"); }
+			K0 = 2;
+			K1 = 0;
 			this.SC11304C.Opacity = 0;
-			High_family_font = 0;
+			H6 = 0;
 			RALDAVIO_saveing_file();
 		}
 
@@ -434,7 +434,7 @@ namespace RALDAVIO {
 			this.SC11305C.Background = MPT1;
 			this.SC11305C.BorderThickness = new Thickness(1);
 			this.SC11305C.CornerRadius = new CornerRadius(5);
-			AVF_MouseL = 1;
+			K0 = 1;
 		}
 
 		private void SC11305_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e) {
@@ -447,7 +447,7 @@ namespace RALDAVIO {
 			this.SC11305C.Background = MPT1;
 			// Only flag values 0 or 1 switch to handwriting. Any other value skips the switch but
 			// still resets the press state below.
-			if (AVF_MouseD30 == 0 || AVF_MouseD30 == 1) {
+			if (K1 == 0 || K1 == 1) {
 				ttt20.Stop();
                 ttt200.Start();
                 str = System.Windows.Forms.Application.StartupPath + @"\AVF1.ini";
@@ -455,16 +455,16 @@ namespace RALDAVIO {
                 // Records handwriting as the start mode, with the same rule that only an existing
                 // ini is updated.
                 if (System.IO.File.Exists(str)) { WritePrivateProfileString("RALDAVIO_Windows", "start_Application", "2", str); } else { }
-				AVF_MouseL = 2;
-				AVF_MouseD30 = 0;
+				K0 = 2;
+				K1 = 0;
 				PK11401C.Opacity = 0;
 				PK11401E.Opacity = 1;
-				High_family_font = 0;
+				H6 = 0;
 				RALDAVIO_saveing_file();
 				ttt13.Start();
 				ttt16.Start();
 				// 2 marks handwriting mode, matching the start_Application value written above.
-				AVF_1_2 = 2;
+				H2 = 2;
 				// Hides TH96SC and shows the ink canvas together with the TH96HW container.
 				TH96SC.Visibility = Visibility.Hidden;
 				myInkCanvas1.Visibility = Visibility.Visible;
@@ -501,10 +501,10 @@ namespace RALDAVIO {
             }
 			// These resets also run after a switch, so RALDAVIO_saveing_file is reached a second time
 			// in that case.
-			AVF_MouseL = 2;
-			AVF_MouseD30 = 0;
+			K0 = 2;
+			K1 = 0;
 			this.SC11305C.Opacity = 0;
-			High_family_font = 0;
+			H6 = 0;
 			RALDAVIO_saveing_file();
 		}
 
@@ -524,7 +524,7 @@ namespace RALDAVIO {
 			this.SC11401C.Background = MPT1;
 			this.SC11401C.BorderThickness = new Thickness(1);
 			this.SC11401C.CornerRadius = new CornerRadius(5);
-			AVF_MouseL = 1;
+			K0 = 1;
 		}
 
 		private void SC11401_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e) {
@@ -535,12 +535,12 @@ namespace RALDAVIO {
 			this.SC11401C.BorderThickness = new Thickness(1);
 			this.SC11401C.CornerRadius = new CornerRadius(5);
 			this.SC11401C.Background = MPT1;
-			if ((AVF_MouseD30 == 0 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 1 && AVF_MouseD31 == 1)) { PKF("0"); }
-			if ((AVF_MouseD30 == 1 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 0 && AVF_MouseD31 == 1)) { PKF("0"); }
-			AVF_MouseL = 2;
-			AVF_MouseD30 = 0;
+			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { PKF("0"); }
+			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { PKF("0"); }
+			K0 = 2;
+			K1 = 0;
 			this.SC11401C.Opacity = 0;
-			High_family_font = 0;
+			H6 = 0;
 			RALDAVIO_saveing_file();
 		}
 
@@ -560,7 +560,7 @@ namespace RALDAVIO {
 			this.SC11402C.Background = MPT1;
 			this.SC11402C.BorderThickness = new Thickness(1);
 			this.SC11402C.CornerRadius = new CornerRadius(5);
-			AVF_MouseL = 1;
+			K0 = 1;
 		}
 
 		private void SC11402_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e) {
@@ -571,12 +571,12 @@ namespace RALDAVIO {
 			this.SC11402C.BorderThickness = new Thickness(1);
 			this.SC11402C.CornerRadius = new CornerRadius(5);
 			this.SC11402C.Background = MPT1;
-			if ((AVF_MouseD30 == 0 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 1 && AVF_MouseD31 == 1)) { PKF("."); }
-			if ((AVF_MouseD30 == 1 && AVF_MouseD31 == 0) || (AVF_MouseD30 == 0 && AVF_MouseD31 == 1)) { PKF("."); }
-			AVF_MouseL = 2;
-			AVF_MouseD30 = 0;
+			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { PKF("."); }
+			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { PKF("."); }
+			K0 = 2;
+			K1 = 0;
 			this.SC11402C.Opacity = 0;
-			High_family_font = 0;
+			H6 = 0;
 			RALDAVIO_saveing_file();
 		}
 

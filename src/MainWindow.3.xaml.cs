@@ -210,11 +210,6 @@ namespace RALDAVIO
         int Zh_R = 0;
         int wait_count = 0;
         int pen_width = 0;
-        int AVF_MouseD30 = 0;
-        int AVF_MouseD31 = 0;
-        int AVF_MouseL = 0;
-        int AVF_1_2 = 0;
-        int High_family_font = 0;
 
         byte pen_colorA = 0;
         byte pen_colorR = 0;

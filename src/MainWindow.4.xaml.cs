@@ -373,6 +373,7 @@ namespace RALDAVIO
 					PK11115C.Opacity = 0.0;
 					RALDAVIO.IsHitTestVisible = true;
 					TH96HW.IsHitTestVisible = true;
+					TH96HJ.IsHitTestVisible = true;
 				}
 			}
 			else

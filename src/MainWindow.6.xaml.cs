@@ -45,6 +45,7 @@ namespace RALDAVIO
             H5 = 0;
             H0 = 0;
             ttt4.Start();
+            ttt11.Start();
             System.Drawing.Point p = System.Windows.Forms.Control.MousePosition;
             X0 = p.X;
             Y0 = p.Y;

@@ -725,7 +725,7 @@ namespace RALDAVIO
                     PK11507D.Content = "Paste";
 
                     PK11501D.Content = "";
-                    PK11502D.Content = "Sign";
+                    PK11502D.Content = "123";
 
                     if (close_action == "0")
                     {
@@ -854,7 +854,7 @@ namespace RALDAVIO
                         ZH4 = 1.2;
                         PK11781F.Visibility = Visibility.Visible;
                         PK11780F.Visibility = Visibility.Hidden;
-                        PK11502D.Content = "Help";
+                        PK11502D.Content = "Sign";
                         PK11503D.Content = "About";
                     }
                     else
