@@ -164,8 +164,11 @@ namespace RALDAVIO
             // tiles.
             this.TTB();
             this.TTX();
-            // This tile's release leaves H11 as it is, whatever H18 holds. The other release
-            // handlers here clear H11 when H18 is 1.
+            bool flag = this.H18 == 1;
+            if (flag)
+            {
+                this.H11 = 0;
+            }
             this.H15 = this.CWHXlabel6.Content.ToString().Length;
             this.K0 = 2;
             this.K1 = 0;

@@ -426,6 +426,7 @@ namespace RALDAVIO
                 {
                     H11 = 0;
                     TTC();
+                    H11 = H11 + 1;
                 }
                 else
                 {

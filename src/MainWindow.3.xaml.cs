@@ -259,11 +259,16 @@ namespace RALDAVIO
             string curFile = Process.GetCurrentProcess().MainModule.ModuleName;
             string fileName = Path.GetFileNameWithoutExtension(curFile);
             Process[] myProcess = Process.GetProcessesByName(fileName);
+            foreach (Process process in myProcess)
+                process.Dispose();
             // GetProcessesByName also returns this process, so a count above one means another
             // copy is already running.
             if (myProcess.Length > 1)//如果可以获取到知道的进程名则说明已经启动
             {
                 this.Close();//关闭已经存在的窗体
+                // A closed window can't be shown, so this copy ends here before it starts timers
+                // or a hook or rewrites the ini.
+                Environment.Exit(0);
             }
 
             str = System.Windows.Forms.Application.StartupPath + "\\AVF.ini";

@@ -216,54 +216,54 @@ namespace RALDAVIO
 								flag = Y1 > 0;
 								if (flag)
 								{
-									flag = ATH96.Height - Y1 < MinA_Y;
+									flag = ATH96.Height - Y1 < MinJH_Y;
 									if (flag)
 									{
-										ATH96.Top += ATH96.Height - MinA_Y;
-										ATH96.Height = (double)MinA_Y;
-										WinB_DY = (double)MinA_Y;
+										ATH96.Top += ATH96.Height - MinJH_Y;
+										ATH96.Height = (double)MinJH_Y;
+										WinJHA_Y = (double)MinJH_Y;
 									}
 									else
 									{
 										ATH96.Height -= Y1;
-										WinB_DY -= Y1;
+										WinJHA_Y -= Y1;
 										ATH96.Top += Y1;
 									}
 								}
 								else
 								{
-									flag = ATH96.Height - Y1 > MaxA_Y;
+									flag = ATH96.Height - Y1 > MaxJH_Y;
 									if (flag)
 									{
-										ATH96.Top -= MaxA_Y - ATH96.Height;
-										ATH96.Height = (double)MaxA_Y;
-										WinB_DY = (double)MaxA_Y;
+										ATH96.Top -= MaxJH_Y - ATH96.Height;
+										ATH96.Height = (double)MaxJH_Y;
+										WinJHA_Y = (double)MaxJH_Y;
 									}
 									else
 									{
 										ATH96.Height -= Y1;
-										WinB_DY -= Y1;
+										WinJHA_Y -= Y1;
 										ATH96.Top += Y1;
 									}
 								}
-								flag = ATH96.Width + X1 < MinA_X;
+								flag = ATH96.Width + X1 < MinJH_X;
 								if (flag)
 								{
-									ATH96.Width = (double)MinA_X;
-									WinB_DX = (double)MinA_X;
+									ATH96.Width = (double)MinJH_X;
+									WinJHA_X = (double)MinJH_X;
 								}
 								else
 								{
-									flag = ATH96.Width + X1 > MaxA_X;
+									flag = ATH96.Width + X1 > MaxJH_X;
 									if (flag)
 									{
-										ATH96.Width = (double)MaxA_X;
-										WinB_DX = (double)MaxA_X;
+										ATH96.Width = (double)MaxJH_X;
+										WinJHA_X = (double)MaxJH_X;
 									}
 									else
 									{
 										ATH96.Width += X1;
-										WinB_DX += X1;
+										WinJHA_X += X1;
 									}
 								}
 								ZH7 = WinB_DX / WinA_DX;
@@ -285,54 +285,54 @@ namespace RALDAVIO
 									flag = Y1 > 0;
 									if (flag)
 									{
-										flag = ATH96.Height - Y1 < MinA_Y;
+										flag = ATH96.Height - Y1 < MinSH_Y;
 										if (flag)
 										{
-											ATH96.Top += ATH96.Height - MinA_Y;
-											ATH96.Height = (double)MinA_Y;
-											WinB_DY = (double)MinA_Y;
+											ATH96.Top += ATH96.Height - MinSH_Y;
+											ATH96.Height = (double)MinSH_Y;
+											WinSHA_Y = (double)MinSH_Y;
 										}
 										else
 										{
 											ATH96.Height -= Y1;
-											WinB_DY -= Y1;
+											WinSHA_Y -= Y1;
 											ATH96.Top += Y1;
 										}
 									}
 									else
 									{
-										flag = ATH96.Height - Y1 > MaxA_Y;
+										flag = ATH96.Height - Y1 > MaxSH_Y;
 										if (flag)
 										{
-											ATH96.Top -= MaxA_Y - ATH96.Height;
-											ATH96.Height = (double)MaxA_Y;
-											WinB_DY = (double)MaxA_Y;
+											ATH96.Top -= MaxSH_Y - ATH96.Height;
+											ATH96.Height = (double)MaxSH_Y;
+											WinSHA_Y = (double)MaxSH_Y;
 										}
 										else
 										{
 											ATH96.Height -= Y1;
-											WinB_DY -= Y1;
+											WinSHA_Y -= Y1;
 											ATH96.Top += Y1;
 										}
 									}
-									flag = ATH96.Width + X1 < MinA_X;
+									flag = ATH96.Width + X1 < MinSH_X;
 									if (flag)
 									{
-										ATH96.Width = (double)MinA_X;
-										WinB_DX = (double)MinA_X;
+										ATH96.Width = (double)MinSH_X;
+										WinSHA_X = (double)MinSH_X;
 									}
 									else
 									{
-										flag = ATH96.Width + X1 > MaxA_X;
+										flag = ATH96.Width + X1 > MaxSH_X;
 										if (flag)
 										{
-											ATH96.Width = (double)MaxA_X;
-											WinB_DX = (double)MaxA_X;
+											ATH96.Width = (double)MaxSH_X;
+											WinSHA_X = (double)MaxSH_X;
 										}
 										else
 										{
 											ATH96.Width += X1;
-											WinB_DX += X1;
+											WinSHA_X += X1;
 										}
 									}
 									ZH7 = WinB_DX / WinA_DX;
@@ -469,15 +469,15 @@ namespace RALDAVIO
 											{
 												ATH96.Top = (double)WinD_XY;
 											}
-											flag = ATH96.Left > (double)Win_X - WinHA_X;
+											flag = ATH96.Left > (double)Win_X - WinJHA_X;
 											if (flag)
 											{
-												ATH96.Left = (double)Win_X - WinHA_X;
+												ATH96.Left = (double)Win_X - WinJHA_X;
 											}
-											flag = ATH96.Top > (double)Win_Y - WinHA_Y - (double)WinD_XY;
+											flag = ATH96.Top > (double)Win_Y - WinJHA_Y - (double)WinD_XY;
 											if (flag)
 											{
-												ATH96.Top = (double)Win_Y - WinHA_Y - (double)WinD_XY;
+												ATH96.Top = (double)Win_Y - WinJHA_Y - (double)WinD_XY;
 											}
 										}
 									}

@@ -124,7 +124,7 @@ namespace RALDAVIO
             this.PK11201E.FontSize = Math.Abs(this.ZH1 * this.ZH3 * this.ZH6);
             this.PK11201E.Margin = new Thickness(this.ZH10 * this.ZH3);
             this.PK11202A.Margin = new Thickness(this.ZH11 + (this.ZH3 * this.ZH3 - this.ZH11));
-            this.PK11202D.FontSize = Math.Abs(this.ZH2 * this.ZH3 * this.ZH3);
+            this.PK11202D.FontSize = Math.Abs(this.ZH2 * this.ZH3);
             this.PK11202D.Margin = new Thickness(this.ZH9 * this.ZH3);
             this.PK11202E.FontSize = Math.Abs(this.ZH1 * this.ZH3 * this.ZH6);
             this.PK11202E.Margin = new Thickness(this.ZH10 * this.ZH3);

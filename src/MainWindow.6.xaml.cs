@@ -13,6 +13,9 @@ namespace RALDAVIO
         /// handlers.
         /// </summary>
         private void PHK00000() {
+            // Subscribed once, while H12 is still 0, like the other PHK* setup blocks.
+            if (H12 == 0)
+            {
            PK00000B.MouseEnter += B00000_MouseEnter;
            PK00000B.MouseLeave += B00000_MouseLeave;
             PK11115B.PreviewMouseLeftButtonDown += B11115_PreviewMouseLeftButtonDown;
@@ -24,6 +27,7 @@ namespace RALDAVIO
             PK11115B.PreviewMouseDown += B00000_PreviewMouseLeftButtonDown;
             PK11115B.PreviewMouseMove += B00000_PreviewMouseMove;
             PK11115B.PreviewMouseUp += B00000_PreviewMouseLeftButtonUp;
+            }
 
         }
 
@@ -481,8 +485,8 @@ namespace RALDAVIO
                     }
                     if (ATH96.Left < 0) ATH96.Left = 0;
                     if (ATH96.Top < WinD_XY) ATH96.Top = WinD_XY;
-                    if (ATH96.Left > Win_X - WinJHA_X) ATH96.Left = Win_X - WinJHA_X;
-                    if (ATH96.Top > Win_Y - WinJHA_Y - WinD_XY) ATH96.Top = Win_Y - WinJHA_Y - WinD_XY;
+                    if (ATH96.Left > Win_X - WinHA_X) ATH96.Left = Win_X - WinHA_X;
+                    if (ATH96.Top > Win_Y - WinHA_Y - WinD_XY) ATH96.Top = Win_Y - WinHA_Y - WinD_XY;
 
                     K0 = 2; K1 = 0;
                     SC11305C.Opacity = 0;
@@ -539,12 +543,12 @@ namespace RALDAVIO
                     else if (start_Reset == "true1")
                     {
 
-                        ATH96.Top += WinHA_Y - WinJHA_X;
+                        ATH96.Top += WinHA_Y - WinJHA_Y;
                     }
                     if (ATH96.Left < 0) ATH96.Left = 0;
                     if (ATH96.Top < WinD_XY) ATH96.Top = WinD_XY;
-                    if (ATH96.Left > Win_X - WinB_DX) ATH96.Left = Win_X - WinB_DX;
-                    if (ATH96.Top > Win_Y - WinB_DY - WinD_XY) ATH96.Top = Win_Y - WinB_DY - WinD_XY;
+                    if (ATH96.Left > Win_X - WinJHA_X) ATH96.Left = Win_X - WinJHA_X;
+                    if (ATH96.Top > Win_Y - WinJHA_Y - WinD_XY) ATH96.Top = Win_Y - WinJHA_Y - WinD_XY;
 
 
                     K0 = 2; K1 = 0;
@@ -552,8 +556,6 @@ namespace RALDAVIO
                     H6 = 0;
                     TH96HJ.Visibility = Visibility.Visible;
                     myInkJ.Visibility = Visibility.Visible;
-                    ATH96.Left = J_Left;
-                    ATH96.Top = J_Top;
                     if (H2 != 3)
                     {
                         AAT2();
@@ -613,7 +615,7 @@ namespace RALDAVIO
                     else if (start_Reset == "true1")
                     {
 
-                        ATH96.Top = WinB_DY - WinSHA_Y;
+                        ATH96.Top += WinB_DY - WinSHA_Y;
                     }
                     if (ATH96.Left + ATH96.Width > Win_X)
                     {

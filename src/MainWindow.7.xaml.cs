@@ -44,12 +44,12 @@ namespace RALDAVIO
                     // Any exception from opening or saving under Public Documents falls back to
                     // the root of C:. An exception in the fallback leaves this handler before the
                     // pad is reset.
-                    using (Stream stms = File.Open("C:/Users/Public/Documents/HJ01.png", FileMode.OpenOrCreate))
+                    using (Stream stms = File.Open("C:/Users/Public/Documents/HJ01.png", FileMode.Create))
                         encoders.Save(stms);
                 }
                 catch
                 {
-                    using (Stream stm = File.Open("C:/HJ01.png", FileMode.OpenOrCreate))
+                    using (Stream stm = File.Open("C:/HJ01.png", FileMode.Create))
                         encoders.Save(stm);                
                 }
                 
@@ -59,12 +59,12 @@ namespace RALDAVIO
                 T2 = 1;
                 try
                 {
-                    using (Stream stms = File.Open("C:/Users/Public/Documents/HJ02.png", FileMode.OpenOrCreate))
+                    using (Stream stms = File.Open("C:/Users/Public/Documents/HJ02.png", FileMode.Create))
                         encoders.Save(stms);
                 }
                 catch
                 {
-                    using (Stream stm = File.Open("C:/HJ02.png", FileMode.OpenOrCreate))
+                    using (Stream stm = File.Open("C:/HJ02.png", FileMode.Create))
                         encoders.Save(stm);                
                 }
             }
@@ -310,9 +310,9 @@ namespace RALDAVIO
             for (int q1 = 0; q1 < t1.Length; q1++)
             {
                 int t2 = (int)t1[q1];
-                // Parentheses and braces have special meaning to SendKeys, so they are wrapped in
-                // braces; for example "(" is sent as "{(}".
-                if (t2 == '(' || t2 == ')' || t2 == '}' || t2 == '{')
+                // Parentheses, braces, brackets and + ^ % ~ have special meaning to SendKeys, so
+                // they are wrapped in braces; for example "(" is sent as "{(}".
+                if (t2 == '(' || t2 == ')' || t2 == '}' || t2 == '{' || t2 == '[' || t2 == ']' || t2 == '+' || t2 == '^' || t2 == '%' || t2 == '~')
                 {
                     System.Windows.Forms.SendKeys.SendWait("{" + t1[q1] + "}");
                 }
@@ -534,7 +534,7 @@ namespace RALDAVIO
                                     {
                                         if (start_Reset == "true1")
                                         {
-                                            ATH96.Top = WinB_DY - WinSHA_Y;
+                                            ATH96.Top += WinB_DY - WinSHA_Y;
                                         }
                                     }
 
@@ -649,7 +649,11 @@ namespace RALDAVIO
                             K4 = 1;
 
                         }
-                        H7 = 1;
+                        // Action "1" leaves the panel expanded, so H7 stays 0 for it.
+                        if (zalvavex_action != "1")
+                        {
+                            H7 = 1;
+                        }
                     }
                 }
             }

@@ -64,9 +64,10 @@ namespace RALDAVIO
                     ATH96.Left -= (WinSHA_X - WinB_DX);
                 }
                 TH96SC.Visibility = Visibility.Visible;//背景色块 显示
-                // "true" restores the saved S_Left/S_Top, and "true1" keeps Left and puts the
-                // bottom edge at WinB_DY. Any other value keeps the position computed above. The
-                // comparisons are exact and case-sensitive.
+                // "true" restores the saved S_Left/S_Top, and "true1" keeps Left and shifts Top by
+                // the keyboard's height less the keypad's, so the bottom edge stays put. Any other
+                // value keeps the position computed above. The comparisons are exact and
+                // case-sensitive.
                 if (start_Reset == "true")
                 {
                     ATH96.Left = S_Left;
@@ -74,7 +75,7 @@ namespace RALDAVIO
                 }
                 else if (start_Reset == "true1")
                 {
-                    ATH96.Top = WinB_DY - WinSHA_Y;
+                    ATH96.Top += WinB_DY - WinSHA_Y;
                 }
                 //窗体 触边限制
                 if (ATH96.Left < 0) ATH96.Left = 0;
@@ -107,13 +108,13 @@ namespace RALDAVIO
                 }
                 else if (start_Reset == "true1")
                 {
-                    ATH96.Top += (WinHA_Y - WinJHA_X);
+                    ATH96.Top += (WinHA_Y - WinJHA_Y);
                 }
                 //窗体 触边限制
                 if (ATH96.Left < 0) ATH96.Left = 0;
                 if (ATH96.Top < WinD_XY) ATH96.Top = WinD_XY;
-                if (ATH96.Left > Win_X - WinB_DX) ATH96.Left = Win_X - WinB_DX;
-                if (ATH96.Top > Win_Y - WinB_DY - WinD_XY) ATH96.Top = Win_Y - WinB_DY - WinD_XY;
+                if (ATH96.Left > Win_X - WinJHA_X) ATH96.Left = Win_X - WinJHA_X;
+                if (ATH96.Top > Win_Y - WinJHA_Y - WinD_XY) ATH96.Top = Win_Y - WinJHA_Y - WinD_XY;
                 //界面复位
                 K0 = 2;
                 K1 = 0;
@@ -121,9 +122,6 @@ namespace RALDAVIO
                 H6 = 0;
                 TH96HJ.Visibility = Visibility.Visible;//解锁快捷墨迹页面
                 myInkJ.Visibility = Visibility.Visible;
-                //设置画布显示属性绑定 当缩放界面时--将导致窗体可能出现坐标偏移
-                ATH96.Left = J_Left;
-                ATH96.Top = J_Top;
 
                 // AAT2 runs only when switching into mode 3 from another mode, not again while H2
                 // is already 3.

@@ -430,8 +430,7 @@ namespace RALDAVIO
         void PHK11204()
         {
 
-            // Same setup as PHK11208 for tile 11204, except that A's margin is set only inside
-            // this one-time block.
+            // Same setup as PHK11208 for tile 11204.
             if (H12 == 0)
             {
 
@@ -492,10 +491,9 @@ namespace RALDAVIO
             }
 
 
+            PK11204A.Margin = new Thickness(ZH11*ZH3);
             // set size & pos 
             PK11204D.FontSize = System.Math.Abs(ZH2*ZH3);
-            // Only D and E are rescaled on later calls; PK11204A keeps the margin computed on the
-            // first call, so a new ZH3 or ZH11 does not reach it.
             PK11204D.Margin = new Thickness(ZH9*ZH3);
             PK11204E.FontSize = System.Math.Abs(ZH1*ZH3*ZH6);
             PK11204E.Margin = new Thickness(ZH10*ZH3);
@@ -507,8 +505,7 @@ namespace RALDAVIO
         void PHK11203()
         {
 
-            // Same setup as PHK11208 for tile 11203, except that A's margin is set only inside
-            // this one-time block.
+            // Same setup as PHK11208 for tile 11203.
             if (H12 == 0)
             {
 
@@ -569,10 +566,9 @@ namespace RALDAVIO
             }
 
 
+            PK11203A.Margin = new Thickness(ZH11*ZH3);
             // set size & pos 
             PK11203D.FontSize = System.Math.Abs(ZH2*ZH3);
-            // Only D and E are rescaled on later calls; PK11203A keeps the margin computed on the
-            // first call, so a new ZH3 or ZH11 does not reach it.
             PK11203D.Margin = new Thickness(ZH9*ZH3);
             PK11203E.FontSize = System.Math.Abs(ZH1*ZH3*ZH6);
             PK11203E.Margin = new Thickness(ZH10*ZH3);

@@ -42,10 +42,12 @@ namespace RALDAVIO
         }
 
         /// <summary>
-        /// Closes the window 10 s after construction.
+        /// Closes the window 10 s after construction, and stops both timers with it.
         /// </summary>
         private void ttt8000_Tick(object sender, EventArgs e)
         {
+            ttt000.Stop();
+            ttt8000.Stop();
             this.Close();
         }
         /// <summary>

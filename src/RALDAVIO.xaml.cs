@@ -472,7 +472,7 @@ namespace RALDAVIO
             PHT();
         }
 
-        //B11115 ENTER
+        //B11115 MOVE HANDLE (Enter is B11313)
 
         private void B11115_MouseEnter(object sender, MouseEventArgs e)
         {
