@@ -9,7 +9,6 @@ namespace RALDAVIO
 {
     public partial class MainWindow : Window
     {
-        #region P_Overall_3
 
         /// <summary>
         /// Styles key 11115 and sizes it from the ZH factors. The first block runs only while H12
@@ -118,9 +117,7 @@ namespace RALDAVIO
             PK11115E.Margin = new Thickness(ZH10 * ZH3);
             #endregion P_L_H
         }
-        #endregion
 
-        #region P_P_1
         #region 11101
 
         /// <summary>
@@ -749,7 +746,6 @@ namespace RALDAVIO
             PK11109C.CornerRadius = new CornerRadius(5);
             K0 = 1;
         }
-        #endregion
         #endregion
 
     }

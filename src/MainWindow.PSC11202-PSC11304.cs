@@ -8,7 +8,6 @@ namespace RALDAVIO
     public partial class MainWindow
     {
 
-        #region Part
 
         /// <summary>
         /// Sets up tile SC11202 from its parts A, B, C and D. Styling, handlers and Canvas
@@ -493,7 +492,6 @@ namespace RALDAVIO
             SC11304D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3);
             SC11304D.Margin = new Thickness(ZH9 * ZHS3 * 2.4, ZH9 * ZHS3, ZH9 * ZHS3, ZH9 * ZHS3);
         }
-        #endregion
 
     }
 }
