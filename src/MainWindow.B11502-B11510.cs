@@ -33,8 +33,8 @@ namespace RALDAVIO
             PK11502C.Background = myRadialGradientBrush;
             if (K1 == 0)
             {
-                ttt20.Stop();//transparent1
-                ttt200.Start();//transparent2
+                requestTimer.Stop();//transparent1
+                requestRestartTimer.Start();//transparent2
                 //写INI档
                 str = System.Windows.Forms.Application.StartupPath + @"\AVF1.ini";  //组合INI档名称 （完整路径）
                 strOne = System.IO.Path.GetFileNameWithoutExtension(str);//当前文件名（不含后缀）             
@@ -223,13 +223,13 @@ namespace RALDAVIO
                     //还原为标准界面 
                     //界面偏移复位（得到当前窗口位置）
                     H7 = 0;//关闭相机曝光滑竿标志位
-                    // The window is moved back to B_Left/B_Top before ttt14 starts, so the fade
+                    // The window is moved back to B_Left/B_Top before blinkTimer starts, so the fade
                     // begins from that spot.
                     ATH96.Left = B_Left;
                     ATH96.Top = B_Top;
                     //窗口渐逝
                     H19 = 10;//缩小步长
-                    ttt14.Start();
+                    blinkTimer.Start();
                     AAT();
                 }
                 else if (close_action == "1")

@@ -48,8 +48,8 @@ namespace RALDAVIO
             H4 = 0;
             H5 = 0;
             H0 = 0;
-            ttt4.Start();
-            ttt11.Start();
+            tapTimer.Start();
+            holdTimer.Start();
             System.Drawing.Point p = System.Windows.Forms.Control.MousePosition;
             X0 = p.X;
             Y0 = p.Y;
@@ -118,8 +118,8 @@ namespace RALDAVIO
             }
             // The release stops the timer started on press and clears the press state, whatever
             // the button.
-            ttt4.Stop();
-            ttt11.Stop();
+            tapTimer.Stop();
+            holdTimer.Stop();
             TT2 = 0;
             H3 = 0;
 
@@ -134,7 +134,7 @@ namespace RALDAVIO
                 if (H4 < H19)
                 {
                     H19 = -10;
-                    ttt14.Stop();
+                    blinkTimer.Stop();
                     AAT();
 
                     if (start_Reset == "true")
@@ -194,19 +194,19 @@ namespace RALDAVIO
 
         /// <summary>
         /// This runs once and clears the request flag in the settings file. str must already hold
-        /// the file path set by ttt20_Tick.
+        /// the file path set by requestTimer_Tick.
         /// </summary>
-        private void ttt2000_Tick(object sender, System.EventArgs e)
+        private void requestClearTimer_Tick(object sender, System.EventArgs e)
         {
-            ttt2000.Stop();
+            requestClearTimer.Stop();
             WritePrivateProfileString("RALDAVIO_Windows", "STOP", "0", str);
         }
-        private void ttt200_Tick(object sender, System.EventArgs e)
+        private void requestRestartTimer_Tick(object sender, System.EventArgs e)
         {
-            ttt200.Stop();
-            ttt20.Start();
+            requestRestartTimer.Stop();
+            requestTimer.Start();
         }
-        private void ttt20_Tick(object sender, System.EventArgs e)
+        private void requestTimer_Tick(object sender, System.EventArgs e)
         {
             str = System.Windows.Forms.Application.StartupPath + "\\AVF1.ini";
             if (File.Exists(str))
@@ -380,7 +380,7 @@ namespace RALDAVIO
                     if (start_extended == "false")
                     {
                         H19 = -10;
-                        ttt14.Stop();
+                        blinkTimer.Stop();
                         AAT();
                     }
                     else
@@ -713,9 +713,9 @@ namespace RALDAVIO
         /// the settings and runs AAT. H7 stays 2 and H2 is unchanged when the settings hold other
         /// values.
         /// </summary>
-        private void ttt1_Tick(object sender, System.EventArgs e)
+        private void startTimer_Tick(object sender, System.EventArgs e)
         {
-            ttt1.Stop();
+            startTimer.Stop();
             this.Background.Opacity = 0.03;
             PK00000B.Visibility = Visibility.Hidden;
             PK00000K.Visibility = Visibility.Hidden;
@@ -735,7 +735,7 @@ namespace RALDAVIO
         }
         /// <summary>
         /// This grows the stroke bounding box to take in the current point (THFG_X, THFG_Y). THFG
-        /// becomes 2, which selects word recognition in ttt2_Tick, only when the box is more than
+        /// becomes 2, which selects word recognition in recognizeTimer_Tick, only when the box is more than
         /// 1.35 times wider than tall: 300x200 gives 2, 270x200 gives 1.
         /// </summary>
         private void THR()
@@ -773,7 +773,7 @@ namespace RALDAVIO
         /// Each run recognises the collected strokes and fills the candidate and association lists.
         /// It then clears the ink for the next input.
         /// </summary>
-        private void ttt2_Tick(object sender, System.EventArgs e)
+        private void recognizeTimer_Tick(object sender, System.EventArgs e)
         {
             myInkCanvas1.Margin = new Thickness(6, 6, 6, 60);
             HW11127D.Content = "符号";
@@ -782,7 +782,7 @@ namespace RALDAVIO
             H15 = 0;
             InsertWordEnd();
             H18 = 1;
-            ttt2.Stop();
+            recognizeTimer.Stop();
 
             TT1 = 0; H11 = -1;
             UInt16[] resultChars = new UInt16[120]; Array.Clear(resultChars, 0, 120);
@@ -925,9 +925,9 @@ namespace RALDAVIO
         /// The image opens with the shell's default handler. On any failure the second path is
         /// tried, and a failure there is not caught.
         /// </summary>
-        private void ttt30_Tick(object sender, System.EventArgs e)
+        private void openSignatureTimer_Tick(object sender, System.EventArgs e)
         {
-            ttt30.Stop();
+            openSignatureTimer.Stop();
             if (T2 == 2)
             {
                 try

@@ -235,8 +235,8 @@ namespace RALDAVIO
 
         bool a = false;
 
-        DispatcherTimer ttt000, ttt1, ttt2, ttt3, ttt4, ttt7, ttt8, ttt9, ttt11, ttt12, ttt13, ttt14, ttt15, ttt16;
-        DispatcherTimer ttt20, ttt200, ttt2000, ttt30, ttt31, ttt41;
+        DispatcherTimer ttt000, startTimer, recognizeTimer, clipboardTimer, tapTimer, ttt7, ttt8, ttt9, holdTimer, showTimer, showLaterTimer, blinkTimer, caretTimer, hintTimer;
+        DispatcherTimer requestTimer, requestRestartTimer, requestClearTimer, openSignatureTimer, saveSignatureTimer, ttt41;
 
         AVFH.WJZHook m_WJZHook;
         #endregion
@@ -585,7 +585,7 @@ namespace RALDAVIO
 
 
             #region
-            // Only ttt000, ttt1, ttt14, ttt200 and ttt41 start here. The other timers are created
+            // Only ttt000, startTimer, blinkTimer, requestRestartTimer and ttt41 start here. The other timers are created
             // stopped, so their Tick handlers do not run until something starts them.
             ttt000 = new DispatcherTimer();
             ttt000.Tick += new EventHandler(ttt000_Tick);
@@ -594,24 +594,24 @@ namespace RALDAVIO
             //设置程序定时器参数，启动
             //启动几个定时器
 
-            ttt1 = new DispatcherTimer();
-            ttt1.Tick += new EventHandler(ttt1_Tick);
-            ttt1.Interval = TimeSpan.FromMilliseconds(100);
-            ttt1.Start();
+            startTimer = new DispatcherTimer();
+            startTimer.Tick += new EventHandler(startTimer_Tick);
+            startTimer.Interval = TimeSpan.FromMilliseconds(100);
+            startTimer.Start();
 
-            ttt2 = new DispatcherTimer();
-            ttt2.Tick += new EventHandler(ttt2_Tick);
+            recognizeTimer = new DispatcherTimer();
+            recognizeTimer.Tick += new EventHandler(recognizeTimer_Tick);
             // wait_count comes straight from the ini file. DispatcherTimer.Interval throws
             // ArgumentOutOfRangeException if it is negative.
-            ttt2.Interval = TimeSpan.FromMilliseconds(wait_count);//触发后延迟关闭量子键盘
+            recognizeTimer.Interval = TimeSpan.FromMilliseconds(wait_count);//触发后延迟关闭量子键盘
 
-            ttt3 = new DispatcherTimer();
-            ttt3.Tick += new EventHandler(ttt3_Tick);
-            ttt3.Interval = TimeSpan.FromMilliseconds(50);
+            clipboardTimer = new DispatcherTimer();
+            clipboardTimer.Tick += new EventHandler(clipboardTimer_Tick);
+            clipboardTimer.Interval = TimeSpan.FromMilliseconds(50);
 
-            ttt4 = new DispatcherTimer();
-            ttt4.Tick += new EventHandler(ttt4_Tick);
-            ttt4.Interval = TimeSpan.FromMilliseconds(400);
+            tapTimer = new DispatcherTimer();
+            tapTimer.Tick += new EventHandler(tapTimer_Tick);
+            tapTimer.Interval = TimeSpan.FromMilliseconds(400);
 
             ttt7 = new DispatcherTimer();
             ttt7.Tick += new EventHandler(ttt7_Tick);
@@ -625,49 +625,49 @@ namespace RALDAVIO
             ttt9.Tick += new EventHandler(ttt9_Tick);
             ttt9.Interval = TimeSpan.FromMilliseconds(180200);
 
-            ttt11 = new DispatcherTimer();
-            ttt11.Tick += new EventHandler(ttt11_Tick);
-            ttt11.Interval = TimeSpan.FromMilliseconds(800);
+            holdTimer = new DispatcherTimer();
+            holdTimer.Tick += new EventHandler(holdTimer_Tick);
+            holdTimer.Interval = TimeSpan.FromMilliseconds(800);
 
-            ttt12 = new DispatcherTimer();
-            ttt12.Tick += new EventHandler(ttt12_Tick);
-            ttt12.Interval = TimeSpan.FromMilliseconds(200);
+            showTimer = new DispatcherTimer();
+            showTimer.Tick += new EventHandler(showTimer_Tick);
+            showTimer.Interval = TimeSpan.FromMilliseconds(200);
 
-            ttt13 = new DispatcherTimer();
-            ttt13.Tick += new EventHandler(ttt13_Tick);
-            ttt13.Interval = TimeSpan.FromMilliseconds(400);
+            showLaterTimer = new DispatcherTimer();
+            showLaterTimer.Tick += new EventHandler(showLaterTimer_Tick);
+            showLaterTimer.Interval = TimeSpan.FromMilliseconds(400);
 
-            ttt14 = new DispatcherTimer();
-            ttt14.Tick += new EventHandler(ttt14_Tick);
-            ttt14.Interval = TimeSpan.FromMilliseconds(1000);
-            ttt14.Start();
+            blinkTimer = new DispatcherTimer();
+            blinkTimer.Tick += new EventHandler(blinkTimer_Tick);
+            blinkTimer.Interval = TimeSpan.FromMilliseconds(1000);
+            blinkTimer.Start();
 
-            ttt15 = new DispatcherTimer();
-            ttt15.Tick += new EventHandler(ttt15_Tick);
-            ttt15.Interval = TimeSpan.FromMilliseconds(800);
+            caretTimer = new DispatcherTimer();
+            caretTimer.Tick += new EventHandler(caretTimer_Tick);
+            caretTimer.Interval = TimeSpan.FromMilliseconds(800);
 
-            ttt16 = new DispatcherTimer();
-            ttt16.Tick += new EventHandler(ttt16_Tick);
-            ttt16.Interval = TimeSpan.FromMilliseconds(3000);
+            hintTimer = new DispatcherTimer();
+            hintTimer.Tick += new EventHandler(hintTimer_Tick);
+            hintTimer.Interval = TimeSpan.FromMilliseconds(3000);
 
-            ttt2000 = new DispatcherTimer();
-            ttt2000.Tick += new EventHandler(ttt2000_Tick);
-            ttt2000.Interval = TimeSpan.FromMilliseconds(300);
+            requestClearTimer = new DispatcherTimer();
+            requestClearTimer.Tick += new EventHandler(requestClearTimer_Tick);
+            requestClearTimer.Interval = TimeSpan.FromMilliseconds(300);
 
-            ttt200 = new DispatcherTimer();
-            ttt200.Tick += new EventHandler(ttt200_Tick);
-            ttt200.Interval = TimeSpan.FromMilliseconds(100);
-            ttt200.Start();
-            ttt20 = new DispatcherTimer();
-            ttt20.Tick += new EventHandler(ttt20_Tick);
-            ttt20.Interval = TimeSpan.FromMilliseconds(100);
+            requestRestartTimer = new DispatcherTimer();
+            requestRestartTimer.Tick += new EventHandler(requestRestartTimer_Tick);
+            requestRestartTimer.Interval = TimeSpan.FromMilliseconds(100);
+            requestRestartTimer.Start();
+            requestTimer = new DispatcherTimer();
+            requestTimer.Tick += new EventHandler(requestTimer_Tick);
+            requestTimer.Interval = TimeSpan.FromMilliseconds(100);
 
-            ttt30 = new DispatcherTimer();
-            ttt30.Tick += new EventHandler(ttt30_Tick);
-            ttt30.Interval = TimeSpan.FromMilliseconds(1000);
-            ttt31 = new DispatcherTimer();
-            ttt31.Tick += new EventHandler(ttt31_Tick);
-            ttt31.Interval = TimeSpan.FromMilliseconds(100);
+            openSignatureTimer = new DispatcherTimer();
+            openSignatureTimer.Tick += new EventHandler(openSignatureTimer_Tick);
+            openSignatureTimer.Interval = TimeSpan.FromMilliseconds(1000);
+            saveSignatureTimer = new DispatcherTimer();
+            saveSignatureTimer.Tick += new EventHandler(saveSignatureTimer_Tick);
+            saveSignatureTimer.Interval = TimeSpan.FromMilliseconds(100);
 
             ttt41 = new DispatcherTimer();
             ttt41.Tick += new EventHandler(ttt41_Tick);

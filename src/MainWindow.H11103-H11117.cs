@@ -121,8 +121,8 @@ namespace RALDAVIO
             // run for any K1.
             if ((K1 == 0) || (K1 == 1))
             {
-                ttt20.Stop();
-                ttt200.Start();
+                requestTimer.Stop();
+                requestRestartTimer.Start();
 
                 // AVF1.ini sits beside the executable. The key is written only when the file
                 // already exists, because WritePrivateProfileString would otherwise create a new
@@ -139,7 +139,7 @@ namespace RALDAVIO
                 PK11401E.Opacity = 1;
                 H6 = 0;
                 PHT();
-                ttt13.Start();
+                showLaterTimer.Start();
                 
                 H2 = 4;
 
@@ -376,7 +376,7 @@ namespace RALDAVIO
             HW11105C.BorderThickness = new Thickness(1);
             HW11105C.CornerRadius = new System.Windows.CornerRadius(5);
             // close_action selects what this button does. "2" moves the panel back to
-            // B_Left/B_Top, sets H19 to 10, starts ttt14 and calls AAT. "1" records control_AUTO=2
+            // B_Left/B_Top, sets H19 to 10, starts blinkTimer and calls AAT. "1" records control_AUTO=2
             // and only hides the panel, leaving the window alive. "0" ends the window. Any other
             // value does none of these, only the resets below.
             if (close_action == "2")
@@ -385,7 +385,7 @@ namespace RALDAVIO
                 ATH96.Left = B_Left;
                 ATH96.Top = B_Top;
                 H19 = 10;
-                ttt14.Start();
+                blinkTimer.Start();
                 AAT();
             }
             else if (close_action == "1")

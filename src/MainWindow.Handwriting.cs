@@ -71,8 +71,8 @@ namespace RALDAVIO
 
         private void Hand1_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            // ttt2 runs only in the gap between one stroke's release and the next press.
-            ttt2.Stop();
+            // recognizeTimer runs only in the gap between one stroke's release and the next press.
+            recognizeTimer.Stop();
             System.Drawing.Point P1 = System.Windows.Forms.Control.MousePosition;
             InsertTrackPoint(P1.X, P1.Y);
             // TT1 is 1 while the pen is down and 3 after the stroke ends. Moves are recorded only
@@ -104,7 +104,7 @@ namespace RALDAVIO
             {
                 System.Drawing.Point P1 = System.Windows.Forms.Control.MousePosition;
                 InsertTrackEnd(P1.X, P1.Y);
-                ttt2.Start();
+                recognizeTimer.Start();
                 TT1 = 3;
                 THFG_X = P1.X;
                 THFG_Y = P1.Y;
@@ -592,10 +592,10 @@ namespace RALDAVIO
         private void TT3()
         {
             // Shift+Left selects the character before the caret, Ctrl+C copies it, and Right drops
-            // the selection. SendWait returns only after the keys are processed, so ttt3 starts
+            // the selection. SendWait returns only after the keys are processed, so clipboardTimer starts
             // afterwards.
             System.Windows.Forms.SendKeys.SendWait("+{LEFT}^{c}{RIGHT}");
-            ttt3.Start();
+            clipboardTimer.Start();
 
         }
         private void TT4()

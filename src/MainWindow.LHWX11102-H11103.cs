@@ -445,7 +445,7 @@ namespace RALDAVIO
         /// </summary>
         private void H11101_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            ttt16.Stop();
+            hintTimer.Stop();
             var radialGradientBrush =
                 new RadialGradientBrush();
             // This is again a single-stop solid black, and it stays hidden while Opacity is 0.
@@ -455,8 +455,8 @@ namespace RALDAVIO
             HW11101C.Background = radialGradientBrush;
             HW11101C.BorderThickness = new Thickness(1);
             HW11101C.CornerRadius = new CornerRadius(5);
-            ttt20.Stop();
-            ttt200.Start();
+            requestTimer.Stop();
+            requestRestartTimer.Start();
 
             // The settings file is looked up in the executable's folder, not the current
             // directory.

@@ -148,8 +148,8 @@ namespace RALDAVIO
             HJ11101C.Background = MyRadialGradientBrush;
             HJ11101C.BorderThickness = new Thickness(1);
             HJ11101C.CornerRadius = new CornerRadius(5);
-            ttt20.Stop();
-            ttt200.Start();
+            requestTimer.Stop();
+            requestRestartTimer.Start();
             // The ini entry is written only when AVF1.ini already exists in the startup folder, so
             // this never creates the file. start_Application gets "1" here and "2" in HH11105,
             // matching the value given to H2.
@@ -242,7 +242,7 @@ namespace RALDAVIO
             // This changes the Background brush itself, so the brush must not be frozen. Every
             // element that shares the same brush turns transparent as well.
             myInkJ.Background.Opacity = 0;
-            ttt31.Start();
+            saveSignatureTimer.Start();
         }
 
         private void HH11104_MouseEnter(object sender, MouseEventArgs e)
@@ -351,8 +351,8 @@ namespace RALDAVIO
             HJ11105C.BorderThickness = new Thickness(1);
             HJ11105C.CornerRadius = new CornerRadius(5);
             HJ11105C.Background = MyRadialGradientBrush;
-            ttt20.Stop();
-            ttt200.Start();
+            requestTimer.Stop();
+            requestRestartTimer.Start();
             str = System.Windows.Forms.Application.StartupPath + "\\AVF1.ini";
             strOne = System.IO.Path.GetFileNameWithoutExtension(str);
             if (System.IO.File.Exists(str))
@@ -365,8 +365,8 @@ namespace RALDAVIO
             PK11401E.Opacity = 1;
             H6 = 0;
             PHT();
-            ttt13.Start();
-            ttt16.Start();
+            showLaterTimer.Start();
+            hintTimer.Start();
             H2 = 2;
             TH96HJ.Visibility = Visibility.Hidden;
             myInkJ.Visibility = Visibility.Hidden;
@@ -473,7 +473,7 @@ namespace RALDAVIO
             if (close_action == "2")
             {
                 H7 = 0;
-                ttt14.Start();
+                blinkTimer.Start();
                 AAT();
 
                 // These assignments run after AAT(), so B_Left and B_Top are the last position set

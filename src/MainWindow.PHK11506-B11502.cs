@@ -511,8 +511,8 @@ namespace RALDAVIO
             // straight to the state reset below.
             if (K1 == 1 || K1 == 0)
             {
-                ttt20.Stop(); //主定时
-                ttt200.Start();
+                requestTimer.Stop(); //主定时
+                requestRestartTimer.Start();
                 // The INI path is built from the executable's folder, so the file is looked up
                 // next to the program, not in the current directory.
                 str = System.Windows.Forms.Application.StartupPath + @"\AVF1.ini";
@@ -532,8 +532,8 @@ namespace RALDAVIO
                 H6 = 0; //都不是最大化状态
                 PHT();
 
-                ttt13.Start(); //拟态常变
-                ttt16.Start(); //拟态时差
+                showLaterTimer.Start(); //拟态常变
+                hintTimer.Start(); //拟态时差
 
                 H2 = 2; //最大化下菜单栏 退出全屏
                 this.RALDAVIO.Visibility = Visibility.Hidden;

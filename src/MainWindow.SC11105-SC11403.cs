@@ -214,10 +214,10 @@ namespace RALDAVIO {
 			this.SC11205C.BorderThickness = new Thickness(1);
 			this.SC11205C.CornerRadius = new CornerRadius(5);
 			this.SC11205C.Background = MPT1;
-			// Stops ttt20 and starts ttt200 before the mode change. The handwriting switch does
+			// Stops requestTimer and starts requestRestartTimer before the mode change. The handwriting switch does
 			// the same.
-			ttt20.Stop();
-            ttt200.Start();
+			requestTimer.Stop();
+            requestRestartTimer.Start();
             // The ini path is built from the executable's folder, not the working directory.
             str = System.Windows.Forms.Application.StartupPath + @"\AVF1.ini";
             strOne = System.IO.Path.GetFileNameWithoutExtension(str);
@@ -448,8 +448,8 @@ namespace RALDAVIO {
 			// Only flag values 0 or 1 switch to handwriting. Any other value skips the switch but
 			// still resets the press state below.
 			if (K1 == 0 || K1 == 1) {
-				ttt20.Stop();
-                ttt200.Start();
+				requestTimer.Stop();
+                requestRestartTimer.Start();
                 str = System.Windows.Forms.Application.StartupPath + @"\AVF1.ini";
                 strOne = System.IO.Path.GetFileNameWithoutExtension(str);
                 // Records handwriting as the start mode, with the same rule that only an existing
@@ -461,8 +461,8 @@ namespace RALDAVIO {
 				PK11401E.Opacity = 1;
 				H6 = 0;
 				RALDAVIO_saveing_file();
-				ttt13.Start();
-				ttt16.Start();
+				showLaterTimer.Start();
+				hintTimer.Start();
 				// 2 marks handwriting mode, matching the start_Application value written above.
 				H2 = 2;
 				// Hides TH96SC and shows the ink canvas together with the TH96HW container.

@@ -135,10 +135,10 @@ namespace RALDAVIO
                 H7 = 0; AAT();
                 this.ATH96.Left = this.B_Left;
                 this.ATH96.Top = this.B_Top;
-                // H19 is set before ttt14 starts, so it already holds 10 when the timer begins
+                // H19 is set before blinkTimer starts, so it already holds 10 when the timer begins
                 // running.
                 H19 = 10;
-                this.ttt14.Start();
+                this.blinkTimer.Start();
             }
             else if (close_action == "1")
             {

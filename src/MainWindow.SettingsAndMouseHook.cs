@@ -66,8 +66,8 @@ namespace RALDAVIO
 			flag = TT2 == 1 && Text1 == "XButton1";
 			if (flag)
 			{
-				ttt4.Stop();
-				ttt11.Stop();
+				tapTimer.Stop();
+				holdTimer.Stop();
 				TT2 = 0;
 				H3 = 0;
 				flag = H0 == 1 && H7 == 0;
@@ -537,7 +537,7 @@ namespace RALDAVIO
 			{
 				System.Drawing.Point p1 = global::System.Windows.Forms.Control.MousePosition;
 				InsertTrackEnd(p1.X, p1.Y);
-				ttt2.Start();
+				recognizeTimer.Start();
 				TT1 = 3;
 				THFG_X = p1.X;
 				THFG_Y = p1.Y;

@@ -18,10 +18,10 @@ namespace RALDAVIO
         /// One-shot tick that finishes a signature. It captures the ink, copies it to the
         /// clipboard, writes a PNG, then resets the pad for the next signature.
         /// </summary>
-        private void ttt31_Tick(object sender, EventArgs e)
+        private void saveSignatureTimer_Tick(object sender, EventArgs e)
         {
-            // Stopped first so that one start of ttt31 produces exactly one capture.
-            ttt31.Stop();
+            // Stopped first so that one start of saveSignatureTimer produces exactly one capture.
+            saveSignatureTimer.Stop();
             // Pixel size is the ink area plus 20 on each axis; for example XXJ 300 and YYJ 150
             // give 320×170. The int casts drop fractions, and at 96 dpi one pixel equals one
             // device-independent unit.
@@ -69,12 +69,12 @@ namespace RALDAVIO
                 }
             }
             // Reset after saving: the strokes are cleared, the canvas goes back to the origin and
-            // behind its siblings, ttt30 restarts, and the window is shown again.
+            // behind its siblings, openSignatureTimer restarts, and the window is shown again.
             myInkJ.Strokes.Clear();
             myInkJ.Background.Opacity = 1;
             myInkJ.RenderTransform = new TranslateTransform(0, 0);
             Panel.SetZIndex(myInkJ, -1);
-            ttt30.Start();
+            openSignatureTimer.Start();
             ATH96.Visibility = Visibility.Visible;
             // The mode counters return to their start values, so the next signature begins from
             // the same state.
@@ -92,10 +92,10 @@ namespace RALDAVIO
 
 
         //分析剪贴板内容
-        private void ttt3_Tick(object sender, EventArgs e)
+        private void clipboardTimer_Tick(object sender, EventArgs e)
         {
             // One-shot: reads the clipboard once per start.
-            ttt3.Stop();
+            clipboardTimer.Stop();
             if (ClipboardHandler.CanGetText())
             {
                 // Only text content is taken; Text8 keeps its own reference to what was read.
@@ -109,9 +109,9 @@ namespace RALDAVIO
             ClipboardHandler.SetTextToClipboard(Text3);
         }
 
-        private void ttt4_Tick(object sender, EventArgs e)
+        private void tapTimer_Tick(object sender, EventArgs e)
         {
-            ttt4.Stop();
+            tapTimer.Stop();
             H0 = 2;
         }
 
@@ -135,11 +135,11 @@ namespace RALDAVIO
         }
 
         //清理识别结果
-        private void ttt11_Tick(object sender, EventArgs e)
+        private void holdTimer_Tick(object sender, EventArgs e)
         {
             // One-shot. H4 is first raised to at least H5, so the test below uses the larger of
             // the two.
-            ttt11.Stop();
+            holdTimer.Stop();
             if (H4 < H5) H4 = H5;
             // Below 20, H0 becomes 1 and the active pad's button gets its highlight back: PK11115C
             // when H2 is 1, HW11116C when H2 is 2. Both buttons get 0.9 opacity whatever H2 is.
@@ -175,14 +175,14 @@ namespace RALDAVIO
             }
         }
 
-        private void ttt12_Tick(object sender, EventArgs e)
+        private void showTimer_Tick(object sender, EventArgs e)
         {
-            ttt12.Stop();
+            showTimer.Stop();
             ATH96.Visibility = Visibility.Visible;
         }
-        private void ttt13_Tick(object sender, EventArgs e)
+        private void showLaterTimer_Tick(object sender, EventArgs e)
         {
-            ttt13.Stop();
+            showLaterTimer.Stop();
             ATH96.Visibility = Visibility.Visible;
         }
 
@@ -190,7 +190,7 @@ namespace RALDAVIO
         /// Three-step cycle driven by RR0: hide P, then show S, then show P and hide S, then
         /// repeat. Any RR0 outside 0–2 stops the cycle.
         /// </summary>
-        private void ttt14_Tick(object sender, EventArgs e)
+        private void blinkTimer_Tick(object sender, EventArgs e)
         {
             if (RR0 == 0)
             {
@@ -213,7 +213,7 @@ namespace RALDAVIO
         }
 
         //遍历输入窗口
-        private void ttt15_Tick(object sender, EventArgs e)
+        private void caretTimer_Tick(object sender, EventArgs e)
         {
             // Polls the foreground window's GUI thread. A non-zero hwndCaret means that thread
             // shows a text cursor. If GetGUIThreadInfo fails, nothing changes on this tick.
@@ -260,7 +260,7 @@ namespace RALDAVIO
         /// 2 points smaller than the red one. For example, with ZH2 22, ZH13 1 and ZH33 1 the sizes
         /// are 30 and 32. Math.Abs keeps the size positive if the product is negative.
         /// </summary>
-        private void ttt16_Tick(object sender, EventArgs e)
+        private void hintTimer_Tick(object sender, EventArgs e)
         {
             if (K5 == 1)
             {
@@ -327,12 +327,12 @@ namespace RALDAVIO
 
         /// <summary>
         /// Toggles between the expanded panel (reached when H7 is 1) and the compact button
-        /// (reached when H7 is 0). ATH96 is hidden during the move and resize, and ttt12 shows it
+        /// (reached when H7 is 0). ATH96 is hidden during the move and resize, and showTimer shows it
         /// again on its next tick. With H7 equal to 2 nothing else changes.
         /// </summary>
         private void AAT()
         {
-            ttt12.Start();
+            showTimer.Start();
             ATH96.Visibility = Visibility.Hidden;
             if (H7 == 2)
             {
@@ -405,7 +405,7 @@ namespace RALDAVIO
                         if (H2 == 2)
                         {
                             // Starts the alternating hint on the handwriting pad.
-                            ttt16.Start();
+                            hintTimer.Start();
                             ATH96.Left -= WinHA_X - WinC_X;
 
                             this.RALDAVIO.Visibility = Visibility.Hidden;
@@ -557,7 +557,7 @@ namespace RALDAVIO
                         }
                     }
                     // K4 records, while a caret is present (K3 = 0), which way the panel last
-                    // toggled: 0 after expanding, 1 after collapsing. ttt15 compares it with H7.
+                    // toggled: 0 after expanding, 1 after collapsing. caretTimer compares it with H7.
                     if (K3 == 0)
                     {
                         K4 = 0;
