@@ -40,12 +40,12 @@ namespace RALDAVIO
             // below.
             if(K1==0)
             {
-                PKF("8");
+                SendText("8");
             }
 
             if(K1==1)
             {
-                PKF("*");
+                SendText("*");
             }
 
             // K0 = 2 marks the last press as released. The next MouseEnter on any key then shows
@@ -59,9 +59,9 @@ namespace RALDAVIO
             PK11401E.Opacity = 1;
             H6 = 0;
 
-            // PHT runs after the character has been sent and the state reset, so it always sees K0
+            // ShowKeyCaptions runs after the character has been sent and the state reset, so it always sees K0
             // = 2 and K1 = 0.
-            PHT();
+            ShowKeyCaptions();
         }
 
         //B11110 KEY 9 - inpust data 9
@@ -137,12 +137,12 @@ namespace RALDAVIO
 
             if (K1 == 0)
             {
-                PKF("9");
+                SendText("9");
             }
 
             if (K1 == 1)
             {
-                PKF("(");
+                SendText("(");
             }
 
             K0 = 2;
@@ -154,7 +154,7 @@ namespace RALDAVIO
             PK11401E.Opacity = 1;
             H6 = 0;
 
-            PHT();
+            ShowKeyCaptions();
         }
 
         //B11111 KEY 0 - inpust data 0
@@ -216,12 +216,12 @@ namespace RALDAVIO
 
             if (K1 == 0)
             {
-                PKF("0");
+                SendText("0");
             }
 
             if (K1 == 1)
             {
-                PKF(")");
+                SendText(")");
             }
 
             K0 = 2;
@@ -231,7 +231,7 @@ namespace RALDAVIO
             PK11401E.Opacity = 1;
             H6 = 0;
 
-            PHT();
+            ShowKeyCaptions();
         }
 
         //B11112 KEY - Minus
@@ -293,12 +293,12 @@ namespace RALDAVIO
 
             if (K1 == 0)
             {
-                PKF("-");
+                SendText("-");
             }
 
             if (K1 == 1)
             {
-                PKF("_");
+                SendText("_");
             }
 
             K0 = 2;
@@ -308,7 +308,7 @@ namespace RALDAVIO
             PK11401E.Opacity = 1;
             H6 = 0;
 
-            PHT();
+            ShowKeyCaptions();
         }
 
         //B11113 KEY + Plus
@@ -370,14 +370,14 @@ namespace RALDAVIO
 
             if (K1 == 0)
             {
-                PKF("=");
+                SendText("=");
             }
 
             if (K1 == 1)
             {
                 // SendKeys reads a bare + as the Shift modifier, so the plus sign is wrapped in
                 // braces to be typed as a literal character. This shifted case goes straight to
-                // SendKeys and bypasses PKF.
+                // SendKeys and bypasses SendText.
                 System.Windows.Forms.SendKeys.SendWait("{+}");
             }
 
@@ -388,7 +388,7 @@ namespace RALDAVIO
             PK11401E.Opacity = 1;
             H6 = 0;
 
-            PHT();
+            ShowKeyCaptions();
         }
 
         //B11114 BACKSPACE
@@ -469,7 +469,7 @@ namespace RALDAVIO
             PK11401E.Opacity = 1;
             H6 = 0;
 
-            PHT();
+            ShowKeyCaptions();
         }
 
         //B11115 MOVE HANDLE (Enter is B11313)
@@ -536,9 +536,9 @@ namespace RALDAVIO
             PK11401E.Opacity = 1;
             H6 = 0;
 
-            PHT();
+            ShowKeyCaptions();
 
-            // H0 moves only from 1 to 2, and only after PHT has run for this release. Other values
+            // H0 moves only from 1 to 2, and only after ShowKeyCaptions has run for this release. Other values
             // are left alone.
             if (H0 == 1) H0 = 2;
         }

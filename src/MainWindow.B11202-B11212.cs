@@ -39,12 +39,12 @@ namespace RALDAVIO
             // Lower case when K1 and K2 are equal, upper case when exactly one of them is 1, so
             // each flag undoes the other. With K2 = 1 and K1 = 1, for example, the key types "q".
             // Values other than 0 and 1 match neither test, and then nothing is typed.
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) PKF("q");
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) PKF("Q");
+            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) SendText("q");
+            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) SendText("Q");
             // K0 = 2 marks the button as released, so MouseEnter on any key then takes the plain
             // branch instead of the pressed one.
             K0 = 2;
-            // K1 is cleared only after PKF has run, so it still counts for this letter and then
+            // K1 is cleared only after SendText has run, so it still counts for this letter and then
             // lasts for one key only. K2 is left as it is.
             K1 = 0;
             // These are the same idle opacities MouseLeave uses, so key 11401 goes back to its
@@ -52,9 +52,9 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
 
-            // H6 is cleared before PHT() is called, so PHT runs with H6 already at 0.
+            // H6 is cleared before ShowKeyCaptions() is called, so ShowKeyCaptions runs with H6 already at 0.
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         /// <summary>
@@ -125,16 +125,16 @@ namespace RALDAVIO
             PK11203C.CornerRadius = new System.Windows.CornerRadius(5);
             PK11203C.Background = kh;
             // Same case rule as the q key: "w" when K1 equals K2, "W" when they differ.
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) PKF("w");
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) PKF("W");
+            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) SendText("w");
+            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) SendText("W");
             K0 = 2;
-            // Cleared after PKF so the flag applies to this letter only.
+            // Cleared after SendText so the flag applies to this letter only.
             K1 = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
 
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         private void B11204_MouseEnter(object sender, MouseEventArgs e)
@@ -186,16 +186,16 @@ namespace RALDAVIO
             PK11204C.CornerRadius = new System.Windows.CornerRadius(5);
             PK11204C.Background = kh;
             // "e" when K1 equals K2, "E" when they differ.
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) PKF("e");
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) PKF("E");
+            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) SendText("e");
+            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) SendText("E");
             K0 = 2;
-            // Cleared after PKF so the flag applies to this letter only.
+            // Cleared after SendText so the flag applies to this letter only.
             K1 = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
 
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         private void B11205_MouseEnter(object sender, MouseEventArgs e)
@@ -247,16 +247,16 @@ namespace RALDAVIO
             PK11205C.CornerRadius = new System.Windows.CornerRadius(5);
             PK11205C.Background = kh;
             // "r" when K1 equals K2, "R" when they differ.
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) PKF("r");
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) PKF("R");
+            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) SendText("r");
+            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) SendText("R");
             K0 = 2;
-            // Cleared after PKF so the flag applies to this letter only.
+            // Cleared after SendText so the flag applies to this letter only.
             K1 = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
 
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         private void B11206_MouseEnter(object sender, MouseEventArgs e)
@@ -308,16 +308,16 @@ namespace RALDAVIO
             PK11206C.CornerRadius = new System.Windows.CornerRadius(5);
             PK11206C.Background = kh;
             // "t" when K1 equals K2, "T" when they differ.
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) PKF("t");
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) PKF("T");
+            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) SendText("t");
+            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) SendText("T");
             K0 = 2;
-            // Cleared after PKF so the flag applies to this letter only.
+            // Cleared after SendText so the flag applies to this letter only.
             K1 = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
 
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         private void B11207_MouseEnter(object sender, MouseEventArgs e)
@@ -369,16 +369,16 @@ namespace RALDAVIO
             PK11207C.CornerRadius = new System.Windows.CornerRadius(5);
             PK11207C.Background = kh;
             // "y" when K1 equals K2, "Y" when they differ.
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) PKF("y");
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) PKF("Y");
+            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) SendText("y");
+            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) SendText("Y");
             K0 = 2;
-            // Cleared after PKF so the flag applies to this letter only.
+            // Cleared after SendText so the flag applies to this letter only.
             K1 = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
 
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         private void B11208_MouseEnter(object sender, MouseEventArgs e)
@@ -430,16 +430,16 @@ namespace RALDAVIO
             PK11208C.CornerRadius = new System.Windows.CornerRadius(5);
             PK11208C.Background = kh;
             // "u" when K1 equals K2, "U" when they differ.
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) PKF("u");
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) PKF("U");
+            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) SendText("u");
+            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) SendText("U");
             K0 = 2;
-            // Cleared after PKF so the flag applies to this letter only.
+            // Cleared after SendText so the flag applies to this letter only.
             K1 = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
 
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         private void B11209_MouseEnter(object sender, MouseEventArgs e)
@@ -491,16 +491,16 @@ namespace RALDAVIO
             PK11209C.CornerRadius = new System.Windows.CornerRadius(5);
             PK11209C.Background = kh;
             // "i" when K1 equals K2, "I" when they differ.
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) PKF("i");
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) PKF("I");
+            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) SendText("i");
+            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) SendText("I");
             K0 = 2;
-            // Cleared after PKF so the flag applies to this letter only.
+            // Cleared after SendText so the flag applies to this letter only.
             K1 = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
 
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         private void B11210_MouseEnter(object sender, MouseEventArgs e)
@@ -552,16 +552,16 @@ namespace RALDAVIO
             PK11210C.CornerRadius = new System.Windows.CornerRadius(5);
             PK11210C.Background = kh;
             // "o" when K1 equals K2, "O" when they differ.
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) PKF("o");
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) PKF("O");
+            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) SendText("o");
+            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) SendText("O");
             K0 = 2;
-            // Cleared after PKF so the flag applies to this letter only.
+            // Cleared after SendText so the flag applies to this letter only.
             K1 = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
 
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         private void B11211_MouseEnter(object sender, MouseEventArgs e)
@@ -613,16 +613,16 @@ namespace RALDAVIO
             PK11211C.CornerRadius = new System.Windows.CornerRadius(5);
             PK11211C.Background = kh;
             // "p" when K1 equals K2, "P" when they differ.
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) PKF("p");
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) PKF("P");
+            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) SendText("p");
+            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) SendText("P");
             K0 = 2;
-            // Cleared after PKF so the flag applies to this letter only.
+            // Cleared after SendText so the flag applies to this letter only.
             K1 = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
 
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         /// <summary>

@@ -44,19 +44,19 @@ namespace RALDAVIO
             // K1 must be read before it is cleared below. 0 types the plain character and 1 the
             // shifted one. Any other value types nothing, but the shift state is still reset
             // afterwards.
-            if (K1 == 0) { PKF("["); }
-            if (K1 == 1) { PKF("{"); }
+            if (K1 == 0) { SendText("["); }
+            if (K1 == 1) { SendText("{"); }
             // 2 marks the button as released, so keys hovered afterwards are no longer painted
             // pressed.
             this.K0 = 2;
             this.K1 = 0;
             // Every character key resets the same shared state after typing: the PK11401 C face is
-            // hidden, E is fully shown, and H6 is cleared before PHT runs. A new character key
+            // hidden, E is fully shown, and H6 is cleared before ShowKeyCaptions runs. A new character key
             // needs these same steps to leave the window in the same state.
             this.PK11401C.Opacity = 0;
             this.PK11401E.Opacity = 1;
             this.H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         /// <summary>
@@ -128,14 +128,14 @@ namespace RALDAVIO
             this.PK11213C.BorderThickness = new Thickness { Left = 1, Right = 1, Top = 1, Bottom = 1 };
             this.PK11213C.CornerRadius = new CornerRadius { TopLeft = 5, TopRight = 5, BottomLeft = 5, BottomRight = 5 };
             this.PK11213C.Background = brushup;
-            if (K1 == 0) { PKF("]"); }
-            if (K1 == 1) { PKF("}"); }
+            if (K1 == 0) { SendText("]"); }
+            if (K1 == 1) { SendText("}"); }
             this.K0 = 2;
             this.K1 = 0;
             this.PK11401C.Opacity = 0;
             this.PK11401E.Opacity = 1;
             this.H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         /// <summary>
@@ -194,14 +194,14 @@ namespace RALDAVIO
             this.PK11214C.CornerRadius = new CornerRadius { TopLeft = 5, TopRight = 5, BottomLeft = 5, BottomRight = 5 };
             this.PK11214C.Background = brushup;
             // These are verbatim strings; the first is a single backslash.
-            if (K1 == 0) { PKF(@"\"); }
-            if (K1 == 1) { PKF(@"|"); }
+            if (K1 == 0) { SendText(@"\"); }
+            if (K1 == 1) { SendText(@"|"); }
             this.K0 = 2;
             this.K1 = 0;
             this.PK11401C.Opacity = 0;
             this.PK11401E.Opacity = 1;
             this.H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         /// <summary>
@@ -267,7 +267,7 @@ namespace RALDAVIO
             this.PK11401C.Opacity = 0;
             this.PK11401E.Opacity = 1;
             this.H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         /// <summary>

@@ -34,13 +34,13 @@ namespace RALDAVIO
           // neither test passes and nothing is sent. The two tests never both pass, so one release
           // sends at most one character.
           if(!(( K1!=0 || K2!= 0 ) && (K1!=1 || K2!=1)))
-          { PKF("g"); }
+          { SendText("g"); }
          
           // This is the negated form of (K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1). For example,
           // K1 = 1 with K2 = 0 sends "G", while K1 = 1 with K2 = 1 falls to the lower-case branch
           // above.
           if(!(( K1!=1 || K2!=0 ) && (K1!=0 || K2!=1)))
-          { PKF("G"); }
+          { SendText("G"); }
           
           // Resetting K1 to 0 makes its value last for a single key release, so the next key's
           // case depends on K2 alone. K0 = 2 records the release for the MouseEnter handlers of
@@ -50,7 +50,7 @@ namespace RALDAVIO
           // At every key release, the overlay and E element of PK11401 are put back to their
           // resting opacities, together with the K1 reset.
           PK11401C.Opacity = 0; PK11401E.Opacity = 1;
-          H6 = 0; PHT();
+          H6 = 0; ShowKeyCaptions();
         }
 
         private void B11307_MouseEnter(object sender, MouseEventArgs e)
@@ -118,15 +118,15 @@ namespace RALDAVIO
           PK11307C.Background = brush1;
           
           if(!(( K1!=0 || K2!= 0 ) && (K1!=1 || K2!=1)))
-          { PKF("h"); }
+          { SendText("h"); }
          
           if(!(( K1!=1 || K2!=0 ) && (K1!=0 || K2!=1)))
-          { PKF("H"); }
+          { SendText("H"); }
           
           K0 = 2;
           K1 = 0;
           PK11401C.Opacity = 0; PK11401E.Opacity = 1;
-          H6 = 0; PHT();
+          H6 = 0; ShowKeyCaptions();
         }
 
         private void B11308_MouseEnter(object sender, MouseEventArgs e)
@@ -181,15 +181,15 @@ namespace RALDAVIO
           PK11308C.Background = brush1;
           
           if(!((K1!=0 || K2!= 0) && (K1!=1 || K2!=1)))
-          { PKF("j"); }
+          { SendText("j"); }
          
           if(!((K1!=1 || K2!=0) && (K1!=0 || K2!=1)))
-          { PKF("J"); }
+          { SendText("J"); }
           
           K0 = 2;
           K1 = 0;
           PK11401C.Opacity = 0; PK11401E.Opacity = 1;
-          H6 = 0; PHT();
+          H6 = 0; ShowKeyCaptions();
         }
 
         private void B11309_MouseEnter(object sender, MouseEventArgs e)
@@ -244,15 +244,15 @@ namespace RALDAVIO
           PK11309C.Background = brush1;
           
           if(!((K1!=0 || K2!= 0) && (K1!=1 || K2!=1)))
-          { PKF("k"); }
+          { SendText("k"); }
          
           if(!((K1!=1 || K2!=0) && (K1!=0 || K2!=1)))
-          { PKF("K"); }
+          { SendText("K"); }
           
           K0 = 2;
           K1 = 0;
           PK11401C.Opacity = 0; PK11401E.Opacity = 1;
-          H6 = 0; PHT();
+          H6 = 0; ShowKeyCaptions();
         }
 
         private void B11310_MouseEnter(object sender, MouseEventArgs e)
@@ -307,15 +307,15 @@ namespace RALDAVIO
           PK11310C.Background = brush1;
           
           if(!((K1!=0 || K2!= 0) && (K1!=1 || K2!=1)))
-          { PKF("l"); }
+          { SendText("l"); }
          
           if(!((K1!=1 || K2!=0) && (K1!=0 || K2!=1)))
-          { PKF("L"); }
+          { SendText("L"); }
           
           K0 = 2;
           K1 = 0;
           PK11401C.Opacity = 0; PK11401E.Opacity = 1;
-          H6 = 0; PHT();
+          H6 = 0; ShowKeyCaptions();
         }
 
         private void B11311_MouseEnter(object sender, MouseEventArgs e)
@@ -371,12 +371,12 @@ namespace RALDAVIO
           
           // Punctuation keys read only K1, so K2 has no effect here. K1 = 0 sends ";", K1 = 1
           // sends ":", and any other value sends nothing.
-          if(K1==0){ PKF(";"); }    if(K1==1){ PKF(":"); }
+          if(K1==0){ SendText(";"); }    if(K1==1){ SendText(":"); }
           
           K0 = 2;
           K1 = 0;
           PK11401C.Opacity = 0; PK11401E.Opacity = 1;
-          H6 = 0; PHT();
+          H6 = 0; ShowKeyCaptions();
         }
 
         private void B11312_MouseEnter(object sender, MouseEventArgs e)
@@ -430,12 +430,12 @@ namespace RALDAVIO
           PK11312C.CornerRadius = new CornerRadius(5);
           PK11312C.Background = brush1;
           
-          if(K1==0){ PKF("'"); }    if(K1==1){ PKF("\""); }
+          if(K1==0){ SendText("'"); }    if(K1==1){ SendText("\""); }
           
           K0 = 2;
           K1 = 0;
           PK11401C.Opacity = 0; PK11401E.Opacity = 1;
-          H6 = 0; PHT();
+          H6 = 0; ShowKeyCaptions();
         }
 
         private void B11313_MouseEnter(object sender, MouseEventArgs e)
@@ -498,7 +498,7 @@ namespace RALDAVIO
           K0 = 2;
           K1 = 0;
           PK11401C.Opacity = 0; PK11401E.Opacity = 1;
-          H6 = 0; PHT();
+          H6 = 0; ShowKeyCaptions();
         }
 
         /// <summary>
@@ -568,7 +568,7 @@ namespace RALDAVIO
           K0 = 2;
           K1 = 0;
           PK11401C.Opacity = 0; PK11401E.Opacity = 1;
-          H6 = 0; PHT();
+          H6 = 0; ShowKeyCaptions();
         }
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace RALDAVIO
         /// <summary>
         /// Release handler for the z key. It resets the highlight, types z or Z for the current
         /// case state, then clears the one-shot Shift state. Unlike the other keys, it calls
-        /// SendKeys directly instead of PKF.
+        /// SendKeys directly instead of SendText.
         /// </summary>
         private void B11402_PreviewMouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         { 
@@ -61,7 +61,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
         //--------------------------------------------------
         // 3、鼠标悬浮，显示键盘信号
@@ -133,7 +133,7 @@ namespace RALDAVIO
         }
         /// <summary>
         /// Release handler for x/X. It follows the same order as the z key: reset the look, type
-        /// through PKF, then clear K1 and the Shift indicator.
+        /// through SendText, then clear K1 and the Shift indicator.
         /// </summary>
         private void B11403_PreviewMouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         { 
@@ -150,20 +150,20 @@ namespace RALDAVIO
             // differ.
             if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1)
             {
-                PKF("x");
+                SendText("x");
             }
             if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1)
             {
-                PKF("X");
+                SendText("X");
             }
             K0 = 2;
-            // Cleared after PKF so that Shift still applies to the character just typed.
+            // Cleared after SendText so that Shift still applies to the character just typed.
             K1 = 0;
   
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
         //--------------------------------------------------
         // 3、鼠标悬浮，显示键盘信号
@@ -236,11 +236,11 @@ namespace RALDAVIO
 
             if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1)
             {
-                PKF("c");
+                SendText("c");
             }
             if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1)
             {
-                PKF("C");
+                SendText("C");
             }
             K0 = 2;
             K1 = 0;
@@ -248,7 +248,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
         //--------------------------------------------------
         // 3、鼠标悬浮，显示键盘信号
@@ -300,7 +300,7 @@ namespace RALDAVIO
         }
         /// <summary>
         /// Release handler for v/V. The steps are ordered as for the x key, with K1 cleared after
-        /// PKF.
+        /// SendText.
         /// </summary>
         private void B11405_PreviewMouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         { 
@@ -316,11 +316,11 @@ namespace RALDAVIO
 
             if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1)
             {
-                PKF("v");
+                SendText("v");
             }
             if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1)
             {
-                PKF("V");
+                SendText("V");
             }
             K0 = 2;
             K1 = 0;
@@ -328,7 +328,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
         //--------------------------------------------------
         // 3、鼠标悬浮，显示键盘信号
@@ -395,11 +395,11 @@ namespace RALDAVIO
 
             if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1)
             {
-                PKF("b");
+                SendText("b");
             }
             if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1)
             {
-                PKF("B");
+                SendText("B");
             }
             K0 = 2;
             K1 = 0;
@@ -407,7 +407,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
         //--------------------------------------------------
         // 3、鼠标悬浮，显示键盘信号
@@ -474,11 +474,11 @@ namespace RALDAVIO
 
             if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1)
             {
-                PKF("n");
+                SendText("n");
             }
             if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1)
             {
-                PKF("N");
+                SendText("N");
             }
             K0 = 2;
             K1 = 0;
@@ -486,7 +486,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
         //--------------------------------------------------
         // 3、鼠标悬浮，显示键盘信号
@@ -553,11 +553,11 @@ namespace RALDAVIO
 
             if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1)
             {
-                PKF("m");
+                SendText("m");
             }
             if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1)
             {
-                PKF("M");
+                SendText("M");
             }
             K0 = 2;
             K1 = 0;
@@ -565,7 +565,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
         //--------------------------------------------------
         // 3、鼠标悬浮，显示键盘信号
@@ -634,11 +634,11 @@ namespace RALDAVIO
             // is 1. Any other K1 value types nothing.
             if (K1 == 0)
             {
-                PKF(",");
+                SendText(",");
             }
             if (K1 == 1)
             {
-                PKF("<");
+                SendText("<");
             }
             K0 = 2;
             K1 = 0;
@@ -646,7 +646,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
         //--------------------------------------------------
         // 3、鼠标悬浮，显示键盘信号
@@ -712,11 +712,11 @@ namespace RALDAVIO
             // is ignored.
             if (K1 == 0)
             {
-                PKF(".");
+                SendText(".");
             }
             if (K1 == 1)
             {
-                PKF(">");
+                SendText(">");
             }
             K0 = 2;
             K1 = 0;
@@ -724,7 +724,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
         //--------------------------------------------------
         // 3、鼠标悬浮，显示键盘信号
@@ -790,11 +790,11 @@ namespace RALDAVIO
             // is ignored.
             if (K1 == 0)
             {
-                PKF("/");
+                SendText("/");
             }
             if (K1 == 1)
             {
-                PKF("?");
+                SendText("?");
             }
             K0 = 2;
             // Shift is cleared here as on the letter keys, so a shifted "?" does not carry over to
@@ -804,7 +804,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         //--------------------------------------------------

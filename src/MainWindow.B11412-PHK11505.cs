@@ -74,12 +74,12 @@ namespace RALDAVIO
             K0 = 2;
             // This reset runs after the keystroke, so the K1 read above is the value left by
             // earlier input. Tile 11401 is put back to its idle look whichever tile was released.
-            // PHT() is called last, so it sees K0 = 2, K1 = 0 and H6 = 0.
+            // ShowKeyCaptions() is called last, so it sees K0 = 2, K1 = 0 and H6 = 0.
             K1 = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         /// <summary>
@@ -194,7 +194,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
         /// <summary>
         /// Hover on tile 11414 follows the same K0 rules as tile 11413.
@@ -296,7 +296,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
 

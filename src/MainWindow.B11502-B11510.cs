@@ -123,11 +123,11 @@ namespace RALDAVIO
                 TH96HJ.Visibility = Visibility.Visible;//解锁快捷墨迹页面
                 myInkJ.Visibility = Visibility.Visible;
 
-                // AAT2 runs only when switching into mode 3 from another mode, not again while H2
+                // HideModePanels runs only when switching into mode 3 from another mode, not again while H2
                 // is already 3.
                 if (H2 != 3)
                 {
-                    AAT2();
+                    HideModePanels();
                     H2 = 3;
                     TH96HJ.Visibility = Visibility.Visible;//解锁快捷主页面
                     myInkJ.Visibility = Visibility.Visible;//解锁快捷墨迹页面
@@ -139,7 +139,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         //进入修改参数区
@@ -230,7 +230,7 @@ namespace RALDAVIO
                     //窗口渐逝
                     H19 = 10;//缩小步长
                     blinkTimer.Start();
-                    AAT();
+                    ToggleExpanded();
                 }
                 else if (close_action == "1")
                 {
@@ -259,7 +259,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         //进入_TXT剪切
@@ -318,15 +318,15 @@ namespace RALDAVIO
             PK11504C.BorderThickness = new Thickness(1);       //按钮背景描边的厚度           
             PK11504C.CornerRadius = new CornerRadius(5);    //按钮背景描边转折的圆角大小
             PK11504C.Background = myRadialGradientBrush;
-            // K1 of 0 and 1 make the same PKF call. Any other K1 calls nothing, and the tail
+            // K1 of 0 and 1 make the same SendText call. Any other K1 calls nothing, and the tail
             // resets K1 to 0 anyway.
             if (K1 == 0)
             {
-                PKF(" ");
+                SendText(" ");
             }
             if (K1 == 1)
             {
-                PKF(" ");
+                SendText(" ");
             }
             //back--normal
             K0 = 2;//按键复位
@@ -334,7 +334,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         //B11505_OCX剪切 鼠标进入
@@ -408,7 +408,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         //B11506_OCX复制 鼠标进入
@@ -479,7 +479,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         //B11507_OCX粘贴 鼠标进入
@@ -551,7 +551,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         //B11508_OCX左键 鼠标进入
@@ -634,7 +634,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         //B11509_OCX右键 鼠标进入
@@ -713,7 +713,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         //B11510_OCX右移 鼠标进入
@@ -793,7 +793,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
     }
 }

@@ -33,7 +33,7 @@ namespace RALDAVIO
         /// Release handler. PreviewMouseLeftButtonUp goes to the element under the pointer unless
         /// the mouse is captured, so a press begun on another label and released here still runs
         /// this. K0 then comes from that other label's press. Order: released look, Text8 and H9,
-        /// TTB and TTX, the H11 check, the caption length, then K0 = 2 and K1 = 0.
+        /// TypeTileText and ShowAssociations, the H11 check, the caption length, then K0 = 2 and K1 = 0.
         /// </summary>
         private void CLX000014_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
@@ -42,24 +42,24 @@ namespace RALDAVIO
             radialGradientBrush.GradientStops.Add(new GradientStop(System.Windows.Media.Colors.Black, 1.2));
             this.CWHXlabel14.Background = (System.Windows.Media.Brush) radialGradientBrush;
             this.CWHXlabel14.BorderThickness = new Thickness(1.0);
-            // Text8 and H9 are assigned before TTB and TTX run, so any read of these fields inside
+            // Text8 and H9 are assigned before TypeTileText and ShowAssociations run, so any read of these fields inside
             // those calls already sees this caption and H9 == 0. Content.ToString() throws
             // NullReferenceException if the label has no content.
             this.Text8 = this.CWHXlabel14.Content.ToString();
             // Both CLX releases set H9 to 0. While it stays 0, the next WHlabel release hides
             // HW11111HX.
             this.H9 = 0;
-            this.TTB();
-            this.TTX();
+            this.TypeTileText();
+            this.ShowAssociations();
             // H11 is cleared but H18 stays 1. Unless H18 is changed elsewhere, the condition holds
             // again on the next release of this label. CLX000015 clears both.
             if (this.H18 == 1)
                 this.H11 = 0;
             // H15 is the caption length in UTF-16 chars: a caption of "Total" gives 5. It is set
-            // after TTB and TTX, so any read of H15 inside them gets the previous caption's
+            // after TypeTileText and ShowAssociations, so any read of H15 inside them gets the previous caption's
             // length.
             this.H15 = this.CWHXlabel14.Content.ToString().Length;
-            // K0 becomes 2 only after TTB and TTX return. While they run it still holds its
+            // K0 becomes 2 only after TypeTileText and ShowAssociations return. While they run it still holds its
             // earlier value, normally 1 from the press.
             this.K0 = 2;
             // Every release resets K1 to 0, whichever label it came from.
@@ -141,12 +141,12 @@ namespace RALDAVIO
             radialGradientBrush.GradientStops.Add(new GradientStop(System.Windows.Media.Colors.Black, 1.2));
             this.CWHXlabel15.Background = (System.Windows.Media.Brush) radialGradientBrush;
             this.CWHXlabel15.BorderThickness = new Thickness(1.0);
-            // Text8 and H9 are set before TTB and TTX run. A label with null Content throws here
+            // Text8 and H9 are set before TypeTileText and ShowAssociations run. A label with null Content throws here
             // before any state changes.
             this.Text8 = this.CWHXlabel15.Content.ToString();
             this.H9 = 0;
-            this.TTB();
-            this.TTX();
+            this.TypeTileText();
+            this.ShowAssociations();
             // H18 is reset together with H11 here, so this branch runs once each time H18 becomes
             // 1.
             if (this.H18 == 1)
@@ -154,7 +154,7 @@ namespace RALDAVIO
                 this.H11 = 0;
                 this.H18 = 0;
             }
-            // Caption length, e.g. 5 for "Total", recorded after TTB and TTX.
+            // Caption length, e.g. 5 for "Total", recorded after TypeTileText and ShowAssociations.
             this.H15 = this.CWHXlabel15.Content.ToString().Length;
             this.K0 = 2;
             this.K1 = 0;
@@ -226,15 +226,15 @@ namespace RALDAVIO
             radialGradientBrush.GradientStops.Add(new GradientStop(System.Windows.Media.Colors.Black, 1.2));
             this.WHlabel1.Background = (System.Windows.Media.Brush) radialGradientBrush;
             this.WHlabel1.BorderThickness = new Thickness(1.0);
-            // Text8 is taken before the H9 check and before TTB and TTX. Null Content throws here.
+            // Text8 is taken before the H9 check and before TypeTileText and ShowAssociations. Null Content throws here.
             this.Text8 = this.WHlabel1.Content.ToString();
-            // The panel is hidden only when H9 is 0, and before TTB and TTX run. No WHlabel
+            // The panel is hidden only when H9 is 0, and before TypeTileText and ShowAssociations run. No WHlabel
             // handler changes H9 itself.
             if (this.H9 == 0)
                 this.HW11111HX.Visibility = Visibility.Hidden;
-            this.TTB();
-            this.TTX();
-            // Caption length is recorded only after TTB and TTX have run.
+            this.TypeTileText();
+            this.ShowAssociations();
+            // Caption length is recorded only after TypeTileText and ShowAssociations have run.
             this.H15 = this.WHlabel1.Content.ToString().Length;
             this.K0 = 2;
             this.K1 = 0;
@@ -295,7 +295,7 @@ namespace RALDAVIO
         }
 
         /// <summary>
-        /// WHlabel2 release. It may hide HW11111HX when H9 is 0, then calls TTB and TTX, then
+        /// WHlabel2 release. It may hide HW11111HX when H9 is 0, then calls TypeTileText and ShowAssociations, then
         /// records the caption length.
         /// </summary>
         private void L00002_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
@@ -308,8 +308,8 @@ namespace RALDAVIO
             this.Text8 = this.WHlabel2.Content.ToString();
             if (this.H9 == 0)
                 this.HW11111HX.Visibility = Visibility.Hidden;
-            this.TTB();
-            this.TTX();
+            this.TypeTileText();
+            this.ShowAssociations();
             this.H15 = this.WHlabel2.Content.ToString().Length;
             this.K0 = 2;
             this.K1 = 0;
@@ -382,8 +382,8 @@ namespace RALDAVIO
             this.Text8 = this.WHlabel3.Content.ToString();
             if (this.H9 == 0)
                 this.HW11111HX.Visibility = Visibility.Hidden;
-            this.TTB();
-            this.TTX();
+            this.TypeTileText();
+            this.ShowAssociations();
             this.H15 = this.WHlabel3.Content.ToString().Length;
             this.K0 = 2;
             this.K1 = 0;
@@ -456,8 +456,8 @@ namespace RALDAVIO
             this.Text8 = this.WHlabel4.Content.ToString();
             if (this.H9 == 0)
                 this.HW11111HX.Visibility = Visibility.Hidden;
-            this.TTB();
-            this.TTX();
+            this.TypeTileText();
+            this.ShowAssociations();
             this.H15 = this.WHlabel4.Content.ToString().Length;
             this.K0 = 2;
             this.K1 = 0;
@@ -530,8 +530,8 @@ namespace RALDAVIO
             this.Text8 = this.WHlabel5.Content.ToString();
             if (this.H9 == 0)
                 this.HW11111HX.Visibility = Visibility.Hidden;
-            this.TTB();
-            this.TTX();
+            this.TypeTileText();
+            this.ShowAssociations();
             this.H15 = this.WHlabel5.Content.ToString().Length;
             this.K0 = 2;
             this.K1 = 0;
@@ -604,8 +604,8 @@ namespace RALDAVIO
             this.Text8 = this.WHlabel6.Content.ToString();
             if (this.H9 == 0)
                 this.HW11111HX.Visibility = Visibility.Hidden;
-            this.TTB();
-            this.TTX();
+            this.TypeTileText();
+            this.ShowAssociations();
             this.H15 = this.WHlabel6.Content.ToString().Length;
             this.K0 = 2;
             this.K1 = 0;
@@ -678,8 +678,8 @@ namespace RALDAVIO
             this.Text8 = this.WHlabel7.Content.ToString();
             if (this.H9 == 0)
                 this.HW11111HX.Visibility = Visibility.Hidden;
-            this.TTB();
-            this.TTX();
+            this.TypeTileText();
+            this.ShowAssociations();
             this.H15 = this.WHlabel7.Content.ToString().Length;
             this.K0 = 2;
             this.K1 = 0;
@@ -752,8 +752,8 @@ namespace RALDAVIO
             this.Text8 = this.WHlabel8.Content.ToString();
             if (this.H9 == 0)
                 this.HW11111HX.Visibility = Visibility.Hidden;
-            this.TTB();
-            this.TTX();
+            this.TypeTileText();
+            this.ShowAssociations();
             this.H15 = this.WHlabel8.Content.ToString().Length;
             this.K0 = 2;
             this.K1 = 0;

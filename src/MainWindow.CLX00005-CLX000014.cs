@@ -66,19 +66,19 @@ namespace RALDAVIO
 			// the 1 set on press.
 			this.Text8 = this.CWHXlabel5.Content.ToString();
 			this.H9 = 0;
-			// TTB and TTX run after Text8 and H9 are assigned, so anything they read from those
+			// TypeTileText and ShowAssociations run after Text8 and H9 are assigned, so anything they read from those
 			// fields already reflects this tile. Moving the calls above those assignments would
 			// give them the previous selection.
-			this.TTB();
-			this.TTX();
-			// H11 is cleared only when H18 is exactly 1. For any other value it keeps whatever TTB
-			// and TTX left in it.
+			this.TypeTileText();
+			this.ShowAssociations();
+			// H11 is cleared only when H18 is exactly 1. For any other value it keeps whatever TypeTileText
+			// and ShowAssociations left in it.
 			bool flag = this.H18 == 1;
             if (flag)
             {
                 this.H11 = 0;
             }
-			// H15 is written only after TTB and TTX return, so during those calls it still holds
+			// H15 is written only after TypeTileText and ShowAssociations return, so during those calls it still holds
 			// the previous caption's length. A caption of "Ab" stores 2.
 			this.H15 = this.CWHXlabel5.Content.ToString().Length;
 			// K0 = 2 marks a release, and every tile's MouseEnter reads it to choose the released
@@ -162,8 +162,8 @@ namespace RALDAVIO
             this.H9 = 0;
             // These calls follow the Text8 and H9 assignments for the same reason as on the other
             // tiles.
-            this.TTB();
-            this.TTX();
+            this.TypeTileText();
+            this.ShowAssociations();
             bool flag = this.H18 == 1;
             if (flag)
             {
@@ -243,14 +243,14 @@ namespace RALDAVIO
             this.CWHXlabel7.BorderThickness = new System.Windows.Thickness(1.0);
             this.Text8 = this.CWHXlabel7.Content.ToString();
             this.H9 = 0;
-            this.TTB();
-            this.TTX();
+            this.TypeTileText();
+            this.ShowAssociations();
             bool flag = this.H18 == 1;
             if (flag)
             {
                 this.H11 = 0;
             }
-            // H15 is taken after TTB and TTX, so they still see the previous length.
+            // H15 is taken after TypeTileText and ShowAssociations, so they still see the previous length.
             this.H15 = this.CWHXlabel7.Content.ToString().Length;
             this.K0 = 2;
             this.K1 = 0;
@@ -315,7 +315,7 @@ namespace RALDAVIO
         }
 		
 		/// <summary>
-		/// Release: caption becomes Text8 before TTB and TTX run. H11 is cleared only when H18 is
+		/// Release: caption becomes Text8 before TypeTileText and ShowAssociations run. H11 is cleared only when H18 is
 		/// 1.
 		/// </summary>
 		private void CLX00008_PreviewMouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
@@ -327,8 +327,8 @@ namespace RALDAVIO
 			this.CWHXlabel8.BorderThickness = new System.Windows.Thickness(1.0);
 			this.Text8 = this.CWHXlabel8.Content.ToString();
 			this.H9 = 0;
-			this.TTB();
-			this.TTX();
+			this.TypeTileText();
+			this.ShowAssociations();
 			bool flag = this.H18 == 1;
 			if (flag)
 			{
@@ -397,7 +397,7 @@ namespace RALDAVIO
         }
 
         /// <summary>
-        /// Release: same order as the other tiles. Text8 and H9 first, then TTB and TTX, then H11,
+        /// Release: same order as the other tiles. Text8 and H9 first, then TypeTileText and ShowAssociations, then H11,
         /// H15, K0 and K1.
         /// </summary>
         private void CLX00009_PreviewMouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
@@ -409,8 +409,8 @@ namespace RALDAVIO
             this.CWHXlabel9.BorderThickness = new System.Windows.Thickness(1.0);
             this.Text8 = this.CWHXlabel9.Content.ToString();
             this.H9 = 0;
-            this.TTB();
-            this.TTX();
+            this.TypeTileText();
+            this.ShowAssociations();
             bool flag = this.H18 == 1;
             if (flag)
             {
@@ -491,8 +491,8 @@ namespace RALDAVIO
             this.CWHXlabel10.BorderThickness = new System.Windows.Thickness(1.0);
             this.Text8 = this.CWHXlabel10.Content.ToString();
             this.H9 = 0;
-            this.TTB();
-            this.TTX();
+            this.TypeTileText();
+            this.ShowAssociations();
             bool flag = this.H18 == 1;
             if (flag)
             {
@@ -561,7 +561,7 @@ namespace RALDAVIO
         }
 
         /// <summary>
-        /// Release: Text8 and H9 are set before TTB and TTX, and H15 after them.
+        /// Release: Text8 and H9 are set before TypeTileText and ShowAssociations, and H15 after them.
         /// </summary>
         private void CLX000011_PreviewMouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
@@ -572,8 +572,8 @@ namespace RALDAVIO
             this.CWHXlabel11.BorderThickness = new System.Windows.Thickness(1.0);
             this.Text8 = this.CWHXlabel11.Content.ToString();
             this.H9 = 0;
-            this.TTB();
-            this.TTX();
+            this.TypeTileText();
+            this.ShowAssociations();
             bool flag = this.H18 == 1;
             if (flag)
             {
@@ -653,8 +653,8 @@ namespace RALDAVIO
             this.CWHXlabel12.BorderThickness = new System.Windows.Thickness(1.0);
             this.Text8 = this.CWHXlabel12.Content.ToString();
             this.H9 = 0;
-            this.TTB();
-            this.TTX();
+            this.TypeTileText();
+            this.ShowAssociations();
             bool flag = this.H18 == 1;
             if (flag)
             {
@@ -734,8 +734,8 @@ namespace RALDAVIO
             this.CWHXlabel13.BorderThickness = new System.Windows.Thickness(1.0);
             this.Text8 = this.CWHXlabel13.Content.ToString();
             this.H9 = 0;
-            this.TTB();
-            this.TTX();
+            this.TypeTileText();
+            this.ShowAssociations();
             bool flag = this.H18 == 1;
             if (flag)
             {

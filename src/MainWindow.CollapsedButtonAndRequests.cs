@@ -135,7 +135,7 @@ namespace RALDAVIO
                 {
                     H19 = -10;
                     blinkTimer.Stop();
-                    AAT();
+                    ToggleExpanded();
 
                     if (start_Reset == "true")
                     {
@@ -374,22 +374,22 @@ namespace RALDAVIO
                     K0 = 2; K1 = 0;
                     SC11205C.Opacity = 0; H6 = 0;
 
-                    // For "false", AAT runs with H19 forced to -10, the same steps as the release
+                    // For "false", ToggleExpanded runs with H19 forced to -10, the same steps as the release
                     // handler. Otherwise the keyboard view is swapped in only when another mode
                     // was showing.
                     if (start_extended == "false")
                     {
                         H19 = -10;
                         blinkTimer.Stop();
-                        AAT();
+                        ToggleExpanded();
                     }
                     else
                     {
                         if (H2 != 1)
                         {
-                            // AAT2 hides the outgoing mode's panels according to H2, so it must
+                            // HideModePanels hides the outgoing mode's panels according to H2, so it must
                             // run before H2 is changed.
-                            AAT2();
+                            HideModePanels();
                             H2 = 1;
                             RALDAVIO.Visibility = Visibility.Visible;
                         }
@@ -461,7 +461,7 @@ namespace RALDAVIO
                     PK11401C.Opacity = 0;
                     PK11401E.Opacity = 1;
                     H6 = 0;
-                    PHT();
+                    ShowKeyCaptions();
 
                     ATH96.MaxWidth = MaxH_X;
                     ATH96.MaxHeight = MaxH_Y;
@@ -491,11 +491,11 @@ namespace RALDAVIO
                     K0 = 2; K1 = 0;
                     SC11305C.Opacity = 0;
                     H6 = 0;
-                    PHT();
+                    ShowKeyCaptions();
 
                     if (H2 != 2)
                     {
-                        AAT2();
+                        HideModePanels();
                         H2 = 2;
 
                         myInkCanvas1.Visibility = Visibility.Visible;
@@ -558,7 +558,7 @@ namespace RALDAVIO
                     myInkJ.Visibility = Visibility.Visible;
                     if (H2 != 3)
                     {
-                        AAT2();
+                        HideModePanels();
                         H2 = 3;
 
                         TH96HJ.Visibility = Visibility.Visible;
@@ -629,11 +629,11 @@ namespace RALDAVIO
                     K0 = 2; K1 = 0;
                     PK11401C.Opacity = 0;
                     PK11401E.Opacity = 1; H6 = 0;
-                    PHT();
+                    ShowKeyCaptions();
 
                     if (H2 != 4)
                     {
-                        AAT2();
+                        HideModePanels();
                         H2 = 4;
                         TH96SC.Visibility = Visibility.Visible;
                     }
@@ -642,7 +642,7 @@ namespace RALDAVIO
                 {
                     if (H2 != 5)
                     {
-                        AAT2();
+                        HideModePanels();
                         H2 = 5;
                     }
 
@@ -682,7 +682,7 @@ namespace RALDAVIO
         /// This hides the panels of the mode currently held in H2; mode 5 has none. Callers update
         /// H2 only after calling it.
         /// </summary>
-        private void AAT2()
+        private void HideModePanels()
         {
             if (H2 == 1)
             {
@@ -710,7 +710,7 @@ namespace RALDAVIO
 
         /// <summary>
         /// This runs once at start-up. It hides the drag and key controls, derives H7 and H2 from
-        /// the settings and runs AAT. H7 stays 2 and H2 is unchanged when the settings hold other
+        /// the settings and runs ToggleExpanded. H7 stays 2 and H2 is unchanged when the settings hold other
         /// values.
         /// </summary>
         private void startTimer_Tick(object sender, System.EventArgs e)
@@ -729,7 +729,7 @@ namespace RALDAVIO
             if (start_Application == "3") H2 = 3;
             if (start_Application == "4") H2 = 4;
             if (start_Application == "5") H2 = 5;
-            AAT();
+            ToggleExpanded();
 
 
         }
@@ -738,7 +738,7 @@ namespace RALDAVIO
         /// becomes 2, which selects word recognition in recognizeTimer_Tick, only when the box is more than
         /// 1.35 times wider than tall: 300x200 gives 2, 270x200 gives 1.
         /// </summary>
-        private void THR()
+        private void GrowStrokeBox()
         {
             if (THFG_X < THFG_X1)
             {
@@ -793,7 +793,7 @@ namespace RALDAVIO
                 CRecognize.RecMdRecognizeU(recResId, trackPoints, (short)(tkIndex / 2), // 笔画轨迹数据
                      resultChars);
 
-                // Only the first 11 codes are used. Char1[0] is committed through PKF, and up to
+                // Only the first 11 codes are used. Char1[0] is committed through SendText, and up to
                 // nine are listed, stopping at the first NUL.
                 char[] Char1 = new char[11]; Array.Clear(Char1, 0, 11);
                 Array.Copy(resultChars, Char1, 11);
@@ -802,12 +802,12 @@ namespace RALDAVIO
                 Text2 = "";
                 H14 = 0;
                 Text2 = Char1[0].ToString();
-                PKF(Text2);
+                SendText(Text2);
                 for (int uuu = 0; uuu < 9; uuu++)
                 {
                     if (Char1[uuu] == '\0') break;
                     Text2 = Char1[uuu].ToString();
-                    TTA();
+                    AddCandidate();
                 }
 
                 // Up to 70 associations land in str1, but only the first nine are shown. A zero
@@ -827,11 +827,11 @@ namespace RALDAVIO
                     {
                         HW11111HX.Visibility = Visibility.Visible;
                         Text2 = str1[uuu].ToString();
-                        TTA1();
+                        AddAssociation();
                         // Once the NUL terminator is reached, H111 is cleared.
                         if (str1[uuu] == '\0') { H11111 = 1; }
                     }
-                    else { Text2 = ""; TTA1(); }
+                    else { Text2 = ""; AddAssociation(); }
 
                     if (H11111 == 1)
                     {
@@ -850,7 +850,7 @@ namespace RALDAVIO
                 char[] Char1 = new char[120]; Array.Clear(Char1, 0, 120);
                 Array.Copy(resultChars, Char1, 120);
                 Text2 = ""; H13 = 1; H14 = 0; H9 = 1;
-                // The first word ends at the first NUL or 0xFFFF. It is committed through PKF, its
+                // The first word ends at the first NUL or 0xFFFF. It is committed through SendText, its
                 // length is kept in H15, and its last character is kept in Text3 as the
                 // association seed.
                 for (int ii3 = 0; ii3 < 119; ii3++)
@@ -858,7 +858,7 @@ namespace RALDAVIO
                     if (Char1[ii3] == '\0' || Char1[ii3] == '\uFFFF')
                     {
 
-                        if (H14 == 0) PKF(Text2);
+                        if (H14 == 0) SendText(Text2);
                         H15 = Text2.ToString().Length;
                         Text2 = "";
                         if (Char1[ii3] == '\0' || Char1[ii3] == '\uFFFF') break; H14 = 1;
@@ -875,7 +875,7 @@ namespace RALDAVIO
                 {
                     if (H1 > H15 - 2)
                     {
-                        Text2 = resultCandidatesChars2[ii3].ToString(); TTA();
+                        Text2 = resultCandidatesChars2[ii3].ToString(); AddCandidate();
                     }
                     if (resultCandidatesChars[ii3] == '\0') { break; }
                     if (resultCandidatesChars[ii3] == '\uFFFF') H1 += 1;
@@ -899,9 +899,9 @@ namespace RALDAVIO
                     {
                         HW11111HX.Visibility = Visibility.Visible;
                         Text2 = str1[k1].ToString();
-                        TTA1();
+                        AddAssociation();
                     }
-                    else { Text2 = ""; TTA1(); }
+                    else { Text2 = ""; AddAssociation(); }
                 }
             }
 
@@ -912,7 +912,7 @@ namespace RALDAVIO
             tkIndex = 0;
             myInkCanvas1.Strokes.Clear();
             // 100000 and 0 act as sentinels, so the first point of the next stroke sets the whole
-            // bounding box in THR.
+            // bounding box in GrowStrokeBox.
             THFG_X1 = 100000; THFG_Y1 = 100000; THFG_X2 = 0; THFG_Y2 = 0;
 
             TH96HW.Visibility = Visibility.Visible;

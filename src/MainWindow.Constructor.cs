@@ -444,7 +444,7 @@ namespace RALDAVIO
             }
 
 
-            PHT();
+            ShowKeyCaptions();
 
 
             // Pen and background settings must follow the ini block, because the fields they read
@@ -506,7 +506,7 @@ namespace RALDAVIO
             ZHS3 = ZHS8 * 1.5 - 0.05;
 
             // All scale factors are computed before any panel builder below runs.
-            PHK00004();
+            RescaleKeyboardTiles();
 
 
             this.RALDAVIO.IsHitTestVisible = true;

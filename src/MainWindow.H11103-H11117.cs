@@ -138,7 +138,7 @@ namespace RALDAVIO
                 PK11401C.Opacity = 0;
                 PK11401E.Opacity = 1;
                 H6 = 0;
-                PHT();
+                ShowKeyCaptions();
                 showLaterTimer.Start();
                 
                 H2 = 4;
@@ -205,7 +205,7 @@ namespace RALDAVIO
             K1 = 0;
             SC11305C.Opacity = 0;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
         private void H11127_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
@@ -256,8 +256,8 @@ namespace RALDAVIO
             // Only a value of 0 becomes 1; -1 or any other value is left as it is.
             if (H11 == 0) H11 = 1;
             HW11111HX.Visibility = System.Windows.Visibility.Hidden;
-            // TTR runs before the Right arrow key is sent and before SendWait returns.
-            TTR();
+            // ShowNextSymbolPage runs before the Right arrow key is sent and before SendWait returns.
+            ShowNextSymbolPage();
             System.Windows.Forms.SendKeys.SendWait("{RIGHT}");
             K0 = 2;
             K1 = 0;
@@ -309,7 +309,7 @@ namespace RALDAVIO
             HW11104C.Background = brush;
             HW11104C.BorderThickness = new Thickness(1);
             HW11104C.CornerRadius = new System.Windows.CornerRadius(5);
-            // H11 is -1 only while Backspace is sent and TT3 runs, and then returns to 0.
+            // H11 is -1 only while Backspace is sent and CopyCharBeforeCaret runs, and then returns to 0.
             System.Windows.Forms.SendKeys.SendWait("{BACKSPACE}");
             H11 = -1;
 
@@ -317,7 +317,7 @@ namespace RALDAVIO
             // The clipboard is read only after SendWait has returned, that is, after the active
             // application has handled Backspace.
             Text3 = ClipboardHandler.GetTextFromClipboard();
-            TT3();
+            CopyCharBeforeCaret();
             H11 = 0;
             K0 = 2;
             K1 = 0;
@@ -342,13 +342,13 @@ namespace RALDAVIO
                 HW11105C.CornerRadius = new System.Windows.CornerRadius(5);
                 HW11105C.Background = brush;
                 // Unlike the other buttons, hovering this one with no button held also resets K0,
-                // K1, the PK11401 opacities and H6, and calls PHT, on every entry.
+                // K1, the PK11401 opacities and H6, and calls ShowKeyCaptions, on every entry.
                 K0 = 2;
                 K1 = 0;
                 PK11401C.Opacity = 0;
                 PK11401E.Opacity = 1;
                 H6 = 0;
-                PHT();
+                ShowKeyCaptions();
             }
         }
         private void H11105_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
@@ -376,7 +376,7 @@ namespace RALDAVIO
             HW11105C.BorderThickness = new Thickness(1);
             HW11105C.CornerRadius = new System.Windows.CornerRadius(5);
             // close_action selects what this button does. "2" moves the panel back to
-            // B_Left/B_Top, sets H19 to 10, starts blinkTimer and calls AAT. "1" records control_AUTO=2
+            // B_Left/B_Top, sets H19 to 10, starts blinkTimer and calls ToggleExpanded. "1" records control_AUTO=2
             // and only hides the panel, leaving the window alive. "0" ends the window. Any other
             // value does none of these, only the resets below.
             if (close_action == "2")
@@ -386,7 +386,7 @@ namespace RALDAVIO
                 ATH96.Top = B_Top;
                 H19 = 10;
                 blinkTimer.Start();
-                AAT();
+                ToggleExpanded();
             }
             else if (close_action == "1")
             {
@@ -411,7 +411,7 @@ namespace RALDAVIO
             K1 = 0;
             SC11405C.Opacity = 0;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
         private void H11106_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
@@ -462,7 +462,7 @@ namespace RALDAVIO
             // The clipboard is read only after the Right key has been processed, since SendWait
             // returns only then.
             Text3 = ClipboardHandler.GetTextFromClipboard();
-            TT3();
+            CopyCharBeforeCaret();
             H11 = 0;
             K0 = 2;
             K1 = 0;
@@ -621,7 +621,7 @@ namespace RALDAVIO
             // Unlike the other buttons, release does not set CHW11117C's opacity to 0. The
             // Orchid-centred brush stays visible at the hover opacity until MouseLeave hides it.
             CHW11117C.Background = brush;
-            TTR1();
+            ShowNextAssociationPage();
             K0 = 2;
             K1 = 0;
         }

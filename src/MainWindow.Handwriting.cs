@@ -80,7 +80,7 @@ namespace RALDAVIO
             TT1 = 1;
             THFG_X = P1.X;
             THFG_Y = P1.Y;
-            THR();
+            GrowStrokeBox();
             Panel.SetZIndex(myInkCanvas1, 1000);
             myInkCanvas1.Margin = new Thickness(6, 6, 6, 6);
             TH96HW.Opacity = 0.6;
@@ -94,7 +94,7 @@ namespace RALDAVIO
                 InsertTrackPoint(P1.X, P1.Y);
                 THFG_X = P1.X;
                 THFG_Y = P1.Y;
-                THR();
+                GrowStrokeBox();
             }
         }
 
@@ -108,7 +108,7 @@ namespace RALDAVIO
                 TT1 = 3;
                 THFG_X = P1.X;
                 THFG_Y = P1.Y;
-                THR();
+                GrowStrokeBox();
             }
         }
 
@@ -129,7 +129,7 @@ namespace RALDAVIO
                 YJ0 = YJ1;
                 YJ2 = YJ1;
             }
-            TJR();
+            GrowSignatureBox();
             TJ1 = 1;
         }
 
@@ -141,7 +141,7 @@ namespace RALDAVIO
             {   Point P2 = e.GetPosition(myInkJ);
                 XJ1 = (int)P2.X;
                 YJ1 = (int)P2.Y;
-                TJR();
+                GrowSignatureBox();
             }
            
         }
@@ -155,11 +155,11 @@ namespace RALDAVIO
                 Point P2 = e.GetPosition(myInkJ);
                 XJ1 = (int)P2.X;
                 YJ1 = (int)P2.Y;
-                TJR();
+                GrowSignatureBox();
             }
         }
        
-        private void TJR()
+        private void GrowSignatureBox()
         {
             // Only points left of and above the canvas's far edges widen the box.
             if (XJ1 < myInkJ.ActualWidth && YJ1 < myInkJ.ActualHeight)
@@ -188,11 +188,11 @@ namespace RALDAVIO
             }
            
         }
-        private void TTB()
+        private void TypeTileText()
         {
             if (H9 == 1)
             {
-                // When H9 is 1, a backspace is sent before the text. TTC clears H9.
+                // When H9 is 1, a backspace is sent before the text. ShowSymbolPage clears H9.
                 System.Windows.Forms.SendKeys.SendWait("{BACKSPACE}");
             }
             // SendKeys reads ~ % ^ + as Enter, Alt, Ctrl and Shift, so these must be wrapped in
@@ -206,11 +206,11 @@ namespace RALDAVIO
             }
             else
             {
-                PKF(Text8);
+                SendText(Text8);
 
             }
         }
-        private void TTX()
+        private void ShowAssociations()
         {
             
             ushort[] Imgbuffer = new ushort[120];
@@ -250,20 +250,20 @@ namespace RALDAVIO
                     if (str1[i] == 0)
                     {
                         Text2 = "";
-                        TTA1();
+                        AddAssociation();
                         H11111 = 1;
                     }
                     else
                     {
                         H11111 = 0;
-                        TTA1();
+                        AddAssociation();
                     }
 
 
 
 
                 }
-                // The next TTR1 call shows entries 9 to 17. If the first page was already short,
+                // The next ShowNextAssociationPage call shows entries 9 to 17. If the first page was already short,
                 // it goes back to page 0.
                 H111 = 1;
                 if (H11111 == 1)
@@ -279,7 +279,7 @@ namespace RALDAVIO
         }
 
 
-        private void TTA()
+        private void AddCandidate()
         {
            
 
@@ -320,7 +320,7 @@ namespace RALDAVIO
             }
             H13 = H13 + 1;
         }
-        private void TTA1()
+        private void AddAssociation()
         {
 
             // Each call fills the label after the one H13 names (1 → WHXlabel2, 14 → WHXlabel15)
@@ -375,7 +375,7 @@ namespace RALDAVIO
             H13 = H13 + 1;
         }
 
-        private void TTR1()
+        private void ShowNextAssociationPage()
         {
             H13 = 1;
             Text2 = "";
@@ -390,7 +390,7 @@ namespace RALDAVIO
                 if (str1[i] == 0)
                 {
                     Text2 = "";
-                    TTA1();
+                    AddAssociation();
 
                     if (H111 == 0)
                     {
@@ -404,7 +404,7 @@ namespace RALDAVIO
                 else
                 {
                     H11111 = 0;
-                    TTA1();
+                    AddAssociation();
                 }
             }
             H111 = H111 + 1;
@@ -417,22 +417,22 @@ namespace RALDAVIO
             }
                 if (H111 == 5) H111 = 0;
         }
-        private void TTR()
+        private void ShowNextSymbolPage()
         {
             
              // H11 holds the page to show on the next call. If it starts at -1 or between 0 and 5,
-             // only pages 0 to 4 reach TTC, and 5 wraps to 0.
+             // only pages 0 to 4 reach ShowSymbolPage, and 5 wraps to 0.
              if (H11 == -1)
                 {
                     H11 = 0;
-                    TTC();
+                    ShowSymbolPage();
                     H11 = H11 + 1;
                 }
                 else
                 {
                     if (H11 == 5)
                     H11 = 0;
-                    TTC();
+                    ShowSymbolPage();
                 H11= H11 + 1;
             }
            
@@ -440,7 +440,7 @@ namespace RALDAVIO
 
         }
 
-        private void TTC()
+        private void ShowSymbolPage()
         {
             HW11127D.Content = " ▼";
             WHlabel11.Content = "符";
@@ -589,7 +589,7 @@ namespace RALDAVIO
             }
         }
 
-        private void TT3()
+        private void CopyCharBeforeCaret()
         {
             // Shift+Left selects the character before the caret, Ctrl+C copies it, and Right drops
             // the selection. SendWait returns only after the keys are processed, so clipboardTimer starts
@@ -598,7 +598,7 @@ namespace RALDAVIO
             clipboardTimer.Start();
 
         }
-        private void TT4()
+        private void CopyTypedTilde()
         {
 
             // The tilde is typed as a literal, then selected and copied. It is left selected.

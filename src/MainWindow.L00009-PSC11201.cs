@@ -112,7 +112,7 @@ namespace RALDAVIO
             WHlabel9.BorderThickness = new Thickness(1.0);
 
             // Content must be non-null here, or ToString throws before any state below changes.
-            // Text8 is set before TTB and TTX run, so both read the caption of the label just
+            // Text8 is set before TypeTileText and ShowAssociations run, so both read the caption of the label just
             // released.
             Text8 = WHlabel9.Content.ToString();
             // HW11111HX is hidden only while H9 is 0. Otherwise its visibility is left as it was.
@@ -121,8 +121,8 @@ namespace RALDAVIO
                 HW11111HX.Visibility = Visibility.Hidden;
             }
 
-            TTB();
-            TTX();
+            TypeTileText();
+            ShowAssociations();
             // H15 holds the caption length in characters. For example, "Arial" gives 5.
             H15 = WHlabel9.Content.ToString().Length;
 
@@ -214,7 +214,7 @@ namespace RALDAVIO
             WHlabel10.BorderThickness = new Thickness(1.0);
 
             // Content must be non-null here, or ToString throws before any state below changes.
-            // Text8 is set before TTB and TTX run, so both read the caption of the label just
+            // Text8 is set before TypeTileText and ShowAssociations run, so both read the caption of the label just
             // released.
             Text8 = WHlabel10.Content.ToString();
             if (H9 == 0)
@@ -222,8 +222,8 @@ namespace RALDAVIO
                 HW11111HX.Visibility = Visibility.Hidden;
             }
 
-            TTB();
-            TTX();
+            TypeTileText();
+            ShowAssociations();
             H15 = WHlabel10.Content.ToString().Length;
             // K0 = 2 marks "released". MouseEnter reads it to redraw the released look, so this
             // must stay after the caption handling. K1 is cleared on every release.

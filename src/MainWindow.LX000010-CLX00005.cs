@@ -28,14 +28,14 @@ namespace RALDAVIO
             WHXlabel10.Opacity = 0.6;
             WHXlabel10.Background = new System.Windows.Media.RadialGradientBrush() { GradientStops = { new System.Windows.Media.GradientStop(Colors.Black, 1.2) } };
             WHXlabel10.BorderThickness = new Thickness(1);
-            // Text8 and H9 are assigned before TTB and TTX run, so both calls already see this
+            // Text8 and H9 are assigned before TypeTileText and ShowAssociations run, so both calls already see this
             // caption. A null Content throws here: the opacity, brush and border above have
             // already changed, but Text8, H15, K0 and K1 have not.
             Text8 = WHXlabel10.Content.ToString(); H9 = 0;
-            // TTR runs only while H18 is 1, and H18 is cleared straight after, so each raising of
-            // H18 triggers one TTR. H11 is zeroed first so that TTR starts from 0.
-            this.TTB(); this.TTX(); if (H18 == 1) { H11 = 0; this.TTR(); H18 = 0; }
-            // This comes after TTB, TTX and TTR, so those calls still see the previous caption's
+            // ShowNextSymbolPage runs only while H18 is 1, and H18 is cleared straight after, so each raising of
+            // H18 triggers one ShowNextSymbolPage. H11 is zeroed first so that ShowNextSymbolPage starts from 0.
+            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { H11 = 0; this.ShowNextSymbolPage(); H18 = 0; }
+            // This comes after TypeTileText, ShowAssociations and ShowNextSymbolPage, so those calls still see the previous caption's
             // length. A five-character caption gives 5.
             H15 = WHXlabel10.Content.ToString().Length;
             // With K0 at 2, the next hover on any label shows the release brush instead of the
@@ -90,7 +90,7 @@ namespace RALDAVIO
             K0 = 1;
         }
         /// <summary>
-        /// Same release sequence as WHXlabel10: the caption is stored before TTB and TTX, and the
+        /// Same release sequence as WHXlabel10: the caption is stored before TypeTileText and ShowAssociations, and the
         /// length is stored after them.
         /// </summary>
         private void LX000011_PreviewMouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
@@ -99,7 +99,7 @@ namespace RALDAVIO
             WHXlabel11.Background = new System.Windows.Media.RadialGradientBrush() { GradientStops = { new System.Windows.Media.GradientStop(Colors.Black, 1.2) } };
             WHXlabel11.BorderThickness = new Thickness(1);
             Text8 = WHXlabel11.Content.ToString(); H9 = 0;
-            this.TTB(); this.TTX(); if (H18 == 1) { H11 = 0; this.TTR(); H18 = 0; }
+            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { H11 = 0; this.ShowNextSymbolPage(); H18 = 0; }
             H15 = WHXlabel11.Content.ToString().Length;
             K0 = 2;
             K1 = 0;
@@ -135,7 +135,7 @@ namespace RALDAVIO
             K0 = 1;
         }
         /// <summary>
-        /// Same release sequence as WHXlabel10, including the one-time TTR when H18 is 1.
+        /// Same release sequence as WHXlabel10, including the one-time ShowNextSymbolPage when H18 is 1.
         /// </summary>
         private void LX000012_PreviewMouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
@@ -143,7 +143,7 @@ namespace RALDAVIO
             WHXlabel12.Background = new System.Windows.Media.RadialGradientBrush() { GradientStops = { new System.Windows.Media.GradientStop(Colors.Black, 1.2) } };
             WHXlabel12.BorderThickness = new Thickness(1);
             Text8 = WHXlabel12.Content.ToString(); H9 = 0;
-            this.TTB(); this.TTX(); if (H18 == 1) { H11 = 0; this.TTR(); H18 = 0; }
+            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { H11 = 0; this.ShowNextSymbolPage(); H18 = 0; }
             H15 = WHXlabel12.Content.ToString().Length;
             K0 = 2;
             K1 = 0;
@@ -185,7 +185,7 @@ namespace RALDAVIO
             WHXlabel13.Background = new System.Windows.Media.RadialGradientBrush() { GradientStops = { new System.Windows.Media.GradientStop(Colors.Black, 1.2) } };
             WHXlabel13.BorderThickness = new Thickness(1);
             Text8 = WHXlabel13.Content.ToString(); H9 = 0;
-            this.TTB(); this.TTX(); if (H18 == 1) { H11 = 0; this.TTR(); H18 = 0; }
+            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { H11 = 0; this.ShowNextSymbolPage(); H18 = 0; }
             H15 = WHXlabel13.Content.ToString().Length;
             K0 = 2;
             K1 = 0;
@@ -226,7 +226,7 @@ namespace RALDAVIO
             WHXlabel14.Background = new System.Windows.Media.RadialGradientBrush() { GradientStops = { new System.Windows.Media.GradientStop(Colors.Black, 1.2) } };
             WHXlabel14.BorderThickness = new Thickness(1);
             Text8 = WHXlabel14.Content.ToString(); H9 = 0;
-            this.TTB(); this.TTX(); if (H18 == 1) { H11 = 0; this.TTR(); H18 = 0; }
+            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { H11 = 0; this.ShowNextSymbolPage(); H18 = 0; }
             H15 = WHXlabel14.Content.ToString().Length;
             K0 = 2;
             K1 = 0;
@@ -267,7 +267,7 @@ namespace RALDAVIO
             WHXlabel15.Background = new System.Windows.Media.RadialGradientBrush() { GradientStops = { new System.Windows.Media.GradientStop(Colors.Black, 1.2) } };
             WHXlabel15.BorderThickness = new Thickness(1);
             Text8 = WHXlabel15.Content.ToString(); H9 = 0;
-            this.TTB(); this.TTX(); if (H18 == 1) { H11 = 0; this.TTR(); H18 = 0; }
+            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { H11 = 0; this.ShowNextSymbolPage(); H18 = 0; }
             H15 = WHXlabel15.Content.ToString().Length;
             K0 = 2;
             K1 = 0;
@@ -294,7 +294,7 @@ namespace RALDAVIO
         }
         /// <summary>
         /// Releasing here repeats the enter look and sets K0 to 1 rather than 2. This label takes
-        /// no caption and calls none of TTB, TTX or TTR.
+        /// no caption and calls none of TypeTileText, ShowAssociations or ShowNextSymbolPage.
         /// </summary>
         private void CLX00001_PreviewMouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
@@ -337,7 +337,7 @@ namespace RALDAVIO
         }
         /// <summary>
         /// The caption is taken in the same order as in the WHXlabel buttons: Text8 and H9 first,
-        /// then TTB and TTX, then H15 and K0.
+        /// then TypeTileText and ShowAssociations, then H15 and K0.
         /// </summary>
         private void CLX00002_PreviewMouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
@@ -345,9 +345,9 @@ namespace RALDAVIO
             CWHXlabel2.Background = new System.Windows.Media.RadialGradientBrush() { GradientStops = { new System.Windows.Media.GradientStop(Colors.Black, 1.2) } };
             CWHXlabel2.BorderThickness = new Thickness(1);
             Text8 = CWHXlabel2.Content.ToString(); H9 = 0;
-            // This path zeroes H11 but neither calls TTR nor clears H18. An H18 of 1 therefore
-            // stays set until a WHXlabel release runs TTR and clears it.
-            this.TTB(); this.TTX(); if (H18 == 1) { H11 = 0; }
+            // This path zeroes H11 but neither calls ShowNextSymbolPage nor clears H18. An H18 of 1 therefore
+            // stays set until a WHXlabel release runs ShowNextSymbolPage and clears it.
+            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { H11 = 0; }
             H15 = CWHXlabel2.Content.ToString().Length;
             K0 = 2;
             K1 = 0;
@@ -389,7 +389,7 @@ namespace RALDAVIO
             CWHXlabel3.BorderThickness = new Thickness(1);
             Text8 = CWHXlabel3.Content.ToString(); H9 = 0;
             // As with CWHXlabel2, H18 is left unchanged here.
-            this.TTB(); this.TTX(); if (H18 == 1) { H11 = 0; }
+            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { H11 = 0; }
             H15 = CWHXlabel3.Content.ToString().Length;
             K0 = 2;
             K1 = 0;
@@ -431,7 +431,7 @@ namespace RALDAVIO
             CWHXlabel4.BorderThickness = new Thickness(1);
             Text8 = CWHXlabel4.Content.ToString(); H9 = 0;
             // As with CWHXlabel2, H18 is left unchanged here.
-            this.TTB(); this.TTX(); if (H18 == 1) { H11 = 0; }
+            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { H11 = 0; }
             H15 = CWHXlabel4.Content.ToString().Length;
             K0 = 2;
             K1 = 0;

@@ -183,7 +183,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         private void HH11103_MouseEnter(object sender, MouseEventArgs e)
@@ -364,7 +364,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
             showLaterTimer.Start();
             hintTimer.Start();
             H2 = 2;
@@ -414,7 +414,7 @@ namespace RALDAVIO
             K1 = 0;
             SC11405C.Opacity = 0;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         private void HH11106_MouseEnter(object sender, MouseEventArgs e)
@@ -474,9 +474,9 @@ namespace RALDAVIO
             {
                 H7 = 0;
                 blinkTimer.Start();
-                AAT();
+                ToggleExpanded();
 
-                // These assignments run after AAT(), so B_Left and B_Top are the last position set
+                // These assignments run after ToggleExpanded(), so B_Left and B_Top are the last position set
                 // here.
                 ATH96.Left = B_Left;
                 ATH96.Top = B_Top;
@@ -503,13 +503,13 @@ namespace RALDAVIO
             K1 = 0;
             SC11405C.Opacity = 0;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
 
             K0 = 2;
             K1 = 0;
             SC11405C.Opacity = 0;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         private void HH11116_MouseEnter(object sender, MouseEventArgs e)

@@ -199,7 +199,7 @@ namespace RALDAVIO
             PK11101C.Background = rg11101;
             if (K1 == 0)
             {
-                PKF("`");
+                SendText("`");
             }
 
             if (K1 == 1)
@@ -212,13 +212,13 @@ namespace RALDAVIO
 
             // Every release ends the shift. K1 goes back to 0 and key 11401's overlay is hidden
             // with its E label made opaque again, so the next key types its normal character. H6
-            // is cleared before PHT runs.
+            // is cleared before ShowKeyCaptions runs.
             K0 = 2;
             K1 = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
         #endregion
 
@@ -279,12 +279,12 @@ namespace RALDAVIO
             PK11102C.Background = rg11102;
             if (K1 == 0)
             {
-                PKF("1");
+                SendText("1");
             }
 
             if (K1 == 1)
             {
-                PKF("!");
+                SendText("!");
             }
 
             K0 = 2;
@@ -292,7 +292,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
         #endregion
         #region Border/11103
@@ -347,12 +347,12 @@ namespace RALDAVIO
             PK11103C.Background = rg11103;
             if (K1 == 0)
             {
-                PKF("2");
+                SendText("2");
             }
 
             if (K1 == 1)
             {
-                PKF("@");
+                SendText("@");
             }
 
             K0 = 2;
@@ -360,7 +360,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
         #endregion
         #region Border/11104
@@ -415,12 +415,12 @@ namespace RALDAVIO
             PK11104C.Background = rg11104;
             if (K1 == 0)
             {
-                PKF("3");
+                SendText("3");
             }
 
             if (K1 == 1)
             {
-                PKF("#");
+                SendText("#");
             }
 
             K0 = 2;
@@ -428,7 +428,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
         #endregion
         #region Border/11105
@@ -483,12 +483,12 @@ namespace RALDAVIO
             PK11105C.Background = rg11105;
             if (K1 == 0)
             {
-                PKF("4");
+                SendText("4");
             }
 
             if (K1 == 1)
             {
-                PKF("$");
+                SendText("$");
             }
 
             K0 = 2;
@@ -496,7 +496,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
         #endregion
         #region 11106
@@ -551,7 +551,7 @@ namespace RALDAVIO
             PK11106C.Background = rg11106;
             if (K1 == 0)
             {
-                PKF("5");
+                SendText("5");
             }
 
             if (K1 == 1)
@@ -566,7 +566,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
         #endregion
         #region 11107
@@ -621,7 +621,7 @@ namespace RALDAVIO
             PK11107C.Background = rg11107;
             if (K1 == 0)
             {
-                PKF("6");
+                SendText("6");
             }
 
             if (K1 == 1)
@@ -635,7 +635,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
         #endregion
         #region 11108
@@ -690,12 +690,12 @@ namespace RALDAVIO
             PK11108C.Background = rg11108;
             if (K1 == 0)
             {
-                PKF("7");
+                SendText("7");
             }
 
             if (K1 == 1)
             {
-                PKF("&");
+                SendText("&");
             }
 
             K0 = 2;
@@ -703,7 +703,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
         #endregion
         #region 11109

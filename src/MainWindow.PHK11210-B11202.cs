@@ -545,11 +545,11 @@ namespace RALDAVIO
 			K0 = 2;
 			K1 = 0;
             // Tile 11401's highlight is cleared and its label restored together with H6, all
-            // before PHT runs.
+            // before ShowKeyCaptions runs.
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
 			H6 = 0;
-			PHT();
+			ShowKeyCaptions();
         }
 		
 		/// <summary>

@@ -232,7 +232,7 @@ namespace RALDAVIO
                 PK11301C.Opacity = 0; PK11301C.BorderThickness = new Thickness(1); PK11301C.CornerRadius = new CornerRadius(5); PK11301C.Background = g;
             }
             else { H8 = 1; K2 = 1; }
-            K0 = 2; PHT();
+            K0 = 2; ShowKeyCaptions();
         }
 
         private void B11302_MouseEnter(object sender, MouseEventArgs e)
@@ -264,11 +264,11 @@ namespace RALDAVIO
             // Case rule: lowercase when K1 equals K2, uppercase when they differ. K1 = 1 with K2 =
             // 1 gives "a", and K1 = 1 with K2 = 0 gives "A". If either holds a value other than 0
             // or 1, nothing is sent.
-            if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { PKF("a"); } else if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { PKF("A"); }
+            if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { SendText("a"); } else if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { SendText("A"); }
             // K1 is cleared after every letter, so it affects one character only. K2 keeps its
             // value until the shift key is clicked again. Key 11401's C and E layers are reset
             // along with it.
-            K0 = 2; K1 = 0; PK11401C.Opacity = 0; PK11401E.Opacity = 1; H6 = 0; PHT();
+            K0 = 2; K1 = 0; PK11401C.Opacity = 0; PK11401E.Opacity = 1; H6 = 0; ShowKeyCaptions();
         }
 
         private void B11303_MouseEnter(object sender, MouseEventArgs e)
@@ -295,10 +295,10 @@ namespace RALDAVIO
             PK11303C.Opacity = 0; PK11303C.BorderThickness = new Thickness(1); PK11303C.CornerRadius = new CornerRadius(5); PK11303C.Background = g;
             // These two conditions exclude each other, so at most one character is sent, the same
             // as the else-if form on key 11302.
-            if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { PKF("s"); }
-            if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { PKF("S"); }
+            if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { SendText("s"); }
+            if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { SendText("S"); }
             // The same one-shot reset of K1, key 11401's layers and H6 follows every letter key.
-            K0 = 2; K1 = 0; PK11401C.Opacity = 0; PK11401E.Opacity = 1; H6 = 0; PHT();
+            K0 = 2; K1 = 0; PK11401C.Opacity = 0; PK11401E.Opacity = 1; H6 = 0; ShowKeyCaptions();
         }
 
         private void B11304_MouseEnter(object sender, MouseEventArgs e)
@@ -323,9 +323,9 @@ namespace RALDAVIO
         {
             var g = new RadialGradientBrush(); g.GradientStops.Add(new GradientStop(Colors.Black, 1.2)); g.GradientStops.Add(new GradientStop(Colors.MintCream, 0.07));
             PK11304C.Opacity = 0; PK11304C.BorderThickness = new Thickness(1); PK11304C.CornerRadius = new CornerRadius(5); PK11304C.Background = g;
-            if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { PKF("d"); }
-            if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { PKF("D"); }
-            K0 = 2; K1 = 0; PK11401C.Opacity = 0; PK11401E.Opacity = 1; H6 = 0; PHT();
+            if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { SendText("d"); }
+            if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { SendText("D"); }
+            K0 = 2; K1 = 0; PK11401C.Opacity = 0; PK11401E.Opacity = 1; H6 = 0; ShowKeyCaptions();
         }
 
         private void B11305_MouseEnter(object sender, MouseEventArgs e)
@@ -350,9 +350,9 @@ namespace RALDAVIO
         {
             var g = new RadialGradientBrush(); g.GradientStops.Add(new GradientStop(Colors.Black, 1.2)); g.GradientStops.Add(new GradientStop(Colors.MintCream, 0.07));
             PK11305C.Opacity = 0; PK11305C.BorderThickness = new Thickness(1); PK11305C.CornerRadius = new CornerRadius(5); PK11305C.Background = g;
-            if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { PKF("f"); }
-            if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { PKF("F"); }
-            K0 = 2; K1 = 0; PK11401C.Opacity = 0; PK11401E.Opacity = 1; H6 = 0; PHT();
+            if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { SendText("f"); }
+            if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { SendText("F"); }
+            K0 = 2; K1 = 0; PK11401C.Opacity = 0; PK11401E.Opacity = 1; H6 = 0; ShowKeyCaptions();
         }
 
         private void B11306_MouseEnter(object sender, MouseEventArgs e)

@@ -486,7 +486,7 @@ namespace RALDAVIO {
             // Recorded as released, so a later enter draws the transparent overlay instead of the
             // press shade.
             K0 = 2;
-            PHT();
+            ShowKeyCaptions();
         }
 
         /// <summary>

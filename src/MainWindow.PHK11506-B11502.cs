@@ -530,7 +530,7 @@ namespace RALDAVIO
                 PK11401C.Opacity = 0;
                 PK11401E.Opacity = 1;
                 H6 = 0; //都不是最大化状态
-                PHT();
+                ShowKeyCaptions();
 
                 showLaterTimer.Start(); //拟态常变
                 hintTimer.Start(); //拟态时差
@@ -592,7 +592,7 @@ namespace RALDAVIO
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
             H6 = 0; //都不是最大化状态
-            PHT();
+            ShowKeyCaptions();
         }
 
         #endregion

@@ -416,7 +416,7 @@ namespace RALDAVIO
         }
         /// <summary>
         /// On release, the shade is hidden, the digit is sent, K0 becomes 2, K1 and H6 are cleared,
-        /// and PHT is called.
+        /// and ShowKeyCaptions is called.
         /// </summary>
         private void SC11101_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
@@ -435,11 +435,11 @@ namespace RALDAVIO
             // 1}, and any other value sends nothing.
             if ((K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1))
             {
-                PKF("7");
+                SendText("7");
             }
             else if ((K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1))
             {
-                PKF("7");
+                SendText("7");
             }
             // K0 moves from 1 on press to 2 on release.
             K0 = 2;
@@ -447,7 +447,7 @@ namespace RALDAVIO
             K1 = 0;
             this.SC11101C.Opacity = 0;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
             return;
         }
 
@@ -499,17 +499,17 @@ namespace RALDAVIO
             // Only K1 and K2 values of 0 or 1 send the digit.
             if ((K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1))
             {
-                PKF("8");
+                SendText("8");
             }
             else if ((K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1))
             {
-                PKF("8");
+                SendText("8");
             }
             K0 = 2;
             K1 = 0;
             this.SC11102C.Opacity = 0;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
             return;
         }
 
@@ -561,17 +561,17 @@ namespace RALDAVIO
             // Only K1 and K2 values of 0 or 1 send the digit.
             if ((K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1))
             {
-                PKF("9");
+                SendText("9");
             }
             else if ((K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1))
             {
-                PKF("9");
+                SendText("9");
             }
             K0 = 2;
             K1 = 0;
             this.SC11103C.Opacity = 0;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
             return;
         }
 
@@ -610,7 +610,7 @@ namespace RALDAVIO
             return;
         }
         /// <summary>
-        /// On release, a backspace is sent, then K0 becomes 2, K1 and H6 are cleared, and PHT is
+        /// On release, a backspace is sent, then K0 becomes 2, K1 and H6 are cleared, and ShowKeyCaptions is
         /// called.
         /// </summary>
         private void SC11104_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
@@ -640,7 +640,7 @@ namespace RALDAVIO
             K1 = 0;
             this.SC11104C.Opacity = 0;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
             return;
         }
 

@@ -67,8 +67,8 @@ namespace RALDAVIO {
 			this.SC11201C.Background = MPT1;
 			// Together the two conditions enter the key whenever K1 and K2 are
 			// each 0 or 1. Any other value enters nothing.
-			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { PKF("4"); }
-			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { PKF("4"); }
+			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { SendText("4"); }
+			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { SendText("4"); }
 			// Every release ends with K0 2 and K1 0, so the next press starts
 			// from the same state.
 			K0 = 2;
@@ -107,8 +107,8 @@ namespace RALDAVIO {
 			this.SC11202C.BorderThickness = new Thickness(1);
 			this.SC11202C.CornerRadius = new CornerRadius(5);
 			this.SC11202C.Background = MPT1;
-			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { PKF("5"); }
-			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { PKF("5"); }
+			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { SendText("5"); }
+			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { SendText("5"); }
 			K0 = 2;
 			K1 = 0;
 			this.SC11202C.Opacity = 0;
@@ -142,8 +142,8 @@ namespace RALDAVIO {
 			this.SC11203C.BorderThickness = new Thickness(1);
 			this.SC11203C.CornerRadius = new CornerRadius(5);
 			this.SC11203C.Background = MPT1;
-			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { PKF("6"); }
-			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { PKF("6"); }
+			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { SendText("6"); }
+			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { SendText("6"); }
 			K0 = 2;
 			K1 = 0;
 			this.SC11203C.Opacity = 0;
@@ -300,8 +300,8 @@ namespace RALDAVIO {
 			this.SC11301C.BorderThickness = new Thickness(1);
 			this.SC11301C.CornerRadius = new CornerRadius(5);
 			this.SC11301C.Background = MPT1;
-			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { PKF("1"); };
-			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { PKF("1"); };
+			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { SendText("1"); };
+			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { SendText("1"); };
 			K0 = 2;
 			K1 = 0;
 			this.SC11301C.Opacity = 0;
@@ -335,8 +335,8 @@ namespace RALDAVIO {
 			this.SC11302C.BorderThickness = new Thickness(1);
 			this.SC11302C.CornerRadius = new CornerRadius(5);
 			this.SC11302C.Background = MPT1;
-			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { PKF("2"); }
-			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { PKF("2"); }
+			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { SendText("2"); }
+			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { SendText("2"); }
 			K0 = 2;
 			K1 = 0;
 			this.SC11302C.Opacity = 0;
@@ -371,8 +371,8 @@ namespace RALDAVIO {
 			this.SC11303C.BorderThickness = new Thickness(1);
 			this.SC11303C.CornerRadius = new CornerRadius(5);
 			this.SC11303C.Background = MPT1;
-			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { PKF("3"); }
-			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { PKF("3"); }
+			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { SendText("3"); }
+			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { SendText("3"); }
 			K0 = 2;
 			K1 = 0;
 			this.SC11303C.Opacity = 0;
@@ -535,8 +535,8 @@ namespace RALDAVIO {
 			this.SC11401C.BorderThickness = new Thickness(1);
 			this.SC11401C.CornerRadius = new CornerRadius(5);
 			this.SC11401C.Background = MPT1;
-			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { PKF("0"); }
-			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { PKF("0"); }
+			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { SendText("0"); }
+			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { SendText("0"); }
 			K0 = 2;
 			K1 = 0;
 			this.SC11401C.Opacity = 0;
@@ -571,8 +571,8 @@ namespace RALDAVIO {
 			this.SC11402C.BorderThickness = new Thickness(1);
 			this.SC11402C.CornerRadius = new CornerRadius(5);
 			this.SC11402C.Background = MPT1;
-			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { PKF("."); }
-			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { PKF("."); }
+			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { SendText("."); }
+			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { SendText("."); }
 			K0 = 2;
 			K1 = 0;
 			this.SC11402C.Opacity = 0;

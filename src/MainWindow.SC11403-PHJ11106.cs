@@ -34,16 +34,16 @@ namespace RALDAVIO
             SC11403C.BorderThickness = new Thickness(1);
             SC11403C.CornerRadius = new CornerRadius(5);
             SC11403C.Background = gradientBrush;
-            // For K1 and K2 both in 0 or 1, exactly one of these two conditions holds, so PKF("-")
+            // For K1 and K2 both in 0 or 1, exactly one of these two conditions holds, so SendText("-")
             // runs once per release. If either flag holds any other value, both conditions fail
             // and nothing is sent. K1 is cleared just below, so the next release starts from K1 =
             // 0.
-            if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) PKF("-");
-            if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) PKF("-");
+            if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) SendText("-");
+            if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) SendText("-");
             K0 = 2;
             K1 = 0;
             SC11403C.Opacity = 0;
-            H6 = 0; PHT();
+            H6 = 0; ShowKeyCaptions();
         }
 
         private void SC11404_MouseEnter(object sender, MouseEventArgs e)
@@ -91,7 +91,7 @@ namespace RALDAVIO
             K1 = 0;
             SC11404C.Opacity = 0;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         private void SC11405_MouseEnter(object sender, MouseEventArgs e)
@@ -132,7 +132,7 @@ namespace RALDAVIO
             // skips all three branches, and only the visual and state reset below runs.
             if (close_action == "2")
             {
-                H7 = 0; AAT();
+                H7 = 0; ToggleExpanded();
                 this.ATH96.Left = this.B_Left;
                 this.ATH96.Top = this.B_Top;
                 // H19 is set before blinkTimer starts, so it already holds 10 when the timer begins
@@ -165,7 +165,7 @@ namespace RALDAVIO
             K1 = 0;
             SC11405C.Opacity = 0;
             H6 = 0;
-            PHT();
+            ShowKeyCaptions();
         }
 
         private void PHJ11101()

@@ -146,7 +146,7 @@ namespace RALDAVIO
 							ZH8 = ZH7;
 						}
 						ZH3 = ZH8;
-						PHK00004();
+						RescaleKeyboardTiles();
 						RALDAVIO.IsHitTestVisible = true;
 					}
 					else
@@ -274,7 +274,7 @@ namespace RALDAVIO
 									ZH8 = ZH7;
 								}
 								ZH3 = ZH8;
-								PHK00004();
+								RescaleKeyboardTiles();
 								RALDAVIO.IsHitTestVisible = true;
 							}
 							else
@@ -343,7 +343,7 @@ namespace RALDAVIO
 										ZH8 = ZH7;
 									}
 									ZH3 = ZH8;
-									PHK00004();
+									RescaleKeyboardTiles();
 									RALDAVIO.IsHitTestVisible = true;
 								}
 							}
@@ -362,7 +362,7 @@ namespace RALDAVIO
 				PK11401C.Opacity = 0.0;
 				PK11401E.Opacity = 1.0;
 				H6 = 0;
-				PHT();
+				ShowKeyCaptions();
 				// This runs after the resize branch, which needs H0 == 1, so H0 must not change
 				// before it.
 				flag = Text1 == "XButton1" && H0 == 1;
@@ -541,7 +541,7 @@ namespace RALDAVIO
 				TT1 = 3;
 				THFG_X = p1.X;
 				THFG_Y = p1.Y;
-				THR();
+				GrowStrokeBox();
 			}
 		}
 	}

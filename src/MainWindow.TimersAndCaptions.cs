@@ -102,7 +102,7 @@ namespace RALDAVIO
                 Text4 = ClipboardHandler.GetTextFromClipboard();
                 Text8 = Text4;
                 if (H9 == 0) HW11111HX.Visibility = Visibility.Hidden;
-                TTX();
+                ShowAssociations();
             }
             // Text3 is written back in every case, even when the clipboard held no text, so
             // whatever was there before is replaced.
@@ -228,15 +228,15 @@ namespace RALDAVIO
                 if (guiInfo.hwndCaret != IntPtr.Zero)
                 {
                     // K3 remembers the last state seen (0 means a caret is present, 1 means none),
-                    // so AAT runs only when that state changes, not on every tick.
+                    // so ToggleExpanded runs only when that state changes, not on every tick.
                     if (K3 == 1)
                     {
                         K3 = 0;
-                        // When a caret appears, AAT is skipped if H7 and K4 are both 0 or both 1.
-                        // K4 is set by AAT according to how it last toggled.
+                        // When a caret appears, ToggleExpanded is skipped if H7 and K4 are both 0 or both 1.
+                        // K4 is set by ToggleExpanded according to how it last toggled.
                         if (!((H7 == 0 && K4 == 0) || (H7 == 1 && K4 == 1)))
                         {
-                            AAT();
+                            ToggleExpanded();
                         }
                     }
                 }
@@ -245,10 +245,10 @@ namespace RALDAVIO
                     if (K3 == 0)
                     {
                         K3 = 1;
-                        // When the caret goes away, AAT is skipped if H7 is already 1.
+                        // When the caret goes away, ToggleExpanded is skipped if H7 is already 1.
                         if (H7 != 1)
                         {
-                            AAT();
+                            ToggleExpanded();
                         }
                     }
                 }
@@ -305,7 +305,7 @@ namespace RALDAVIO
         /// Sends a string one character at a time with SendWait, which waits for the target to
         /// process each key. An empty string sends nothing; a null string throws at t1.Length.
         /// </summary>
-        private void PKF(string t1)
+        private void SendText(string t1)
         {
             for (int q1 = 0; q1 < t1.Length; q1++)
             {
@@ -330,7 +330,7 @@ namespace RALDAVIO
         /// (reached when H7 is 0). ATH96 is hidden during the move and resize, and showTimer shows it
         /// again on its next tick. With H7 equal to 2 nothing else changes.
         /// </summary>
-        private void AAT()
+        private void ToggleExpanded()
         {
             showTimer.Start();
             ATH96.Visibility = Visibility.Hidden;
@@ -544,14 +544,14 @@ namespace RALDAVIO
                                     if (ATH96.Top > Win_Y - WinSHA_Y - WinD_XY) ATH96.Top = Win_Y - WinSHA_Y - WinD_XY;   
 
                                     TH96SC.Visibility = Visibility.Visible;
-                                    // The full keyboard opens on the unshifted layer, and PHT
+                                    // The full keyboard opens on the unshifted layer, and ShowKeyCaptions
                                     // relabels the keys for it.
                                     K0 = 2;
                                     K1 = 0;
                                     PK11401C.Opacity = 0;
                                     PK11401E.Opacity = 1;
                                     H6 = 0;
-                                    PHT();
+                                    ShowKeyCaptions();
                                 }
                             }
                         }
@@ -563,7 +563,7 @@ namespace RALDAVIO
                         K4 = 0;
 
                     }
-                    // H7 = 0 makes the next AAT collapse the panel.
+                    // H7 = 0 makes the next ToggleExpanded collapse the panel.
                     H7 = 0;
                 }
                 else
@@ -666,7 +666,7 @@ namespace RALDAVIO
         /// case otherwise. Any K1 other than 0 or 1, any LanguageQ other than en_US or zh_CN, and
         /// any close_action outside "0" to "2" leave the affected labels unchanged.
         /// </summary>
-        private void PHT()
+        private void ShowKeyCaptions()
         {
             if (K1 == 0)
             {
@@ -794,13 +794,13 @@ namespace RALDAVIO
                 }
                 if (K2 == 0)
                 {
-                    PHT1();
+                    ShowLowerCaseLetters();
                 }
                 else
                 {
                     if (K2 == 1)
                     {
-                        PHT2();
+                        ShowUpperCaseLetters();
                     }
                 }
 
@@ -875,13 +875,13 @@ namespace RALDAVIO
                     }
                     if (K2 == 0)
                     {
-                        PHT2();
+                        ShowUpperCaseLetters();
                     }
                     else
                     {
                         if (K2 == 1)
                         {
-                            PHT1();
+                            ShowLowerCaseLetters();
                         }
                     }
                 }
@@ -890,7 +890,7 @@ namespace RALDAVIO
         /// <summary>
         /// Lower-case letter rows.
         /// </summary>
-        private void PHT1()
+        private void ShowLowerCaseLetters()
         {
 
             PK11202D.Content = "q";
@@ -921,9 +921,9 @@ namespace RALDAVIO
             PK11408D.Content = "m";
         }
         /// <summary>
-        /// Upper-case letter rows, the same keys as PHT1.
+        /// Upper-case letter rows, the same keys as ShowLowerCaseLetters.
         /// </summary>
-        private void PHT2()
+        private void ShowUpperCaseLetters()
         {
             PK11202D.Content = "Q";
             PK11203D.Content = "W";

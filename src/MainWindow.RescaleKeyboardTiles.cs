@@ -21,7 +21,7 @@ namespace RALDAVIO
         /// assignment. Assigning the same value again is harmless, so the method can run on every
         /// resize without checking whether the scale changed.
         /// </summary>
-        private void PHK00004()
+        private void RescaleKeyboardTiles()
         {
             // The ZH11 terms cancel, so this margin works out to ZH3 squared on all four sides, up
             // to floating-point rounding. For example, ZH3 = 1.2 gives 1.44, and ZH3 = 2 gives 4.
