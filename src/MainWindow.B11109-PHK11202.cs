@@ -35,15 +35,15 @@ namespace RALDAVIO
             PK11109C.CornerRadius = new CornerRadius(5);
             PK11109C.Background = B;
 
-            // K1 picks the character: 0 sends the unshifted one, 1 the shifted one. On this key
+            // ShiftState picks the character: 0 sends the unshifted one, 1 the shifted one. On this key
             // those are 8 and *. Any other value sends nothing, but the state is still reset
             // below.
-            if(K1==0)
+            if(ShiftState==0)
             {
                 SendText("8");
             }
 
-            if(K1==1)
+            if(ShiftState==1)
             {
                 SendText("*");
             }
@@ -51,16 +51,16 @@ namespace RALDAVIO
             // K0 = 2 marks the last press as released. The next MouseEnter on any key then shows
             // the idle look instead of the pressed one.
             K0 = 2;
-            // Clearing K1 makes the shifted character a one-shot choice. The next key sends its
-            // plain character unless K1 is set to 1 again.
-            K1 = 0;
+            // Clearing ShiftState makes the shifted character a one-shot choice. The next key sends its
+            // plain character unless ShiftState is set to 1 again.
+            ShiftState = 0;
 
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
 
             // ShowKeyCaptions runs after the character has been sent and the state reset, so it always sees K0
-            // = 2 and K1 = 0.
+            // = 2 and ShiftState = 0.
             ShowKeyCaptions();
         }
 
@@ -135,24 +135,24 @@ namespace RALDAVIO
             PK11110C.CornerRadius = new CornerRadius(5);
             PK11110C.Background = B;
 
-            if (K1 == 0)
+            if (ShiftState == 0)
             {
                 SendText("9");
             }
 
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 SendText("(");
             }
 
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
 
-            // The PK11401 layers and H6 are put back together with K1 after every key, so they
+            // The PK11401 layers and ShiftKeyLit are put back together with ShiftState after every key, so they
             // must be changed in step with it.
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
 
             ShowKeyCaptions();
         }
@@ -214,22 +214,22 @@ namespace RALDAVIO
             PK11111C.CornerRadius = new CornerRadius(5);
             PK11111C.Background = B;
 
-            if (K1 == 0)
+            if (ShiftState == 0)
             {
                 SendText("0");
             }
 
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 SendText(")");
             }
 
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
 
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
 
             ShowKeyCaptions();
         }
@@ -291,22 +291,22 @@ namespace RALDAVIO
             PK11112C.CornerRadius = new CornerRadius(5);
             PK11112C.Background = B;
 
-            if (K1 == 0)
+            if (ShiftState == 0)
             {
                 SendText("-");
             }
 
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 SendText("_");
             }
 
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
 
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
 
             ShowKeyCaptions();
         }
@@ -368,12 +368,12 @@ namespace RALDAVIO
             PK11113C.CornerRadius = new CornerRadius(5);
             PK11113C.Background = B;
 
-            if (K1 == 0)
+            if (ShiftState == 0)
             {
                 SendText("=");
             }
 
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 // SendKeys reads a bare + as the Shift modifier, so the plus sign is wrapped in
                 // braces to be typed as a literal character. This shifted case goes straight to
@@ -382,11 +382,11 @@ namespace RALDAVIO
             }
 
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
 
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
 
             ShowKeyCaptions();
         }
@@ -450,24 +450,24 @@ namespace RALDAVIO
             PK11114C.CornerRadius = new CornerRadius(5);
             PK11114C.Background = B;
 
-            if (K1 == 0)
+            if (ShiftState == 0)
             {
-                // Shift has no effect on Backspace: both branches send the same key, and K1 is
+                // Shift has no effect on Backspace: both branches send the same key, and ShiftState is
                 // still cleared below.
                 System.Windows.Forms.SendKeys.SendWait("{BACKSPACE}");
             }
 
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 System.Windows.Forms.SendKeys.SendWait("{BACKSPACE}");
             }
 
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
 
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
 
             ShowKeyCaptions();
         }
@@ -530,17 +530,17 @@ namespace RALDAVIO
             PK11115C.Background = B;
 
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
 
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
 
             ShowKeyCaptions();
 
-            // H0 moves only from 1 to 2, and only after ShowKeyCaptions has run for this release. Other values
+            // PressMode moves only from 1 to 2, and only after ShowKeyCaptions has run for this release. Other values
             // are left alone.
-            if (H0 == 1) H0 = 2;
+            if (PressMode == 1) PressMode = 2;
         }
 
         //B11201 WIN KEY MINIMIZE 

@@ -36,24 +36,24 @@ namespace RALDAVIO
             PK11202C.BorderThickness = new System.Windows.Thickness(1);
             PK11202C.CornerRadius = new System.Windows.CornerRadius(5);
             PK11202C.Background = kh;
-            // Lower case when K1 and K2 are equal, upper case when exactly one of them is 1, so
-            // each flag undoes the other. With K2 = 1 and K1 = 1, for example, the key types "q".
+            // Lower case when ShiftState and CapsState are equal, upper case when exactly one of them is 1, so
+            // each flag undoes the other. With CapsState = 1 and ShiftState = 1, for example, the key types "q".
             // Values other than 0 and 1 match neither test, and then nothing is typed.
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) SendText("q");
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) SendText("Q");
+            if (ShiftState == 0 && CapsState == 0 || ShiftState == 1 && CapsState == 1) SendText("q");
+            if (ShiftState == 1 && CapsState == 0 || ShiftState == 0 && CapsState == 1) SendText("Q");
             // K0 = 2 marks the button as released, so MouseEnter on any key then takes the plain
             // branch instead of the pressed one.
             K0 = 2;
-            // K1 is cleared only after SendText has run, so it still counts for this letter and then
-            // lasts for one key only. K2 is left as it is.
-            K1 = 0;
+            // ShiftState is cleared only after SendText has run, so it still counts for this letter and then
+            // lasts for one key only. CapsState is left as it is.
+            ShiftState = 0;
             // These are the same idle opacities MouseLeave uses, so key 11401 goes back to its
-            // idle look in step with K1 being cleared.
+            // idle look in step with ShiftState being cleared.
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
 
-            // H6 is cleared before ShowKeyCaptions() is called, so ShowKeyCaptions runs with H6 already at 0.
-            H6 = 0;
+            // ShiftKeyLit is cleared before ShowKeyCaptions() is called, so ShowKeyCaptions runs with ShiftKeyLit already at 0.
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 
@@ -124,16 +124,16 @@ namespace RALDAVIO
             PK11203C.BorderThickness = new System.Windows.Thickness(1);
             PK11203C.CornerRadius = new System.Windows.CornerRadius(5);
             PK11203C.Background = kh;
-            // Same case rule as the q key: "w" when K1 equals K2, "W" when they differ.
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) SendText("w");
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) SendText("W");
+            // Same case rule as the q key: "w" when ShiftState equals CapsState, "W" when they differ.
+            if (ShiftState == 0 && CapsState == 0 || ShiftState == 1 && CapsState == 1) SendText("w");
+            if (ShiftState == 1 && CapsState == 0 || ShiftState == 0 && CapsState == 1) SendText("W");
             K0 = 2;
             // Cleared after SendText so the flag applies to this letter only.
-            K1 = 0;
+            ShiftState = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
 
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 
@@ -185,16 +185,16 @@ namespace RALDAVIO
             PK11204C.BorderThickness = new System.Windows.Thickness(1);
             PK11204C.CornerRadius = new System.Windows.CornerRadius(5);
             PK11204C.Background = kh;
-            // "e" when K1 equals K2, "E" when they differ.
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) SendText("e");
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) SendText("E");
+            // "e" when ShiftState equals CapsState, "E" when they differ.
+            if (ShiftState == 0 && CapsState == 0 || ShiftState == 1 && CapsState == 1) SendText("e");
+            if (ShiftState == 1 && CapsState == 0 || ShiftState == 0 && CapsState == 1) SendText("E");
             K0 = 2;
             // Cleared after SendText so the flag applies to this letter only.
-            K1 = 0;
+            ShiftState = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
 
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 
@@ -246,16 +246,16 @@ namespace RALDAVIO
             PK11205C.BorderThickness = new System.Windows.Thickness(1);
             PK11205C.CornerRadius = new System.Windows.CornerRadius(5);
             PK11205C.Background = kh;
-            // "r" when K1 equals K2, "R" when they differ.
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) SendText("r");
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) SendText("R");
+            // "r" when ShiftState equals CapsState, "R" when they differ.
+            if (ShiftState == 0 && CapsState == 0 || ShiftState == 1 && CapsState == 1) SendText("r");
+            if (ShiftState == 1 && CapsState == 0 || ShiftState == 0 && CapsState == 1) SendText("R");
             K0 = 2;
             // Cleared after SendText so the flag applies to this letter only.
-            K1 = 0;
+            ShiftState = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
 
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 
@@ -307,16 +307,16 @@ namespace RALDAVIO
             PK11206C.BorderThickness = new System.Windows.Thickness(1);
             PK11206C.CornerRadius = new System.Windows.CornerRadius(5);
             PK11206C.Background = kh;
-            // "t" when K1 equals K2, "T" when they differ.
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) SendText("t");
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) SendText("T");
+            // "t" when ShiftState equals CapsState, "T" when they differ.
+            if (ShiftState == 0 && CapsState == 0 || ShiftState == 1 && CapsState == 1) SendText("t");
+            if (ShiftState == 1 && CapsState == 0 || ShiftState == 0 && CapsState == 1) SendText("T");
             K0 = 2;
             // Cleared after SendText so the flag applies to this letter only.
-            K1 = 0;
+            ShiftState = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
 
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 
@@ -368,16 +368,16 @@ namespace RALDAVIO
             PK11207C.BorderThickness = new System.Windows.Thickness(1);
             PK11207C.CornerRadius = new System.Windows.CornerRadius(5);
             PK11207C.Background = kh;
-            // "y" when K1 equals K2, "Y" when they differ.
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) SendText("y");
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) SendText("Y");
+            // "y" when ShiftState equals CapsState, "Y" when they differ.
+            if (ShiftState == 0 && CapsState == 0 || ShiftState == 1 && CapsState == 1) SendText("y");
+            if (ShiftState == 1 && CapsState == 0 || ShiftState == 0 && CapsState == 1) SendText("Y");
             K0 = 2;
             // Cleared after SendText so the flag applies to this letter only.
-            K1 = 0;
+            ShiftState = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
 
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 
@@ -429,16 +429,16 @@ namespace RALDAVIO
             PK11208C.BorderThickness = new System.Windows.Thickness(1);
             PK11208C.CornerRadius = new System.Windows.CornerRadius(5);
             PK11208C.Background = kh;
-            // "u" when K1 equals K2, "U" when they differ.
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) SendText("u");
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) SendText("U");
+            // "u" when ShiftState equals CapsState, "U" when they differ.
+            if (ShiftState == 0 && CapsState == 0 || ShiftState == 1 && CapsState == 1) SendText("u");
+            if (ShiftState == 1 && CapsState == 0 || ShiftState == 0 && CapsState == 1) SendText("U");
             K0 = 2;
             // Cleared after SendText so the flag applies to this letter only.
-            K1 = 0;
+            ShiftState = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
 
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 
@@ -490,16 +490,16 @@ namespace RALDAVIO
             PK11209C.BorderThickness = new System.Windows.Thickness(1);
             PK11209C.CornerRadius = new System.Windows.CornerRadius(5);
             PK11209C.Background = kh;
-            // "i" when K1 equals K2, "I" when they differ.
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) SendText("i");
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) SendText("I");
+            // "i" when ShiftState equals CapsState, "I" when they differ.
+            if (ShiftState == 0 && CapsState == 0 || ShiftState == 1 && CapsState == 1) SendText("i");
+            if (ShiftState == 1 && CapsState == 0 || ShiftState == 0 && CapsState == 1) SendText("I");
             K0 = 2;
             // Cleared after SendText so the flag applies to this letter only.
-            K1 = 0;
+            ShiftState = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
 
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 
@@ -551,16 +551,16 @@ namespace RALDAVIO
             PK11210C.BorderThickness = new System.Windows.Thickness(1);
             PK11210C.CornerRadius = new System.Windows.CornerRadius(5);
             PK11210C.Background = kh;
-            // "o" when K1 equals K2, "O" when they differ.
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) SendText("o");
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) SendText("O");
+            // "o" when ShiftState equals CapsState, "O" when they differ.
+            if (ShiftState == 0 && CapsState == 0 || ShiftState == 1 && CapsState == 1) SendText("o");
+            if (ShiftState == 1 && CapsState == 0 || ShiftState == 0 && CapsState == 1) SendText("O");
             K0 = 2;
             // Cleared after SendText so the flag applies to this letter only.
-            K1 = 0;
+            ShiftState = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
 
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 
@@ -612,16 +612,16 @@ namespace RALDAVIO
             PK11211C.BorderThickness = new System.Windows.Thickness(1);
             PK11211C.CornerRadius = new System.Windows.CornerRadius(5);
             PK11211C.Background = kh;
-            // "p" when K1 equals K2, "P" when they differ.
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1) SendText("p");
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1) SendText("P");
+            // "p" when ShiftState equals CapsState, "P" when they differ.
+            if (ShiftState == 0 && CapsState == 0 || ShiftState == 1 && CapsState == 1) SendText("p");
+            if (ShiftState == 1 && CapsState == 0 || ShiftState == 0 && CapsState == 1) SendText("P");
             K0 = 2;
             // Cleared after SendText so the flag applies to this letter only.
-            K1 = 0;
+            ShiftState = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
 
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 

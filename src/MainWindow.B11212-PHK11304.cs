@@ -41,21 +41,21 @@ namespace RALDAVIO
             this.PK11212C.BorderThickness = new Thickness { Left = 1, Right = 1, Top = 1, Bottom = 1 };
             this.PK11212C.CornerRadius = new CornerRadius { TopLeft = 5, TopRight = 5, BottomLeft = 5, BottomRight = 5 };
             this.PK11212C.Background = brushup;
-            // K1 must be read before it is cleared below. 0 types the plain character and 1 the
+            // ShiftState must be read before it is cleared below. 0 types the plain character and 1 the
             // shifted one. Any other value types nothing, but the shift state is still reset
             // afterwards.
-            if (K1 == 0) { SendText("["); }
-            if (K1 == 1) { SendText("{"); }
+            if (ShiftState == 0) { SendText("["); }
+            if (ShiftState == 1) { SendText("{"); }
             // 2 marks the button as released, so keys hovered afterwards are no longer painted
             // pressed.
             this.K0 = 2;
-            this.K1 = 0;
+            this.ShiftState = 0;
             // Every character key resets the same shared state after typing: the PK11401 C face is
-            // hidden, E is fully shown, and H6 is cleared before ShowKeyCaptions runs. A new character key
+            // hidden, E is fully shown, and ShiftKeyLit is cleared before ShowKeyCaptions runs. A new character key
             // needs these same steps to leave the window in the same state.
             this.PK11401C.Opacity = 0;
             this.PK11401E.Opacity = 1;
-            this.H6 = 0;
+            this.ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 
@@ -128,13 +128,13 @@ namespace RALDAVIO
             this.PK11213C.BorderThickness = new Thickness { Left = 1, Right = 1, Top = 1, Bottom = 1 };
             this.PK11213C.CornerRadius = new CornerRadius { TopLeft = 5, TopRight = 5, BottomLeft = 5, BottomRight = 5 };
             this.PK11213C.Background = brushup;
-            if (K1 == 0) { SendText("]"); }
-            if (K1 == 1) { SendText("}"); }
+            if (ShiftState == 0) { SendText("]"); }
+            if (ShiftState == 1) { SendText("}"); }
             this.K0 = 2;
-            this.K1 = 0;
+            this.ShiftState = 0;
             this.PK11401C.Opacity = 0;
             this.PK11401E.Opacity = 1;
-            this.H6 = 0;
+            this.ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 
@@ -194,13 +194,13 @@ namespace RALDAVIO
             this.PK11214C.CornerRadius = new CornerRadius { TopLeft = 5, TopRight = 5, BottomLeft = 5, BottomRight = 5 };
             this.PK11214C.Background = brushup;
             // These are verbatim strings; the first is a single backslash.
-            if (K1 == 0) { SendText(@"\"); }
-            if (K1 == 1) { SendText(@"|"); }
+            if (ShiftState == 0) { SendText(@"\"); }
+            if (ShiftState == 1) { SendText(@"|"); }
             this.K0 = 2;
-            this.K1 = 0;
+            this.ShiftState = 0;
             this.PK11401C.Opacity = 0;
             this.PK11401E.Opacity = 1;
-            this.H6 = 0;
+            this.ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 
@@ -260,13 +260,13 @@ namespace RALDAVIO
             this.PK11215C.Background = brushup;
             // Sends Delete to the active window through Windows Forms and waits until it has been
             // processed. Both shift states send the same key, and shift is still cleared below.
-            if (K1 == 0) { System.Windows.Forms.SendKeys.SendWait("{Delete}"); }
-            if (K1 == 1) { System.Windows.Forms.SendKeys.SendWait("{Delete}"); }
+            if (ShiftState == 0) { System.Windows.Forms.SendKeys.SendWait("{Delete}"); }
+            if (ShiftState == 1) { System.Windows.Forms.SendKeys.SendWait("{Delete}"); }
             this.K0 = 2;
-            this.K1 = 0;
+            this.ShiftState = 0;
             this.PK11401C.Opacity = 0;
             this.PK11401E.Opacity = 1;
-            this.H6 = 0;
+            this.ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 

@@ -28,29 +28,29 @@ namespace RALDAVIO
           PK11306C.CornerRadius = new CornerRadius(5);
           PK11306C.Background = brush1;
           
-          // Together with the test below, this picks the case from the pair K1 and K2. When the
+          // Together with the test below, this picks the case from the pair ShiftState and CapsState. When the
           // two values are equal (both 0 or both 1), the lower-case letter is sent. When exactly
           // one of them is 1, the upper-case letter is sent. If either value is outside 0 and 1,
           // neither test passes and nothing is sent. The two tests never both pass, so one release
           // sends at most one character.
-          if(!(( K1!=0 || K2!= 0 ) && (K1!=1 || K2!=1)))
+          if(!(( ShiftState!=0 || CapsState!= 0 ) && (ShiftState!=1 || CapsState!=1)))
           { SendText("g"); }
          
-          // This is the negated form of (K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1). For example,
-          // K1 = 1 with K2 = 0 sends "G", while K1 = 1 with K2 = 1 falls to the lower-case branch
+          // This is the negated form of (ShiftState == 1 && CapsState == 0) || (ShiftState == 0 && CapsState == 1). For example,
+          // ShiftState = 1 with CapsState = 0 sends "G", while ShiftState = 1 with CapsState = 1 falls to the lower-case branch
           // above.
-          if(!(( K1!=1 || K2!=0 ) && (K1!=0 || K2!=1)))
+          if(!(( ShiftState!=1 || CapsState!=0 ) && (ShiftState!=0 || CapsState!=1)))
           { SendText("G"); }
           
-          // Resetting K1 to 0 makes its value last for a single key release, so the next key's
-          // case depends on K2 alone. K0 = 2 records the release for the MouseEnter handlers of
+          // Resetting ShiftState to 0 makes its value last for a single key release, so the next key's
+          // case depends on CapsState alone. K0 = 2 records the release for the MouseEnter handlers of
           // every key.
           K0 = 2;
-          K1 = 0;
+          ShiftState = 0;
           // At every key release, the overlay and E element of PK11401 are put back to their
-          // resting opacities, together with the K1 reset.
+          // resting opacities, together with the ShiftState reset.
           PK11401C.Opacity = 0; PK11401E.Opacity = 1;
-          H6 = 0; ShowKeyCaptions();
+          ShiftKeyLit = 0; ShowKeyCaptions();
         }
 
         private void B11307_MouseEnter(object sender, MouseEventArgs e)
@@ -117,16 +117,16 @@ namespace RALDAVIO
           PK11307C.CornerRadius = new CornerRadius(5);
           PK11307C.Background = brush1;
           
-          if(!(( K1!=0 || K2!= 0 ) && (K1!=1 || K2!=1)))
+          if(!(( ShiftState!=0 || CapsState!= 0 ) && (ShiftState!=1 || CapsState!=1)))
           { SendText("h"); }
          
-          if(!(( K1!=1 || K2!=0 ) && (K1!=0 || K2!=1)))
+          if(!(( ShiftState!=1 || CapsState!=0 ) && (ShiftState!=0 || CapsState!=1)))
           { SendText("H"); }
           
           K0 = 2;
-          K1 = 0;
+          ShiftState = 0;
           PK11401C.Opacity = 0; PK11401E.Opacity = 1;
-          H6 = 0; ShowKeyCaptions();
+          ShiftKeyLit = 0; ShowKeyCaptions();
         }
 
         private void B11308_MouseEnter(object sender, MouseEventArgs e)
@@ -180,16 +180,16 @@ namespace RALDAVIO
           PK11308C.CornerRadius = new CornerRadius(5);
           PK11308C.Background = brush1;
           
-          if(!((K1!=0 || K2!= 0) && (K1!=1 || K2!=1)))
+          if(!((ShiftState!=0 || CapsState!= 0) && (ShiftState!=1 || CapsState!=1)))
           { SendText("j"); }
          
-          if(!((K1!=1 || K2!=0) && (K1!=0 || K2!=1)))
+          if(!((ShiftState!=1 || CapsState!=0) && (ShiftState!=0 || CapsState!=1)))
           { SendText("J"); }
           
           K0 = 2;
-          K1 = 0;
+          ShiftState = 0;
           PK11401C.Opacity = 0; PK11401E.Opacity = 1;
-          H6 = 0; ShowKeyCaptions();
+          ShiftKeyLit = 0; ShowKeyCaptions();
         }
 
         private void B11309_MouseEnter(object sender, MouseEventArgs e)
@@ -243,16 +243,16 @@ namespace RALDAVIO
           PK11309C.CornerRadius = new CornerRadius(5);
           PK11309C.Background = brush1;
           
-          if(!((K1!=0 || K2!= 0) && (K1!=1 || K2!=1)))
+          if(!((ShiftState!=0 || CapsState!= 0) && (ShiftState!=1 || CapsState!=1)))
           { SendText("k"); }
          
-          if(!((K1!=1 || K2!=0) && (K1!=0 || K2!=1)))
+          if(!((ShiftState!=1 || CapsState!=0) && (ShiftState!=0 || CapsState!=1)))
           { SendText("K"); }
           
           K0 = 2;
-          K1 = 0;
+          ShiftState = 0;
           PK11401C.Opacity = 0; PK11401E.Opacity = 1;
-          H6 = 0; ShowKeyCaptions();
+          ShiftKeyLit = 0; ShowKeyCaptions();
         }
 
         private void B11310_MouseEnter(object sender, MouseEventArgs e)
@@ -306,16 +306,16 @@ namespace RALDAVIO
           PK11310C.CornerRadius = new CornerRadius(5);
           PK11310C.Background = brush1;
           
-          if(!((K1!=0 || K2!= 0) && (K1!=1 || K2!=1)))
+          if(!((ShiftState!=0 || CapsState!= 0) && (ShiftState!=1 || CapsState!=1)))
           { SendText("l"); }
          
-          if(!((K1!=1 || K2!=0) && (K1!=0 || K2!=1)))
+          if(!((ShiftState!=1 || CapsState!=0) && (ShiftState!=0 || CapsState!=1)))
           { SendText("L"); }
           
           K0 = 2;
-          K1 = 0;
+          ShiftState = 0;
           PK11401C.Opacity = 0; PK11401E.Opacity = 1;
-          H6 = 0; ShowKeyCaptions();
+          ShiftKeyLit = 0; ShowKeyCaptions();
         }
 
         private void B11311_MouseEnter(object sender, MouseEventArgs e)
@@ -369,14 +369,14 @@ namespace RALDAVIO
           PK11311C.CornerRadius = new CornerRadius(5);
           PK11311C.Background = brush1;
           
-          // Punctuation keys read only K1, so K2 has no effect here. K1 = 0 sends ";", K1 = 1
+          // Punctuation keys read only ShiftState, so CapsState has no effect here. ShiftState = 0 sends ";", ShiftState = 1
           // sends ":", and any other value sends nothing.
-          if(K1==0){ SendText(";"); }    if(K1==1){ SendText(":"); }
+          if(ShiftState==0){ SendText(";"); }    if(ShiftState==1){ SendText(":"); }
           
           K0 = 2;
-          K1 = 0;
+          ShiftState = 0;
           PK11401C.Opacity = 0; PK11401E.Opacity = 1;
-          H6 = 0; ShowKeyCaptions();
+          ShiftKeyLit = 0; ShowKeyCaptions();
         }
 
         private void B11312_MouseEnter(object sender, MouseEventArgs e)
@@ -430,12 +430,12 @@ namespace RALDAVIO
           PK11312C.CornerRadius = new CornerRadius(5);
           PK11312C.Background = brush1;
           
-          if(K1==0){ SendText("'"); }    if(K1==1){ SendText("\""); }
+          if(ShiftState==0){ SendText("'"); }    if(ShiftState==1){ SendText("\""); }
           
           K0 = 2;
-          K1 = 0;
+          ShiftState = 0;
           PK11401C.Opacity = 0; PK11401E.Opacity = 1;
-          H6 = 0; ShowKeyCaptions();
+          ShiftKeyLit = 0; ShowKeyCaptions();
         }
 
         private void B11313_MouseEnter(object sender, MouseEventArgs e)
@@ -491,14 +491,14 @@ namespace RALDAVIO
           PK11313C.CornerRadius = new CornerRadius(5);
           PK11313C.Background = brush1;
           
-          // Both branches send the same Enter; the tests only limit it to K1 values of 0 or 1.
+          // Both branches send the same Enter; the tests only limit it to ShiftState values of 0 or 1.
           // SendWait returns only after the active application has processed the key.
-          if(K1==0){ System.Windows.Forms.SendKeys.SendWait("{ENTER}"); }    if(K1==1){ System.Windows.Forms.SendKeys.SendWait("{ENTER}"); }
+          if(ShiftState==0){ System.Windows.Forms.SendKeys.SendWait("{ENTER}"); }    if(ShiftState==1){ System.Windows.Forms.SendKeys.SendWait("{ENTER}"); }
           
           K0 = 2;
-          K1 = 0;
+          ShiftState = 0;
           PK11401C.Opacity = 0; PK11401E.Opacity = 1;
-          H6 = 0; ShowKeyCaptions();
+          ShiftKeyLit = 0; ShowKeyCaptions();
         }
 
         /// <summary>
@@ -546,12 +546,12 @@ namespace RALDAVIO
           
           // In SendKeys, "+" stands for Shift, so this sends Shift+F10, the Windows shortcut that
           // opens the context menu of the focused item.
-          if(K1==0){ System.Windows.Forms.SendKeys.SendWait("+{F10}"); }
-          // With K1 == 1, this key opens AVF.ini instead. A Process started with only FileName set
+          if(ShiftState==0){ System.Windows.Forms.SendKeys.SendWait("+{F10}"); }
+          // With ShiftState == 1, this key opens AVF.ini instead. A Process started with only FileName set
           // goes through the shell under .NET Framework, so the file opens in the program
           // associated with .ini files. Any failure, such as a missing file or no association, is
           // swallowed so that the state reset below still runs.
-          if(K1==1){ string folder; string file; System.Diagnostics.Process proc;
+          if(ShiftState==1){ string folder; string file; System.Diagnostics.Process proc;
                     // MainModule.FileName is the full path of the running executable, so the file
                     // is looked for beside it whatever the working directory is.
                     try{  folder = Path.GetDirectoryName( System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName);
@@ -566,9 +566,9 @@ namespace RALDAVIO
           }
           
           K0 = 2;
-          K1 = 0;
+          ShiftState = 0;
           PK11401C.Opacity = 0; PK11401E.Opacity = 1;
-          H6 = 0; ShowKeyCaptions();
+          ShiftKeyLit = 0; ShowKeyCaptions();
         }
 
         /// <summary>

@@ -34,10 +34,10 @@ namespace RALDAVIO
             PK11402C.CornerRadius = new CornerRadius(5.0);
             PK11402C.Background = backgroundb;
 
-            // Lowercase when K1 and K2 agree, uppercase when they differ. Each flag inverts the
+            // Lowercase when ShiftState and CapsState agree, uppercase when they differ. Each flag inverts the
             // case and the two cancel out, so 1 and 1 type lowercase. If either holds a value
             // other than 0 or 1, neither branch matches and nothing is typed.
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1)
+            if (ShiftState == 0 && CapsState == 0 || ShiftState == 1 && CapsState == 1)
             {
                 // SendWait blocks until the keystroke has been processed. "z" and "Z" are not
                 // SendKeys special characters, so they are sent literally, the capital one as a
@@ -46,21 +46,21 @@ namespace RALDAVIO
             }
             // A plain if rather than else: for 0/1 values the two conditions exclude each other,
             // so at most one character is sent.
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1)
+            if (ShiftState == 1 && CapsState == 0 || ShiftState == 0 && CapsState == 1)
             {
                 System.Windows.Forms.SendKeys.SendWait("Z");
             }
             // K0 = 2 marks the button as released, so keys hovered afterwards get the transparent
             // background rather than the pressed one.
             K0 = 2;
-            // K1 is cleared only after the character has gone out; clearing it first would type
-            // this key unshifted. Shift therefore lasts one keystroke, while K2 is left untouched.
-            K1 = 0;
+            // ShiftState is cleared only after the character has gone out; clearing it first would type
+            // this key unshifted. Shift therefore lasts one keystroke, while CapsState is left untouched.
+            ShiftState = 0;
 
             // 按键释放后，SHIFT复位，移位按键亮度恢复
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
         //--------------------------------------------------
@@ -133,7 +133,7 @@ namespace RALDAVIO
         }
         /// <summary>
         /// Release handler for x/X. It follows the same order as the z key: reset the look, type
-        /// through SendText, then clear K1 and the Shift indicator.
+        /// through SendText, then clear ShiftState and the Shift indicator.
         /// </summary>
         private void B11403_PreviewMouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         { 
@@ -146,23 +146,23 @@ namespace RALDAVIO
             PK11403C.CornerRadius = new CornerRadius(5.0);
             PK11403C.Background = backgroundb;
 
-            // Same case rule as the z key: lowercase when K1 equals K2, uppercase when they
+            // Same case rule as the z key: lowercase when ShiftState equals CapsState, uppercase when they
             // differ.
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1)
+            if (ShiftState == 0 && CapsState == 0 || ShiftState == 1 && CapsState == 1)
             {
                 SendText("x");
             }
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1)
+            if (ShiftState == 1 && CapsState == 0 || ShiftState == 0 && CapsState == 1)
             {
                 SendText("X");
             }
             K0 = 2;
             // Cleared after SendText so that Shift still applies to the character just typed.
-            K1 = 0;
+            ShiftState = 0;
   
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
         //--------------------------------------------------
@@ -234,20 +234,20 @@ namespace RALDAVIO
             PK11404C.CornerRadius = new CornerRadius(5.0);
             PK11404C.Background = backgroundb;
 
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1)
+            if (ShiftState == 0 && CapsState == 0 || ShiftState == 1 && CapsState == 1)
             {
                 SendText("c");
             }
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1)
+            if (ShiftState == 1 && CapsState == 0 || ShiftState == 0 && CapsState == 1)
             {
                 SendText("C");
             }
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
 
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
         //--------------------------------------------------
@@ -299,7 +299,7 @@ namespace RALDAVIO
             K0 = 1;
         }
         /// <summary>
-        /// Release handler for v/V. The steps are ordered as for the x key, with K1 cleared after
+        /// Release handler for v/V. The steps are ordered as for the x key, with ShiftState cleared after
         /// SendText.
         /// </summary>
         private void B11405_PreviewMouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
@@ -314,20 +314,20 @@ namespace RALDAVIO
             PK11405C.CornerRadius = new CornerRadius(5.0);
             PK11405C.Background = backgroundb;
 
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1)
+            if (ShiftState == 0 && CapsState == 0 || ShiftState == 1 && CapsState == 1)
             {
                 SendText("v");
             }
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1)
+            if (ShiftState == 1 && CapsState == 0 || ShiftState == 0 && CapsState == 1)
             {
                 SendText("V");
             }
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
 
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
         //--------------------------------------------------
@@ -393,20 +393,20 @@ namespace RALDAVIO
             PK11406C.CornerRadius = new CornerRadius(5.0);
             PK11406C.Background = backgroundb;
 
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1)
+            if (ShiftState == 0 && CapsState == 0 || ShiftState == 1 && CapsState == 1)
             {
                 SendText("b");
             }
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1)
+            if (ShiftState == 1 && CapsState == 0 || ShiftState == 0 && CapsState == 1)
             {
                 SendText("B");
             }
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
 
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
         //--------------------------------------------------
@@ -472,20 +472,20 @@ namespace RALDAVIO
             PK11407C.CornerRadius = new CornerRadius(5.0);
             PK11407C.Background = backgroundb;
 
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1)
+            if (ShiftState == 0 && CapsState == 0 || ShiftState == 1 && CapsState == 1)
             {
                 SendText("n");
             }
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1)
+            if (ShiftState == 1 && CapsState == 0 || ShiftState == 0 && CapsState == 1)
             {
                 SendText("N");
             }
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
 
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
         //--------------------------------------------------
@@ -551,20 +551,20 @@ namespace RALDAVIO
             PK11408C.CornerRadius = new CornerRadius(5.0);
             PK11408C.Background = backgroundb;
 
-            if (K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1)
+            if (ShiftState == 0 && CapsState == 0 || ShiftState == 1 && CapsState == 1)
             {
                 SendText("m");
             }
-            if (K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1)
+            if (ShiftState == 1 && CapsState == 0 || ShiftState == 0 && CapsState == 1)
             {
                 SendText("M");
             }
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
 
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
         //--------------------------------------------------
@@ -616,7 +616,7 @@ namespace RALDAVIO
             K0 = 1;
         }
         /// <summary>
-        /// Release handler for the comma key. The character still goes out before K1 is cleared.
+        /// Release handler for the comma key. The character still goes out before ShiftState is cleared.
         /// </summary>
         private void B11409_PreviewMouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         { 
@@ -630,22 +630,22 @@ namespace RALDAVIO
             PK11409C.CornerRadius = new CornerRadius(5.0);
             PK11409C.Background = backgroundb;
 
-            // Punctuation checks only K1, so K2 has no effect here: "," when K1 is 0, "<" when it
-            // is 1. Any other K1 value types nothing.
-            if (K1 == 0)
+            // Punctuation checks only ShiftState, so CapsState has no effect here: "," when ShiftState is 0, "<" when it
+            // is 1. Any other ShiftState value types nothing.
+            if (ShiftState == 0)
             {
                 SendText(",");
             }
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 SendText("<");
             }
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
   
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
         //--------------------------------------------------
@@ -708,22 +708,22 @@ namespace RALDAVIO
             PK11410C.CornerRadius = new CornerRadius(5.0);
             PK11410C.Background = backgroundb;
 
-            // Only K1 selects the character: "." when 0, ">" when 1, nothing for other values. K2
+            // Only ShiftState selects the character: "." when 0, ">" when 1, nothing for other values. CapsState
             // is ignored.
-            if (K1 == 0)
+            if (ShiftState == 0)
             {
                 SendText(".");
             }
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 SendText(">");
             }
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
   
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
         //--------------------------------------------------
@@ -786,24 +786,24 @@ namespace RALDAVIO
             PK11411C.CornerRadius = new CornerRadius(5.0);
             PK11411C.Background = backgroundb;
 
-            // Only K1 selects the character: "/" when 0, "?" when 1, nothing for other values. K2
+            // Only ShiftState selects the character: "/" when 0, "?" when 1, nothing for other values. CapsState
             // is ignored.
-            if (K1 == 0)
+            if (ShiftState == 0)
             {
                 SendText("/");
             }
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 SendText("?");
             }
             K0 = 2;
             // Shift is cleared here as on the letter keys, so a shifted "?" does not carry over to
             // the next key.
-            K1 = 0;
+            ShiftState = 0;
   
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 

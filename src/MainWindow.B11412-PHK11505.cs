@@ -58,27 +58,27 @@ namespace RALDAVIO
             PK11412C.Background = L11412C;
 
             //添加操作变量
-            if (K1 == 0)
+            if (ShiftState == 0)
             {
                 // SendWait blocks until the focused window has processed the keystroke. Ctrl+X is
-                // sent when K1 is 0 or 1; any other K1 value sends nothing, and K1 is reset to 0
+                // sent when ShiftState is 0 or 1; any other ShiftState value sends nothing, and ShiftState is reset to 0
                 // below so the next release sends again.
                 SendKeys.SendWait("^x");//Ctrl+x
             }
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 SendKeys.SendWait("^x");
             }
             //添加操作变量　结束
 
             K0 = 2;
-            // This reset runs after the keystroke, so the K1 read above is the value left by
+            // This reset runs after the keystroke, so the ShiftState read above is the value left by
             // earlier input. Tile 11401 is put back to its idle look whichever tile was released.
-            // ShowKeyCaptions() is called last, so it sees K0 = 2, K1 = 0 and H6 = 0.
-            K1 = 0;
+            // ShowKeyCaptions() is called last, so it sees K0 = 2, ShiftState = 0 and ShiftKeyLit = 0.
+            ShiftState = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 
@@ -176,12 +176,12 @@ namespace RALDAVIO
             PK11413C.CornerRadius = new CornerRadius(5);
             PK11413C.Background = L11413C;
             //添加操作变量
-            if (K1 == 0)
+            if (ShiftState == 0)
             {
-                // The Up arrow goes out only when K1 is 0 or 1, on the same terms as Ctrl+X.
+                // The Up arrow goes out only when ShiftState is 0 or 1, on the same terms as Ctrl+X.
                 SendKeys.SendWait("{UP}");
             }
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 SendKeys.SendWait("{UP}");
             }
@@ -190,10 +190,10 @@ namespace RALDAVIO
 
 
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
         /// <summary>
@@ -278,13 +278,13 @@ namespace RALDAVIO
             PK11414C.Background = L11414C;
 
             //添加操作变量
-            if (K1 == 0)
+            if (ShiftState == 0)
             {
-                // Ctrl+Z goes out only when K1 is 0 or 1, and the call returns once the focused
+                // Ctrl+Z goes out only when ShiftState is 0 or 1, and the call returns once the focused
                 // window has handled it.
                 SendKeys.SendWait("^z");
             }
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 SendKeys.SendWait("^z");
             }
@@ -292,10 +292,10 @@ namespace RALDAVIO
 
 
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 

@@ -31,7 +31,7 @@ namespace RALDAVIO
             PK11502C.BorderThickness = new Thickness(1);       //按钮背景描边的厚度           
             PK11502C.CornerRadius = new CornerRadius(5);    //按钮背景描边转折的圆角大小
             PK11502C.Background = myRadialGradientBrush;
-            if (K1 == 0)
+            if (ShiftState == 0)
             {
                 requestTimer.Stop();//transparent1
                 requestRestartTimer.Start();//transparent2
@@ -39,14 +39,14 @@ namespace RALDAVIO
                 str = System.Windows.Forms.Application.StartupPath + @"\AVF1.ini";  //组合INI档名称 （完整路径）
                 strOne = System.IO.Path.GetFileNameWithoutExtension(str);//当前文件名（不含后缀）             
                 // WritePrivateProfileString creates a missing file, so this guard means the mode
-                // is saved only when AVF1.ini already exists. H2 below is set either way.
+                // is saved only when AVF1.ini already exists. PanelMode below is set either way.
                 if (System.IO.File.Exists(str))
                 {
                     WritePrivateProfileString("RALDAVIO_Windows", "start_Application", "4", str);
                 }
                 // This is the same mode number as the "4" just written as start_Application;
                 // change both together.
-                H2 = 4;//当前界面显示的模式为4
+                PanelMode = 4;//当前界面显示的模式为4
                 this.RALDAVIO.Visibility = Visibility.Hidden;//隐藏快捷主页面
                 //窗体限行（限制窗体大小）
                 ATH96.MaxWidth = MaxSH_X;
@@ -55,11 +55,11 @@ namespace RALDAVIO
                 ATH96.MinHeight = MinSH_Y;
                 ATH96.Width = WinSHA_X;
                 ATH96.Height = WinSHA_Y;
-                // If the new width pushes the right edge past Win_X, the window moves left by
+                // If the new width pushes the right edge past ScreenWidth, the window moves left by
                 // WinSHA_X - WinB_DX. For example, WinSHA_X 300 and WinB_DX 60 move Left from 1800
                 // to 1560. The move is a fixed amount, not the size of the overflow, so the edge
                 // checks below finish the placement.
-                if (ATH96.Left + ATH96.Width > Win_X)
+                if (ATH96.Left + ATH96.Width > ScreenWidth)
                 {
                     ATH96.Left -= (WinSHA_X - WinB_DX);
                 }
@@ -79,15 +79,15 @@ namespace RALDAVIO
                 }
                 //窗体 触边限制
                 if (ATH96.Left < 0) ATH96.Left = 0;
-                if (ATH96.Top < WinD_XY) ATH96.Top = WinD_XY;
-                if (ATH96.Left > Win_X - WinSHA_X) ATH96.Left = Win_X - WinSHA_X;
-                if (ATH96.Top > Win_Y - WinSHA_Y - WinD_XY) ATH96.Top = Win_Y - WinSHA_Y - WinD_XY;
+                if (ATH96.Top < ScreenMargin) ATH96.Top = ScreenMargin;
+                if (ATH96.Left > ScreenWidth - WinSHA_X) ATH96.Left = ScreenWidth - WinSHA_X;
+                if (ATH96.Top > ScreenHeight - WinSHA_Y - ScreenMargin) ATH96.Top = ScreenHeight - WinSHA_Y - ScreenMargin;
             }
-            // This check must stay after the K1 == 0 block and stay a separate if. This block ends
-            // with K1 = 0, so placed first it would let the compact layout run in the same
-            // release. As written, exactly one of the two blocks runs for K1 of 0 or 1, and
+            // This check must stay after the ShiftState == 0 block and stay a separate if. This block ends
+            // with ShiftState = 0, so placed first it would let the compact layout run in the same
+            // release. As written, exactly one of the two blocks runs for ShiftState of 0 or 1, and
             // neither runs for any other value.
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 ATH96.MaxWidth = MaxJH_X;
                 ATH96.MaxHeight = MaxJH_Y;
@@ -95,11 +95,11 @@ namespace RALDAVIO
                 ATH96.MinHeight = MinJH_Y;
                 ATH96.Width = WinJHA_X;
                 ATH96.Height = WinJHA_Y;
-                // This keeps a 10-unit gap from the right screen edge. For example, Win_X 1920 and
+                // This keeps a 10-unit gap from the right screen edge. For example, ScreenWidth 1920 and
                 // Width 200 put Left at 1710 at most.
-                if (ATH96.Left + ATH96.Width + 10 > Win_X)
+                if (ATH96.Left + ATH96.Width + 10 > ScreenWidth)
                 {
-                    ATH96.Left = Win_X - ATH96.Width - 10;
+                    ATH96.Left = ScreenWidth - ATH96.Width - 10;
                 }
                 if (start_Reset == "true")
                 {
@@ -112,33 +112,33 @@ namespace RALDAVIO
                 }
                 //窗体 触边限制
                 if (ATH96.Left < 0) ATH96.Left = 0;
-                if (ATH96.Top < WinD_XY) ATH96.Top = WinD_XY;
-                if (ATH96.Left > Win_X - WinJHA_X) ATH96.Left = Win_X - WinJHA_X;
-                if (ATH96.Top > Win_Y - WinJHA_Y - WinD_XY) ATH96.Top = Win_Y - WinJHA_Y - WinD_XY;
+                if (ATH96.Top < ScreenMargin) ATH96.Top = ScreenMargin;
+                if (ATH96.Left > ScreenWidth - WinJHA_X) ATH96.Left = ScreenWidth - WinJHA_X;
+                if (ATH96.Top > ScreenHeight - WinJHA_Y - ScreenMargin) ATH96.Top = ScreenHeight - WinJHA_Y - ScreenMargin;
                 //界面复位
                 K0 = 2;
-                K1 = 0;
+                ShiftState = 0;
                 SC11205C.Opacity = 0;//实现滚动限行 墨迹隐藏时 同时隐藏单笔-复画容器
-                H6 = 0;
+                ShiftKeyLit = 0;
                 TH96HJ.Visibility = Visibility.Visible;//解锁快捷墨迹页面
                 myInkJ.Visibility = Visibility.Visible;
 
-                // HideModePanels runs only when switching into mode 3 from another mode, not again while H2
+                // HideModePanels runs only when switching into mode 3 from another mode, not again while PanelMode
                 // is already 3.
-                if (H2 != 3)
+                if (PanelMode != 3)
                 {
                     HideModePanels();
-                    H2 = 3;
+                    PanelMode = 3;
                     TH96HJ.Visibility = Visibility.Visible;//解锁快捷主页面
                     myInkJ.Visibility = Visibility.Visible;//解锁快捷墨迹页面
                 }
             }
             //back--normal
             K0 = 2;//按键复位
-            K1 = 0;//界面复位
+            ShiftState = 0;//界面复位
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 
@@ -205,14 +205,14 @@ namespace RALDAVIO
             PK11503C.CornerRadius = new CornerRadius(5);    //按钮背景描边转折的圆角大小
             PK11503C.Background = myRadialGradientBrush;
             // ttt000 is stopped before TTW switches to the standard layout. This handler uses
-            // else-if on K1, so at most one branch runs.
-            if (K1 == 1)//转换成标准界面
+            // else-if on ShiftState, so at most one branch runs.
+            if (ShiftState == 1)//转换成标准界面
             {
                 ttt000.Stop();//图层delta
                 TTW();
             }
             //紧凑------普通
-            else if (K1 == 0)
+            else if (ShiftState == 0)
             {
                 // close_action picks the exit path: "2" fades and closes the window, "1" hides it
                 // to the tray, and "0" quits. Any other string does nothing here, but the reset
@@ -222,7 +222,7 @@ namespace RALDAVIO
                     //功能：关闭主窗体
                     //还原为标准界面 
                     //界面偏移复位（得到当前窗口位置）
-                    H7 = 0;//关闭相机曝光滑竿标志位
+                    CollapseState = 0;//关闭相机曝光滑竿标志位
                     // The window is moved back to B_Left/B_Top before blinkTimer starts, so the fade
                     // begins from that spot.
                     ATH96.Left = B_Left;
@@ -255,10 +255,10 @@ namespace RALDAVIO
             }
             //back--normal
             K0 = 2;//按键复位
-            K1 = 0;//界面复位
+            ShiftState = 0;//界面复位
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 
@@ -318,22 +318,22 @@ namespace RALDAVIO
             PK11504C.BorderThickness = new Thickness(1);       //按钮背景描边的厚度           
             PK11504C.CornerRadius = new CornerRadius(5);    //按钮背景描边转折的圆角大小
             PK11504C.Background = myRadialGradientBrush;
-            // K1 of 0 and 1 make the same SendText call. Any other K1 calls nothing, and the tail
-            // resets K1 to 0 anyway.
-            if (K1 == 0)
+            // ShiftState of 0 and 1 make the same SendText call. Any other ShiftState calls nothing, and the tail
+            // resets ShiftState to 0 anyway.
+            if (ShiftState == 0)
             {
                 SendText(" ");
             }
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 SendText(" ");
             }
             //back--normal
             K0 = 2;//按键复位
-            K1 = 0;//界面复位
+            ShiftState = 0;//界面复位
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 
@@ -393,21 +393,21 @@ namespace RALDAVIO
             PK11505C.Background = myRadialGradientBrush;
             // "^a" in SendKeys syntax is Ctrl+A, sent to whatever window has keyboard focus.
             // SendWait returns only after the receiving application has processed the keys, so
-            // this handler blocks until then. K1 of 0 and 1 send the same keys.
-            if (K1 == 0)
+            // this handler blocks until then. ShiftState of 0 and 1 send the same keys.
+            if (ShiftState == 0)
             {
                 System.Windows.Forms.SendKeys.SendWait("^a");//全选
             }
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 System.Windows.Forms.SendKeys.SendWait("^a");
             }
             //back--normal
             K0 = 2;//按键复位
-            K1 = 0;//界面复位
+            ShiftState = 0;//界面复位
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 
@@ -464,21 +464,21 @@ namespace RALDAVIO
             PK11506C.BorderThickness = new Thickness(1);       //按钮背景描边的厚度           
             PK11506C.CornerRadius = new CornerRadius(5);    //按钮背景描边转折的圆角大小
             PK11506C.Background = myRadialGradientBrush;
-            if (K1 == 0)
+            if (ShiftState == 0)
             {
-                // "^c" is Ctrl+C, sent the same way for K1 of 0 or 1.
+                // "^c" is Ctrl+C, sent the same way for ShiftState of 0 or 1.
                 System.Windows.Forms.SendKeys.SendWait("^c");//复制
             }
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 System.Windows.Forms.SendKeys.SendWait("^c");
             }
             //back--normal
             K0 = 2;//按键复位
-            K1 = 0;//界面复位
+            ShiftState = 0;//界面复位
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 
@@ -536,21 +536,21 @@ namespace RALDAVIO
             PK11507C.BorderThickness = new Thickness(1);       //按钮背景描边的厚度           
             PK11507C.CornerRadius = new CornerRadius(5);    //按钮背景描边转折的圆角大小
             PK11507C.Background = myRadialGradientBrush;
-            if (K1 == 0)
+            if (ShiftState == 0)
             {
-                // "^v" is Ctrl+V, sent the same way for K1 of 0 or 1.
+                // "^v" is Ctrl+V, sent the same way for ShiftState of 0 or 1.
                 System.Windows.Forms.SendKeys.SendWait("^v");//粘贴
             }
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 System.Windows.Forms.SendKeys.SendWait("^v");
             }
             //back--normal
             K0 = 2;//按键复位
-            K1 = 0;//界面复位
+            ShiftState = 0;//界面复位
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 
@@ -619,21 +619,21 @@ namespace RALDAVIO
             PK11508C.BorderThickness = new Thickness(1);       //按钮背景描边的厚度           
             PK11508C.CornerRadius = new CornerRadius(5);    //按钮背景描边转折的圆角大小
             PK11508C.Background = myRadialGradientBrush;
-            if (K1 == 0)
+            if (ShiftState == 0)
             {
-                // "{LEFT}" is the Left arrow key, sent the same way for K1 of 0 or 1.
+                // "{LEFT}" is the Left arrow key, sent the same way for ShiftState of 0 or 1.
                 System.Windows.Forms.SendKeys.SendWait("{LEFT}");//光标左移
             }
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 System.Windows.Forms.SendKeys.SendWait("{LEFT}");
             }
             //back--normal
             K0 = 2;//按键复位
-            K1 = 0;//界面复位
+            ShiftState = 0;//界面复位
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 
@@ -698,21 +698,21 @@ namespace RALDAVIO
             PK11509C.BorderThickness = new Thickness(1);       //按钮背景描边的厚度           
             PK11509C.CornerRadius = new CornerRadius(5);    //按钮背景描边转折的圆角大小
             PK11509C.Background = myRadialGradientBrush;
-            if (K1 == 0)
+            if (ShiftState == 0)
             {
-                // "{DOWN}" is the Down arrow key, sent the same way for K1 of 0 or 1.
+                // "{DOWN}" is the Down arrow key, sent the same way for ShiftState of 0 or 1.
                 System.Windows.Forms.SendKeys.SendWait("{DOWN}");//光标下移
             }
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 System.Windows.Forms.SendKeys.SendWait("{DOWN}");
             }
             //back--normal
             K0 = 2;//按键复位
-            K1 = 0;//界面复位
+            ShiftState = 0;//界面复位
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 
@@ -778,21 +778,21 @@ namespace RALDAVIO
             PK11510C.BorderThickness = new Thickness(1);       //按钮背景描边的厚度           
             PK11510C.CornerRadius = new CornerRadius(5);    //按钮背景描边转折的圆角大小
             PK11510C.Background = myRadialGradientBrush;
-            if (K1 == 0)
+            if (ShiftState == 0)
             {
-                // "{RIGHT}" is the Right arrow key, sent the same way for K1 of 0 or 1.
+                // "{RIGHT}" is the Right arrow key, sent the same way for ShiftState of 0 or 1.
                 System.Windows.Forms.SendKeys.SendWait("{RIGHT}");//光标右移
             }
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 System.Windows.Forms.SendKeys.SendWait("{RIGHT}");
             }
             //back--normal
             K0 = 2;//按键复位
-            K1 = 0;//界面复位
+            ShiftState = 0;//界面复位
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
     }

@@ -32,8 +32,8 @@ namespace RALDAVIO
         /// <summary>
         /// Release handler. PreviewMouseLeftButtonUp goes to the element under the pointer unless
         /// the mouse is captured, so a press begun on another label and released here still runs
-        /// this. K0 then comes from that other label's press. Order: released look, Text8 and H9,
-        /// TypeTileText and ShowAssociations, the H11 check, the caption length, then K0 = 2 and K1 = 0.
+        /// this. K0 then comes from that other label's press. Order: released look, Text8 and ReplaceLastChar,
+        /// TypeTileText and ShowAssociations, the SymbolPage check, the caption length, then K0 = 2 and ShiftState = 0.
         /// </summary>
         private void CLX000014_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
@@ -42,28 +42,28 @@ namespace RALDAVIO
             radialGradientBrush.GradientStops.Add(new GradientStop(System.Windows.Media.Colors.Black, 1.2));
             this.CWHXlabel14.Background = (System.Windows.Media.Brush) radialGradientBrush;
             this.CWHXlabel14.BorderThickness = new Thickness(1.0);
-            // Text8 and H9 are assigned before TypeTileText and ShowAssociations run, so any read of these fields inside
-            // those calls already sees this caption and H9 == 0. Content.ToString() throws
+            // Text8 and ReplaceLastChar are assigned before TypeTileText and ShowAssociations run, so any read of these fields inside
+            // those calls already sees this caption and ReplaceLastChar == 0. Content.ToString() throws
             // NullReferenceException if the label has no content.
             this.Text8 = this.CWHXlabel14.Content.ToString();
-            // Both CLX releases set H9 to 0. While it stays 0, the next WHlabel release hides
+            // Both CLX releases set ReplaceLastChar to 0. While it stays 0, the next WHlabel release hides
             // HW11111HX.
-            this.H9 = 0;
+            this.ReplaceLastChar = 0;
             this.TypeTileText();
             this.ShowAssociations();
-            // H11 is cleared but H18 stays 1. Unless H18 is changed elsewhere, the condition holds
+            // SymbolPage is cleared but H18 stays 1. Unless H18 is changed elsewhere, the condition holds
             // again on the next release of this label. CLX000015 clears both.
             if (this.H18 == 1)
-                this.H11 = 0;
-            // H15 is the caption length in UTF-16 chars: a caption of "Total" gives 5. It is set
-            // after TypeTileText and ShowAssociations, so any read of H15 inside them gets the previous caption's
+                this.SymbolPage = 0;
+            // WordLength is the caption length in UTF-16 chars: a caption of "Total" gives 5. It is set
+            // after TypeTileText and ShowAssociations, so any read of WordLength inside them gets the previous caption's
             // length.
-            this.H15 = this.CWHXlabel14.Content.ToString().Length;
+            this.WordLength = this.CWHXlabel14.Content.ToString().Length;
             // K0 becomes 2 only after TypeTileText and ShowAssociations return. While they run it still holds its
             // earlier value, normally 1 from the press.
             this.K0 = 2;
-            // Every release resets K1 to 0, whichever label it came from.
-            this.K1 = 0;
+            // Every release resets ShiftState to 0, whichever label it came from.
+            this.ShiftState = 0;
         }
 
         /// <summary>
@@ -141,23 +141,23 @@ namespace RALDAVIO
             radialGradientBrush.GradientStops.Add(new GradientStop(System.Windows.Media.Colors.Black, 1.2));
             this.CWHXlabel15.Background = (System.Windows.Media.Brush) radialGradientBrush;
             this.CWHXlabel15.BorderThickness = new Thickness(1.0);
-            // Text8 and H9 are set before TypeTileText and ShowAssociations run. A label with null Content throws here
+            // Text8 and ReplaceLastChar are set before TypeTileText and ShowAssociations run. A label with null Content throws here
             // before any state changes.
             this.Text8 = this.CWHXlabel15.Content.ToString();
-            this.H9 = 0;
+            this.ReplaceLastChar = 0;
             this.TypeTileText();
             this.ShowAssociations();
-            // H18 is reset together with H11 here, so this branch runs once each time H18 becomes
+            // H18 is reset together with SymbolPage here, so this branch runs once each time H18 becomes
             // 1.
             if (this.H18 == 1)
             {
-                this.H11 = 0;
+                this.SymbolPage = 0;
                 this.H18 = 0;
             }
             // Caption length, e.g. 5 for "Total", recorded after TypeTileText and ShowAssociations.
-            this.H15 = this.CWHXlabel15.Content.ToString().Length;
+            this.WordLength = this.CWHXlabel15.Content.ToString().Length;
             this.K0 = 2;
-            this.K1 = 0;
+            this.ShiftState = 0;
         }
 
         /// <summary>
@@ -216,8 +216,8 @@ namespace RALDAVIO
         }
 
         /// <summary>
-        /// WHlabel release. It takes the caption as Text8 like the CLX releases, but it leaves H9,
-        /// H11 and H18 alone and may hide HW11111HX instead.
+        /// WHlabel release. It takes the caption as Text8 like the CLX releases, but it leaves ReplaceLastChar,
+        /// SymbolPage and H18 alone and may hide HW11111HX instead.
         /// </summary>
         private void L00001_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
@@ -226,18 +226,18 @@ namespace RALDAVIO
             radialGradientBrush.GradientStops.Add(new GradientStop(System.Windows.Media.Colors.Black, 1.2));
             this.WHlabel1.Background = (System.Windows.Media.Brush) radialGradientBrush;
             this.WHlabel1.BorderThickness = new Thickness(1.0);
-            // Text8 is taken before the H9 check and before TypeTileText and ShowAssociations. Null Content throws here.
+            // Text8 is taken before the ReplaceLastChar check and before TypeTileText and ShowAssociations. Null Content throws here.
             this.Text8 = this.WHlabel1.Content.ToString();
-            // The panel is hidden only when H9 is 0, and before TypeTileText and ShowAssociations run. No WHlabel
-            // handler changes H9 itself.
-            if (this.H9 == 0)
+            // The panel is hidden only when ReplaceLastChar is 0, and before TypeTileText and ShowAssociations run. No WHlabel
+            // handler changes ReplaceLastChar itself.
+            if (this.ReplaceLastChar == 0)
                 this.HW11111HX.Visibility = Visibility.Hidden;
             this.TypeTileText();
             this.ShowAssociations();
             // Caption length is recorded only after TypeTileText and ShowAssociations have run.
-            this.H15 = this.WHlabel1.Content.ToString().Length;
+            this.WordLength = this.WHlabel1.Content.ToString().Length;
             this.K0 = 2;
-            this.K1 = 0;
+            this.ShiftState = 0;
         }
 
         /// <summary>
@@ -295,7 +295,7 @@ namespace RALDAVIO
         }
 
         /// <summary>
-        /// WHlabel2 release. It may hide HW11111HX when H9 is 0, then calls TypeTileText and ShowAssociations, then
+        /// WHlabel2 release. It may hide HW11111HX when ReplaceLastChar is 0, then calls TypeTileText and ShowAssociations, then
         /// records the caption length.
         /// </summary>
         private void L00002_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
@@ -306,13 +306,13 @@ namespace RALDAVIO
             this.WHlabel2.Background = (System.Windows.Media.Brush) radialGradientBrush;
             this.WHlabel2.BorderThickness = new Thickness(1.0);
             this.Text8 = this.WHlabel2.Content.ToString();
-            if (this.H9 == 0)
+            if (this.ReplaceLastChar == 0)
                 this.HW11111HX.Visibility = Visibility.Hidden;
             this.TypeTileText();
             this.ShowAssociations();
-            this.H15 = this.WHlabel2.Content.ToString().Length;
+            this.WordLength = this.WHlabel2.Content.ToString().Length;
             this.K0 = 2;
-            this.K1 = 0;
+            this.ShiftState = 0;
         }
 
         /// <summary>
@@ -380,13 +380,13 @@ namespace RALDAVIO
             this.WHlabel3.Background = (System.Windows.Media.Brush) radialGradientBrush;
             this.WHlabel3.BorderThickness = new Thickness(1.0);
             this.Text8 = this.WHlabel3.Content.ToString();
-            if (this.H9 == 0)
+            if (this.ReplaceLastChar == 0)
                 this.HW11111HX.Visibility = Visibility.Hidden;
             this.TypeTileText();
             this.ShowAssociations();
-            this.H15 = this.WHlabel3.Content.ToString().Length;
+            this.WordLength = this.WHlabel3.Content.ToString().Length;
             this.K0 = 2;
-            this.K1 = 0;
+            this.ShiftState = 0;
         }
 
         /// <summary>
@@ -454,13 +454,13 @@ namespace RALDAVIO
             this.WHlabel4.Background = (System.Windows.Media.Brush) radialGradientBrush;
             this.WHlabel4.BorderThickness = new Thickness(1.0);
             this.Text8 = this.WHlabel4.Content.ToString();
-            if (this.H9 == 0)
+            if (this.ReplaceLastChar == 0)
                 this.HW11111HX.Visibility = Visibility.Hidden;
             this.TypeTileText();
             this.ShowAssociations();
-            this.H15 = this.WHlabel4.Content.ToString().Length;
+            this.WordLength = this.WHlabel4.Content.ToString().Length;
             this.K0 = 2;
-            this.K1 = 0;
+            this.ShiftState = 0;
         }
 
         /// <summary>
@@ -528,13 +528,13 @@ namespace RALDAVIO
             this.WHlabel5.Background = (System.Windows.Media.Brush) radialGradientBrush;
             this.WHlabel5.BorderThickness = new Thickness(1.0);
             this.Text8 = this.WHlabel5.Content.ToString();
-            if (this.H9 == 0)
+            if (this.ReplaceLastChar == 0)
                 this.HW11111HX.Visibility = Visibility.Hidden;
             this.TypeTileText();
             this.ShowAssociations();
-            this.H15 = this.WHlabel5.Content.ToString().Length;
+            this.WordLength = this.WHlabel5.Content.ToString().Length;
             this.K0 = 2;
-            this.K1 = 0;
+            this.ShiftState = 0;
         }
 
         /// <summary>
@@ -602,13 +602,13 @@ namespace RALDAVIO
             this.WHlabel6.Background = (System.Windows.Media.Brush) radialGradientBrush;
             this.WHlabel6.BorderThickness = new Thickness(1.0);
             this.Text8 = this.WHlabel6.Content.ToString();
-            if (this.H9 == 0)
+            if (this.ReplaceLastChar == 0)
                 this.HW11111HX.Visibility = Visibility.Hidden;
             this.TypeTileText();
             this.ShowAssociations();
-            this.H15 = this.WHlabel6.Content.ToString().Length;
+            this.WordLength = this.WHlabel6.Content.ToString().Length;
             this.K0 = 2;
-            this.K1 = 0;
+            this.ShiftState = 0;
         }
 
         /// <summary>
@@ -676,13 +676,13 @@ namespace RALDAVIO
             this.WHlabel7.Background = (System.Windows.Media.Brush) radialGradientBrush;
             this.WHlabel7.BorderThickness = new Thickness(1.0);
             this.Text8 = this.WHlabel7.Content.ToString();
-            if (this.H9 == 0)
+            if (this.ReplaceLastChar == 0)
                 this.HW11111HX.Visibility = Visibility.Hidden;
             this.TypeTileText();
             this.ShowAssociations();
-            this.H15 = this.WHlabel7.Content.ToString().Length;
+            this.WordLength = this.WHlabel7.Content.ToString().Length;
             this.K0 = 2;
-            this.K1 = 0;
+            this.ShiftState = 0;
         }
 
         /// <summary>
@@ -750,13 +750,13 @@ namespace RALDAVIO
             this.WHlabel8.Background = (System.Windows.Media.Brush) radialGradientBrush;
             this.WHlabel8.BorderThickness = new Thickness(1.0);
             this.Text8 = this.WHlabel8.Content.ToString();
-            if (this.H9 == 0)
+            if (this.ReplaceLastChar == 0)
                 this.HW11111HX.Visibility = Visibility.Hidden;
             this.TypeTileText();
             this.ShowAssociations();
-            this.H15 = this.WHlabel8.Content.ToString().Length;
+            this.WordLength = this.WHlabel8.Content.ToString().Length;
             this.K0 = 2;
-            this.K1 = 0;
+            this.ShiftState = 0;
         }
     }
 }

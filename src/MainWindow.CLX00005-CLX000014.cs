@@ -65,26 +65,26 @@ namespace RALDAVIO
 			// NullReferenceException. If it throws, the later assignments never run and K0 keeps
 			// the 1 set on press.
 			this.Text8 = this.CWHXlabel5.Content.ToString();
-			this.H9 = 0;
-			// TypeTileText and ShowAssociations run after Text8 and H9 are assigned, so anything they read from those
+			this.ReplaceLastChar = 0;
+			// TypeTileText and ShowAssociations run after Text8 and ReplaceLastChar are assigned, so anything they read from those
 			// fields already reflects this tile. Moving the calls above those assignments would
 			// give them the previous selection.
 			this.TypeTileText();
 			this.ShowAssociations();
-			// H11 is cleared only when H18 is exactly 1. For any other value it keeps whatever TypeTileText
+			// SymbolPage is cleared only when H18 is exactly 1. For any other value it keeps whatever TypeTileText
 			// and ShowAssociations left in it.
 			bool flag = this.H18 == 1;
             if (flag)
             {
-                this.H11 = 0;
+                this.SymbolPage = 0;
             }
-			// H15 is written only after TypeTileText and ShowAssociations return, so during those calls it still holds
+			// WordLength is written only after TypeTileText and ShowAssociations return, so during those calls it still holds
 			// the previous caption's length. A caption of "Ab" stores 2.
-			this.H15 = this.CWHXlabel5.Content.ToString().Length;
+			this.WordLength = this.CWHXlabel5.Content.ToString().Length;
 			// K0 = 2 marks a release, and every tile's MouseEnter reads it to choose the released
-			// shading. K1 is cleared on every release of this tile.
+			// shading. ShiftState is cleared on every release of this tile.
 			this.K0 = 2;
-			this.K1 = 0;
+			this.ShiftState = 0;
 		}
 
         /// <summary>
@@ -159,19 +159,19 @@ namespace RALDAVIO
             this.CWHXlabel6.Background = radialGradientBrush;
             this.CWHXlabel6.BorderThickness = new System.Windows.Thickness(1.0);
             this.Text8 = this.CWHXlabel6.Content.ToString();
-            this.H9 = 0;
-            // These calls follow the Text8 and H9 assignments for the same reason as on the other
+            this.ReplaceLastChar = 0;
+            // These calls follow the Text8 and ReplaceLastChar assignments for the same reason as on the other
             // tiles.
             this.TypeTileText();
             this.ShowAssociations();
             bool flag = this.H18 == 1;
             if (flag)
             {
-                this.H11 = 0;
+                this.SymbolPage = 0;
             }
-            this.H15 = this.CWHXlabel6.Content.ToString().Length;
+            this.WordLength = this.CWHXlabel6.Content.ToString().Length;
             this.K0 = 2;
-            this.K1 = 0;
+            this.ShiftState = 0;
         }
 
         /// <summary>
@@ -242,18 +242,18 @@ namespace RALDAVIO
             this.CWHXlabel7.Background = radialGradientBrush;
             this.CWHXlabel7.BorderThickness = new System.Windows.Thickness(1.0);
             this.Text8 = this.CWHXlabel7.Content.ToString();
-            this.H9 = 0;
+            this.ReplaceLastChar = 0;
             this.TypeTileText();
             this.ShowAssociations();
             bool flag = this.H18 == 1;
             if (flag)
             {
-                this.H11 = 0;
+                this.SymbolPage = 0;
             }
-            // H15 is taken after TypeTileText and ShowAssociations, so they still see the previous length.
-            this.H15 = this.CWHXlabel7.Content.ToString().Length;
+            // WordLength is taken after TypeTileText and ShowAssociations, so they still see the previous length.
+            this.WordLength = this.CWHXlabel7.Content.ToString().Length;
             this.K0 = 2;
-            this.K1 = 0;
+            this.ShiftState = 0;
         }
 
         /// <summary>
@@ -315,7 +315,7 @@ namespace RALDAVIO
         }
 		
 		/// <summary>
-		/// Release: caption becomes Text8 before TypeTileText and ShowAssociations run. H11 is cleared only when H18 is
+		/// Release: caption becomes Text8 before TypeTileText and ShowAssociations run. SymbolPage is cleared only when H18 is
 		/// 1.
 		/// </summary>
 		private void CLX00008_PreviewMouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
@@ -326,17 +326,17 @@ namespace RALDAVIO
 			this.CWHXlabel8.Background = radialGradientBrush;
 			this.CWHXlabel8.BorderThickness = new System.Windows.Thickness(1.0);
 			this.Text8 = this.CWHXlabel8.Content.ToString();
-			this.H9 = 0;
+			this.ReplaceLastChar = 0;
 			this.TypeTileText();
 			this.ShowAssociations();
 			bool flag = this.H18 == 1;
 			if (flag)
 			{
-				this.H11 = 0;
+				this.SymbolPage = 0;
 			}
-			this.H15 = this.CWHXlabel8.Content.ToString().Length;
+			this.WordLength = this.CWHXlabel8.Content.ToString().Length;
 			this.K0 = 2;
-			this.K1 = 0;
+			this.ShiftState = 0;
 		}
         
         /// <summary>
@@ -397,8 +397,8 @@ namespace RALDAVIO
         }
 
         /// <summary>
-        /// Release: same order as the other tiles. Text8 and H9 first, then TypeTileText and ShowAssociations, then H11,
-        /// H15, K0 and K1.
+        /// Release: same order as the other tiles. Text8 and ReplaceLastChar first, then TypeTileText and ShowAssociations, then SymbolPage,
+        /// WordLength, K0 and ShiftState.
         /// </summary>
         private void CLX00009_PreviewMouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
@@ -408,17 +408,17 @@ namespace RALDAVIO
             this.CWHXlabel9.Background = radialGradientBrush;
             this.CWHXlabel9.BorderThickness = new System.Windows.Thickness(1.0);
             this.Text8 = this.CWHXlabel9.Content.ToString();
-            this.H9 = 0;
+            this.ReplaceLastChar = 0;
             this.TypeTileText();
             this.ShowAssociations();
             bool flag = this.H18 == 1;
             if (flag)
             {
-                this.H11 = 0;
+                this.SymbolPage = 0;
             }
-            this.H15 = this.CWHXlabel9.Content.ToString().Length;
+            this.WordLength = this.CWHXlabel9.Content.ToString().Length;
             this.K0 = 2;
-            this.K1 = 0;
+            this.ShiftState = 0;
         }
 
         /// <summary>
@@ -490,17 +490,17 @@ namespace RALDAVIO
             this.CWHXlabel10.Background = radialGradientBrush;
             this.CWHXlabel10.BorderThickness = new System.Windows.Thickness(1.0);
             this.Text8 = this.CWHXlabel10.Content.ToString();
-            this.H9 = 0;
+            this.ReplaceLastChar = 0;
             this.TypeTileText();
             this.ShowAssociations();
             bool flag = this.H18 == 1;
             if (flag)
             {
-                this.H11 = 0;
+                this.SymbolPage = 0;
             }
-            this.H15 = this.CWHXlabel10.Content.ToString().Length;
+            this.WordLength = this.CWHXlabel10.Content.ToString().Length;
             this.K0 = 2;
-            this.K1 = 0;
+            this.ShiftState = 0;
         }
 
         /// <summary>
@@ -561,7 +561,7 @@ namespace RALDAVIO
         }
 
         /// <summary>
-        /// Release: Text8 and H9 are set before TypeTileText and ShowAssociations, and H15 after them.
+        /// Release: Text8 and ReplaceLastChar are set before TypeTileText and ShowAssociations, and WordLength after them.
         /// </summary>
         private void CLX000011_PreviewMouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
@@ -571,17 +571,17 @@ namespace RALDAVIO
             this.CWHXlabel11.Background = radialGradientBrush;
             this.CWHXlabel11.BorderThickness = new System.Windows.Thickness(1.0);
             this.Text8 = this.CWHXlabel11.Content.ToString();
-            this.H9 = 0;
+            this.ReplaceLastChar = 0;
             this.TypeTileText();
             this.ShowAssociations();
             bool flag = this.H18 == 1;
             if (flag)
             {
-                this.H11 = 0;
+                this.SymbolPage = 0;
             }
-            this.H15 = this.CWHXlabel11.Content.ToString().Length;
+            this.WordLength = this.CWHXlabel11.Content.ToString().Length;
             this.K0 = 2;
-            this.K1 = 0;
+            this.ShiftState = 0;
         }
         
         /// <summary>
@@ -642,7 +642,7 @@ namespace RALDAVIO
         }
 
         /// <summary>
-        /// Release: same ordering rules as the other tiles. H11 is cleared only when H18 is 1.
+        /// Release: same ordering rules as the other tiles. SymbolPage is cleared only when H18 is 1.
         /// </summary>
         private void CLX000012_PreviewMouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
@@ -652,17 +652,17 @@ namespace RALDAVIO
             this.CWHXlabel12.Background = radialGradientBrush;
             this.CWHXlabel12.BorderThickness = new System.Windows.Thickness(1.0);
             this.Text8 = this.CWHXlabel12.Content.ToString();
-            this.H9 = 0;
+            this.ReplaceLastChar = 0;
             this.TypeTileText();
             this.ShowAssociations();
             bool flag = this.H18 == 1;
             if (flag)
             {
-                this.H11 = 0;
+                this.SymbolPage = 0;
             }
-            this.H15 = this.CWHXlabel12.Content.ToString().Length;
+            this.WordLength = this.CWHXlabel12.Content.ToString().Length;
             this.K0 = 2;
-            this.K1 = 0;
+            this.ShiftState = 0;
         }
         
         /// <summary>
@@ -723,7 +723,7 @@ namespace RALDAVIO
         }
 
         /// <summary>
-        /// Release: the caption becomes the selection, then K0 = 2 and K1 = 0.
+        /// Release: the caption becomes the selection, then K0 = 2 and ShiftState = 0.
         /// </summary>
         private void CLX000013_PreviewMouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
@@ -733,17 +733,17 @@ namespace RALDAVIO
             this.CWHXlabel13.Background = radialGradientBrush;
             this.CWHXlabel13.BorderThickness = new System.Windows.Thickness(1.0);
             this.Text8 = this.CWHXlabel13.Content.ToString();
-            this.H9 = 0;
+            this.ReplaceLastChar = 0;
             this.TypeTileText();
             this.ShowAssociations();
             bool flag = this.H18 == 1;
             if (flag)
             {
-                this.H11 = 0;
+                this.SymbolPage = 0;
             }
-            this.H15 = this.CWHXlabel13.Content.ToString().Length;
+            this.WordLength = this.CWHXlabel13.Content.ToString().Length;
             this.K0 = 2;
-            this.K1 = 0;
+            this.ShiftState = 0;
         }
 
         /// <summary>

@@ -45,9 +45,9 @@ namespace RALDAVIO
         /// </summary>
         private void B00000_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            H4 = 0;
-            H5 = 0;
-            H0 = 0;
+            TravelX = 0;
+            TravelY = 0;
+            PressMode = 0;
             tapTimer.Start();
             holdTimer.Start();
             System.Drawing.Point p = System.Windows.Forms.Control.MousePosition;
@@ -57,8 +57,8 @@ namespace RALDAVIO
             X1 = 0; Y1 = 0;
             X2 = p.X; Y2 = p.Y;
 
-            // H3 is set on press and cleared on release.
-            H3 = 1; QQQP = 1;
+            // MoveButtonDown is set on press and cleared on release.
+            MoveButtonDown = 1; QQQP = 1;
             QQQP1.Visibility = Visibility.Visible;
             QQQP2.Visibility = Visibility.Visible;
         }
@@ -120,18 +120,18 @@ namespace RALDAVIO
             // the button.
             tapTimer.Stop();
             holdTimer.Stop();
-            TT2 = 0;
-            H3 = 0;
+            DragArmed = 0;
+            MoveButtonDown = 0;
 
-            // H4 becomes the larger of H4 and H5 before it is compared with H19. Setting H19 to
-            // -10 means later releases pass only if H4 is below -10.
-            if (H0 == 0)
+            // TravelX becomes the larger of TravelX and TravelY before it is compared with H19. Setting H19 to
+            // -10 means later releases pass only if TravelX is below -10.
+            if (PressMode == 0)
             {
-                if (H4 < H5)
+                if (TravelX < TravelY)
                 {
-                    H4 = H5;
+                    TravelX = TravelY;
                 }
-                if (H4 < H19)
+                if (TravelX < H19)
                 {
                     H19 = -10;
                     blinkTimer.Stop();
@@ -143,9 +143,9 @@ namespace RALDAVIO
                         {
 
 
-                            // This restores the saved position for the mode in H2; mode 5 keeps
+                            // This restores the saved position for the mode in PanelMode; mode 5 keeps
                             // its current position.
-                            switch (H2)
+                            switch (PanelMode)
                             {
                                 case 1:
                                     ATH96.Left = JP_Left;
@@ -344,11 +344,11 @@ namespace RALDAVIO
                     ATH96.Width = WinB_DX;
                     ATH96.Height = WinB_DY;
 
-                    // This keeps a 10-pixel gap to the right screen edge. With Win_X at 1920 and a
+                    // This keeps a 10-pixel gap to the right screen edge. With ScreenWidth at 1920 and a
                     // width of 800, a Left of 1200 becomes 1110.
-                    if (ATH96.Left + ATH96.Width + 10 > Win_X)
+                    if (ATH96.Left + ATH96.Width + 10 > ScreenWidth)
                     {
-                        ATH96.Left = Win_X - ATH96.Width - 10;
+                        ATH96.Left = ScreenWidth - ATH96.Width - 10;
                     }
                     // "true" restores the saved keyboard position. "true1" shifts Top by the gap
                     // between the handwriting and keyboard heights: WinHA_Y 400 and WinB_DY 300
@@ -364,15 +364,15 @@ namespace RALDAVIO
 
                     }
                     // These clamps run after the placement steps, so they override them. Left
-                    // stays within 0 and Win_X - WinB_DX, and Top stays WinD_XY away from the top
+                    // stays within 0 and ScreenWidth - WinB_DX, and Top stays ScreenMargin away from the top
                     // and bottom screen edges.
                     if (ATH96.Left < 0) ATH96.Left = 0;
-                    if (ATH96.Top < WinD_XY) ATH96.Top = WinD_XY;
-                    if (ATH96.Left > Win_X - WinB_DX) ATH96.Left = Win_X - WinB_DX;
-                    if (ATH96.Top > Win_Y - WinB_DY - WinD_XY) ATH96.Top = Win_Y - WinB_DY - WinD_XY;
+                    if (ATH96.Top < ScreenMargin) ATH96.Top = ScreenMargin;
+                    if (ATH96.Left > ScreenWidth - WinB_DX) ATH96.Left = ScreenWidth - WinB_DX;
+                    if (ATH96.Top > ScreenHeight - WinB_DY - ScreenMargin) ATH96.Top = ScreenHeight - WinB_DY - ScreenMargin;
 
-                    K0 = 2; K1 = 0;
-                    SC11205C.Opacity = 0; H6 = 0;
+                    K0 = 2; ShiftState = 0;
+                    SC11205C.Opacity = 0; ShiftKeyLit = 0;
 
                     // For "false", ToggleExpanded runs with H19 forced to -10, the same steps as the release
                     // handler. Otherwise the keyboard view is swapped in only when another mode
@@ -385,12 +385,12 @@ namespace RALDAVIO
                     }
                     else
                     {
-                        if (H2 != 1)
+                        if (PanelMode != 1)
                         {
-                            // HideModePanels hides the outgoing mode's panels according to H2, so it must
-                            // run before H2 is changed.
+                            // HideModePanels hides the outgoing mode's panels according to PanelMode, so it must
+                            // run before PanelMode is changed.
                             HideModePanels();
-                            H2 = 1;
+                            PanelMode = 1;
                             RALDAVIO.Visibility = Visibility.Visible;
                         }
 
@@ -457,10 +457,10 @@ namespace RALDAVIO
                         LHWX111015();
                     }
 
-                    K0 = 2; K1 = 0;
+                    K0 = 2; ShiftState = 0;
                     PK11401C.Opacity = 0;
                     PK11401E.Opacity = 1;
-                    H6 = 0;
+                    ShiftKeyLit = 0;
                     ShowKeyCaptions();
 
                     ATH96.MaxWidth = MaxH_X;
@@ -484,19 +484,19 @@ namespace RALDAVIO
                         ATH96.Top -= WinHA_Y - WinB_DY;
                     }
                     if (ATH96.Left < 0) ATH96.Left = 0;
-                    if (ATH96.Top < WinD_XY) ATH96.Top = WinD_XY;
-                    if (ATH96.Left > Win_X - WinHA_X) ATH96.Left = Win_X - WinHA_X;
-                    if (ATH96.Top > Win_Y - WinHA_Y - WinD_XY) ATH96.Top = Win_Y - WinHA_Y - WinD_XY;
+                    if (ATH96.Top < ScreenMargin) ATH96.Top = ScreenMargin;
+                    if (ATH96.Left > ScreenWidth - WinHA_X) ATH96.Left = ScreenWidth - WinHA_X;
+                    if (ATH96.Top > ScreenHeight - WinHA_Y - ScreenMargin) ATH96.Top = ScreenHeight - WinHA_Y - ScreenMargin;
 
-                    K0 = 2; K1 = 0;
+                    K0 = 2; ShiftState = 0;
                     SC11305C.Opacity = 0;
-                    H6 = 0;
+                    ShiftKeyLit = 0;
                     ShowKeyCaptions();
 
-                    if (H2 != 2)
+                    if (PanelMode != 2)
                     {
                         HideModePanels();
-                        H2 = 2;
+                        PanelMode = 2;
 
                         myInkCanvas1.Visibility = Visibility.Visible;
                         TH96HW.Visibility = Visibility.Visible;
@@ -530,9 +530,9 @@ namespace RALDAVIO
                     ATH96.Width = WinJHA_X;
                     ATH96.Height = WinJHA_Y;
 
-                    if (ATH96.Left + ATH96.Width + 10 > Win_X)
+                    if (ATH96.Left + ATH96.Width + 10 > ScreenWidth)
                     {
-                        ATH96.Left = Win_X - ATH96.Width - 10;
+                        ATH96.Left = ScreenWidth - ATH96.Width - 10;
                     }
 
                     if (start_Reset == "true")
@@ -546,20 +546,20 @@ namespace RALDAVIO
                         ATH96.Top += WinHA_Y - WinJHA_Y;
                     }
                     if (ATH96.Left < 0) ATH96.Left = 0;
-                    if (ATH96.Top < WinD_XY) ATH96.Top = WinD_XY;
-                    if (ATH96.Left > Win_X - WinJHA_X) ATH96.Left = Win_X - WinJHA_X;
-                    if (ATH96.Top > Win_Y - WinJHA_Y - WinD_XY) ATH96.Top = Win_Y - WinJHA_Y - WinD_XY;
+                    if (ATH96.Top < ScreenMargin) ATH96.Top = ScreenMargin;
+                    if (ATH96.Left > ScreenWidth - WinJHA_X) ATH96.Left = ScreenWidth - WinJHA_X;
+                    if (ATH96.Top > ScreenHeight - WinJHA_Y - ScreenMargin) ATH96.Top = ScreenHeight - WinJHA_Y - ScreenMargin;
 
 
-                    K0 = 2; K1 = 0;
+                    K0 = 2; ShiftState = 0;
                     SC11205C.Opacity = 0;
-                    H6 = 0;
+                    ShiftKeyLit = 0;
                     TH96HJ.Visibility = Visibility.Visible;
                     myInkJ.Visibility = Visibility.Visible;
-                    if (H2 != 3)
+                    if (PanelMode != 3)
                     {
                         HideModePanels();
-                        H2 = 3;
+                        PanelMode = 3;
 
                         TH96HJ.Visibility = Visibility.Visible;
                         myInkJ.Visibility = Visibility.Visible;
@@ -617,33 +617,33 @@ namespace RALDAVIO
 
                         ATH96.Top += WinB_DY - WinSHA_Y;
                     }
-                    if (ATH96.Left + ATH96.Width > Win_X)
+                    if (ATH96.Left + ATH96.Width > ScreenWidth)
                     {
                         ATH96.Left -= WinSHA_X - WinB_DX;
                     }
                     if (ATH96.Left < 0) ATH96.Left = 0;
-                    if (ATH96.Top < WinD_XY) ATH96.Top = WinD_XY;
-                    if (ATH96.Left > Win_X - WinSHA_X) ATH96.Left = Win_X - WinSHA_X;
-                    if (ATH96.Top > Win_Y - WinSHA_Y - WinD_XY) ATH96.Top = Win_Y - WinSHA_Y - WinD_XY;
+                    if (ATH96.Top < ScreenMargin) ATH96.Top = ScreenMargin;
+                    if (ATH96.Left > ScreenWidth - WinSHA_X) ATH96.Left = ScreenWidth - WinSHA_X;
+                    if (ATH96.Top > ScreenHeight - WinSHA_Y - ScreenMargin) ATH96.Top = ScreenHeight - WinSHA_Y - ScreenMargin;
 
-                    K0 = 2; K1 = 0;
+                    K0 = 2; ShiftState = 0;
                     PK11401C.Opacity = 0;
-                    PK11401E.Opacity = 1; H6 = 0;
+                    PK11401E.Opacity = 1; ShiftKeyLit = 0;
                     ShowKeyCaptions();
 
-                    if (H2 != 4)
+                    if (PanelMode != 4)
                     {
                         HideModePanels();
-                        H2 = 4;
+                        PanelMode = 4;
                         TH96SC.Visibility = Visibility.Visible;
                     }
                 }
                 else if (start_Application == "5")
                 {
-                    if (H2 != 5)
+                    if (PanelMode != 5)
                     {
                         HideModePanels();
-                        H2 = 5;
+                        PanelMode = 5;
                     }
 
                 }
@@ -679,38 +679,38 @@ namespace RALDAVIO
             STOP = "0";
         }
         /// <summary>
-        /// This hides the panels of the mode currently held in H2; mode 5 has none. Callers update
-        /// H2 only after calling it.
+        /// This hides the panels of the mode currently held in PanelMode; mode 5 has none. Callers update
+        /// PanelMode only after calling it.
         /// </summary>
         private void HideModePanels()
         {
-            if (H2 == 1)
+            if (PanelMode == 1)
             {
                 RALDAVIO.Visibility = System.Windows.Visibility.Hidden;
             }
-            else if (H2 == 2)
+            else if (PanelMode == 2)
             {
                 myInkCanvas1.Visibility = System.Windows.Visibility.Hidden;
                 TH96HW.Visibility = System.Windows.Visibility.Hidden;
             }
-            else if (H2 == 3)
+            else if (PanelMode == 3)
             {
                 TH96HJ.Visibility = System.Windows.Visibility.Hidden;
                 myInkJ.Visibility = System.Windows.Visibility.Hidden;
             }
-            else if (H2 == 4)
+            else if (PanelMode == 4)
             {
                 TH96SC.Visibility = System.Windows.Visibility.Hidden;
             }
-            else if (H2 == 5)
+            else if (PanelMode == 5)
             {
             }
         }
 
 
         /// <summary>
-        /// This runs once at start-up. It hides the drag and key controls, derives H7 and H2 from
-        /// the settings and runs ToggleExpanded. H7 stays 2 and H2 is unchanged when the settings hold other
+        /// This runs once at start-up. It hides the drag and key controls, derives CollapseState and PanelMode from
+        /// the settings and runs ToggleExpanded. CollapseState stays 2 and PanelMode is unchanged when the settings hold other
         /// values.
         /// </summary>
         private void startTimer_Tick(object sender, System.EventArgs e)
@@ -721,50 +721,50 @@ namespace RALDAVIO
             PK00000K.Visibility = Visibility.Hidden;
             PK00000S.Visibility = Visibility.Hidden;
             PK00000P.Visibility = Visibility.Hidden;
-            H7 = 2;
-            if (start_extended == "true") H7 = 1;
-            if (start_extended == "false") H7 = 0;
-            if (start_Application == "1") H2 = 1;
-            if (start_Application == "2") H2 = 2;
-            if (start_Application == "3") H2 = 3;
-            if (start_Application == "4") H2 = 4;
-            if (start_Application == "5") H2 = 5;
+            CollapseState = 2;
+            if (start_extended == "true") CollapseState = 1;
+            if (start_extended == "false") CollapseState = 0;
+            if (start_Application == "1") PanelMode = 1;
+            if (start_Application == "2") PanelMode = 2;
+            if (start_Application == "3") PanelMode = 3;
+            if (start_Application == "4") PanelMode = 4;
+            if (start_Application == "5") PanelMode = 5;
             ToggleExpanded();
 
 
         }
         /// <summary>
-        /// This grows the stroke bounding box to take in the current point (THFG_X, THFG_Y). THFG
+        /// This grows the stroke bounding box to take in the current point (StrokeX, StrokeY). StrokeShape
         /// becomes 2, which selects word recognition in recognizeTimer_Tick, only when the box is more than
         /// 1.35 times wider than tall: 300x200 gives 2, 270x200 gives 1.
         /// </summary>
         private void GrowStrokeBox()
         {
-            if (THFG_X < THFG_X1)
+            if (StrokeX < StrokeLeft)
             {
-                THFG_X1 = THFG_X;
+                StrokeLeft = StrokeX;
             }
-            if (THFG_Y < THFG_Y1)
+            if (StrokeY < StrokeTop)
             {
-                THFG_Y1 = THFG_Y;
+                StrokeTop = StrokeY;
             }
-            if (THFG_X > THFG_X2)
+            if (StrokeX > StrokeRight)
             {
-                THFG_X2 = THFG_X;
+                StrokeRight = StrokeX;
             }
-            if (THFG_Y > THFG_Y2)
+            if (StrokeY > StrokeBottom)
             {
-                THFG_Y2 = THFG_Y;
+                StrokeBottom = StrokeY;
             }
-            THFG_XX = THFG_X2 - THFG_X1;
-            THFG_YY = THFG_Y2 - THFG_Y1;
-            if ((THFG_XX) > (THFG_YY) * 1.35)
+            StrokeWidth = StrokeRight - StrokeLeft;
+            StrokeHeight = StrokeBottom - StrokeTop;
+            if ((StrokeWidth) > (StrokeHeight) * 1.35)
             {
-                THFG = 2;
+                StrokeShape = 2;
             }
             else
             {
-                THFG = 1;
+                StrokeShape = 1;
             }
         }
 
@@ -779,15 +779,15 @@ namespace RALDAVIO
             HW11127D.Content = "符号";
             WHlabel11.Content = "后";
             WHlabel12.Content = "选";
-            H15 = 0;
+            WordLength = 0;
             InsertWordEnd();
             H18 = 1;
             recognizeTimer.Stop();
 
-            TT1 = 0; H11 = -1;
+            PenState = 0; SymbolPage = -1;
             UInt16[] resultChars = new UInt16[120]; Array.Clear(resultChars, 0, 120);
             UInt16[] resultCandidatesChars = new UInt16[120]; Array.Clear(resultCandidatesChars, 0, 120);
-            if (wirte_muti_chars == "false" || THFG == 1)
+            if (wirte_muti_chars == "false" || StrokeShape == 1)
             {
                 // trackPoints holds coordinates in pairs, so tkIndex / 2 is the point count.
                 CRecognize.RecMdRecognizeU(recResId, trackPoints, (short)(tkIndex / 2), // 笔画轨迹数据
@@ -797,8 +797,8 @@ namespace RALDAVIO
                 // nine are listed, stopping at the first NUL.
                 char[] Char1 = new char[11]; Array.Clear(Char1, 0, 11);
                 Array.Copy(resultChars, Char1, 11);
-                H13 = 1;
-                H9 = 1;
+                TileIndex = 1;
+                ReplaceLastChar = 1;
                 Text2 = "";
                 H14 = 0;
                 Text2 = Char1[0].ToString();
@@ -810,37 +810,37 @@ namespace RALDAVIO
                     AddCandidate();
                 }
 
-                // Up to 70 associations land in str1, but only the first nine are shown. A zero
+                // Up to 70 associations land in associationChars, but only the first nine are shown. A zero
                 // result blanks all nine slots.
                 int iiiiiiii = CRecognize.RecMdCharacterAssociate(recResId, // 字符识别器资源ID
                                                resultChars,                  // 识别出的单字
                                                resultCandidatesChars,                 // 保存输出的联想结果
                                                70);     // 输出的联想结果的最大个数,不能超出字符识别器返回
-                Array.Clear(str1, 0, 70);
-                Array.Copy(resultCandidatesChars, str1, 70);
-                H13 = 1;
+                Array.Clear(associationChars, 0, 70);
+                Array.Copy(resultCandidatesChars, associationChars, 70);
+                TileIndex = 1;
                 Text2 = "";
-                H111 = 1; H1111 = 0; H11111 = 0;
+                AssociationPage = 1; H1111 = 0; PageEnded = 0;
                 for (int uuu = 0; uuu < 9; uuu++)
                 {
                     if (iiiiiiii != 0)
                     {
                         HW11111HX.Visibility = Visibility.Visible;
-                        Text2 = str1[uuu].ToString();
+                        Text2 = associationChars[uuu].ToString();
                         AddAssociation();
-                        // Once the NUL terminator is reached, H111 is cleared.
-                        if (str1[uuu] == '\0') { H11111 = 1; }
+                        // Once the NUL terminator is reached, AssociationPage is cleared.
+                        if (associationChars[uuu] == '\0') { PageEnded = 1; }
                     }
                     else { Text2 = ""; AddAssociation(); }
 
-                    if (H11111 == 1)
+                    if (PageEnded == 1)
                     {
-                        H111 = 0; H11111 = 0;
+                        AssociationPage = 0; PageEnded = 0;
                     }
                 }
 
             }
-            else if (wirte_muti_chars == "true" && THFG == 2)
+            else if (wirte_muti_chars == "true" && StrokeShape == 2)
             {
                 CRecognize.RecMdWordRecognizeWithCharacterCandi(recResId, // 字符识别器资源ID
                                  trackPoints,                   // 笔画轨迹数据
@@ -849,9 +849,9 @@ namespace RALDAVIO
                                  resultCandidatesChars);
                 char[] Char1 = new char[120]; Array.Clear(Char1, 0, 120);
                 Array.Copy(resultChars, Char1, 120);
-                Text2 = ""; H13 = 1; H14 = 0; H9 = 1;
+                Text2 = ""; TileIndex = 1; H14 = 0; ReplaceLastChar = 1;
                 // The first word ends at the first NUL or 0xFFFF. It is committed through SendText, its
-                // length is kept in H15, and its last character is kept in Text3 as the
+                // length is kept in WordLength, and its last character is kept in Text3 as the
                 // association seed.
                 for (int ii3 = 0; ii3 < 119; ii3++)
                 {
@@ -859,7 +859,7 @@ namespace RALDAVIO
                     {
 
                         if (H14 == 0) SendText(Text2);
-                        H15 = Text2.ToString().Length;
+                        WordLength = Text2.ToString().Length;
                         Text2 = "";
                         if (Char1[ii3] == '\0' || Char1[ii3] == '\uFFFF') break; H14 = 1;
                     }
@@ -869,11 +869,11 @@ namespace RALDAVIO
                 char[] resultCandidatesChars2 = new char[120]; Array.Clear(resultCandidatesChars2, 0, 120);
                 Array.Copy(resultCandidatesChars, resultCandidatesChars2, 120); H1 = 0;
                 // Candidates come in groups separated by 0xFFFF, and H1 counts the groups. Only
-                // groups with an index above H15 - 2 are listed, so for a three-character word
+                // groups with an index above WordLength - 2 are listed, so for a three-character word
                 // listing starts at the third group.
                 for (int ii3 = 0; ii3 < 119; ii3++)
                 {
-                    if (H1 > H15 - 2)
+                    if (H1 > WordLength - 2)
                     {
                         Text2 = resultCandidatesChars2[ii3].ToString(); AddCandidate();
                     }
@@ -889,16 +889,16 @@ namespace RALDAVIO
                                     resultChars,                  // 识别出的单字
                                     resultCandidatesChars,                 // 保存输出的联想结果
                                     70);     // 输出的联想结果的最大个数,不能超出字符识别器返回
-                Array.Clear(str1, 0, 70);
-                Array.Copy(resultCandidatesChars, str1, 70);
-                H13 = 1;
+                Array.Clear(associationChars, 0, 70);
+                Array.Copy(resultCandidatesChars, associationChars, 70);
+                TileIndex = 1;
                 Text2 = "";
                 for (int k1 = 0; k1 < 9; k1++)
                 {
                     if (iiiiiiii != 0)
                     {
                         HW11111HX.Visibility = Visibility.Visible;
-                        Text2 = str1[k1].ToString();
+                        Text2 = associationChars[k1].ToString();
                         AddAssociation();
                     }
                     else { Text2 = ""; AddAssociation(); }
@@ -913,7 +913,7 @@ namespace RALDAVIO
             myInkCanvas1.Strokes.Clear();
             // 100000 and 0 act as sentinels, so the first point of the next stroke sets the whole
             // bounding box in GrowStrokeBox.
-            THFG_X1 = 100000; THFG_Y1 = 100000; THFG_X2 = 0; THFG_Y2 = 0;
+            StrokeLeft = 100000; StrokeTop = 100000; StrokeRight = 0; StrokeBottom = 0;
 
             TH96HW.Visibility = Visibility.Visible;
             TH96HW.Opacity = 0.85;
@@ -928,7 +928,7 @@ namespace RALDAVIO
         private void openSignatureTimer_Tick(object sender, System.EventArgs e)
         {
             openSignatureTimer.Stop();
-            if (T2 == 2)
+            if (NextSignatureFile == 2)
             {
                 try
                 {
@@ -947,7 +947,7 @@ namespace RALDAVIO
                     p.Dispose();
                 }
             }
-            else if (T2 == 1)
+            else if (NextSignatureFile == 1)
             {
                 try
                 {

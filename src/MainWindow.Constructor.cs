@@ -36,9 +36,9 @@ namespace RALDAVIO
         public string STOP = "0";
         double J_Left = 150;
         double J_Top = 150;
-        public int TT1 = 0;
-        public int TT2 = 0;
-        public int T2 = 1;
+        public int PenState = 0;
+        public int DragArmed = 0;
+        public int NextSignatureFile = 1;
         public int X1 = 0;//统一初始化设置通用临时定位变数XY，结合X0Y0使用确定初定位，X1X2为动态定位
         public int X2 = 0;
         public int Y1 = 0;
@@ -48,50 +48,50 @@ namespace RALDAVIO
         public int Y0 = 0;
 
         public int K0 = 0;
-        public int K1 = 0;
-        public int K2 = 0;
-        public int K3 = 0;
+        public int ShiftState = 0;
+        public int CapsState = 0;
+        public int CaretState = 0;
         public int K4 = 0;
-        public int K5 = 0;
+        public int HintStep = 0;
 
 
-        public int TJ1 = 0;
+        public int SignaturePenState = 0;
 
-        public int XJ1 = 0;
-        public int YJ1 = 0;
-        public int XJ0 = 0;
-        public int YJ0 = 0;
-        public int XJ2 = 0;
-        public int YJ2 = 0;
-        public int XXJ = 0;
-        public int YYJ = 0;
+        public int SignX = 0;
+        public int SignY = 0;
+        public int SignLeft = 0;
+        public int SignTop = 0;
+        public int SignRight = 0;
+        public int SignBottom = 0;
+        public int SignWidth = 0;
+        public int SignHeight = 0;
         public int XZJ0 = 0;
         public int YZJ0 = 0;
 
-        private char[] str1 = new char[70];//存储程式名称编号等
+        private char[] associationChars = new char[70];//存储程式名称编号等
 
-        int H111 = 1;//状态监控
+        int AssociationPage = 1;//状态监控
         int H1111 = 0;
-        int H11111 = 0;
+        int PageEnded = 0;
         int H1 = 0;
 
-        int RR = 0;
-        int RR0 = 0;
-        int RR1 = 0;
+        int FirstCollapseDone = 0;
+        int BlinkStep = 0;
+        int FirstExpandDone = 0;
 
-        int H2 = 1; int H3 = 0; int H4 = 0; int H5 = 0; int H6 = 0; int H7 = 0; int HHH7 = 1; int QQQP = 0; int H8 = 0; int H0 = 0; int H9 = 0; int H10 = 0;
-        int H11 = 1;
+        int PanelMode = 1; int MoveButtonDown = 0; int TravelX = 0; int TravelY = 0; int ShiftKeyLit = 0; int CollapseState = 0; int HHH7 = 1; int QQQP = 0; int CapsKeyLit = 0; int PressMode = 0; int ReplaceLastChar = 0; int H10 = 0;
+        int SymbolPage = 1;
         int H12 = 0;
-        int H13 = 1;
+        int TileIndex = 1;
         int H14 = 0;
-        int H15 = 0;
+        int WordLength = 0;
         int H16 = 0;
 
         int H18 = 1;
 
         int H17 = 0;
         int H19 = 10;
-        int THFG = 0; int THFG_XX = 0; int THFG_YY = 0; int THFG_X1 = 100000; int THFG_Y1 = 100000; int THFG_X2 = 0; int THFG_Y2 = 0; int THFG_X = 0; int THFG_Y = 0;
+        int StrokeShape = 0; int StrokeWidth = 0; int StrokeHeight = 0; int StrokeLeft = 100000; int StrokeTop = 100000; int StrokeRight = 0; int StrokeBottom = 0; int StrokeX = 0; int StrokeY = 0;
 
 
 
@@ -102,8 +102,8 @@ namespace RALDAVIO
         /// The constructor overwrites this with the primary screen width in WPF units, truncated to
         /// int.
         /// </summary>
-        int Win_X = 200;//触摸屏分辨率头三位
-        int Win_Y = 40;//触摸屏分辨率后三位
+        int ScreenWidth = 200;//触摸屏分辨率头三位
+        int ScreenHeight = 40;//触摸屏分辨率后三位
 
         /// <summary>
         /// Base keyboard size. The stored K.B. size is divided by it to get the scale, so with no
@@ -124,7 +124,7 @@ namespace RALDAVIO
         int WinC_X = 70;
         int WinC_Y = 50;
 
-        int WinD_XY = 10;
+        int ScreenMargin = 10;
 
         int MaxA_X = 1600;
         int MaxA_Y = 550;
@@ -181,7 +181,7 @@ namespace RALDAVIO
         public String str = "";
         public string strOne = "";
 
-        public string Text1 = "";//鼠标钩子最后按键
+        public string LastHookButton = "";//鼠标钩子最后按键
         public string Text2 = "";
         public string Text3 = "";
         public string Text4 = "";
@@ -207,7 +207,7 @@ namespace RALDAVIO
         public string mixK_bit0 = "", mixK_bit1 = "", mixK_bit2 = "", mixK_bit3 = "", mixK_bit4 = "", mixK_bit5 = "", mixK_bit6 = "", mixK_bit7 = "", mixK_bit8 = "", mixK_bit9 = "", mixK_bit10 = "", mixK_bit11 = "", mixK_bit12 = "", mixK_bit13 = "", mixK_bit14 = "", mixK_bit15 = "", mixK_bit16 = "";
 
         int LanguageR = 0;
-        int Zh_R = 0;
+        int RecognitionRange = 0;
         int wait_count = 0;
         int pen_width = 0;
 
@@ -233,7 +233,7 @@ namespace RALDAVIO
         double ZHS3 = 1.2;
         double ZHJ3 = 1.2;
 
-        bool a = false;
+        bool useCustomCursor = false;
 
         DispatcherTimer ttt000, startTimer, recognizeTimer, clipboardTimer, tapTimer, ttt7, ttt8, ttt9, holdTimer, showTimer, showLaterTimer, blinkTimer, caretTimer, hintTimer;
         DispatcherTimer requestTimer, requestRestartTimer, requestClearTimer, openSignatureTimer, saveSignatureTimer, ttt41;
@@ -250,8 +250,8 @@ namespace RALDAVIO
             // the program and not in the launcher's folder.
             System.IO.Directory.SetCurrentDirectory(System.Windows.Forms.Application.StartupPath);
 
-            Win_X = (int)System.Windows.SystemParameters.PrimaryScreenWidth;
-            Win_Y = (int)System.Windows.SystemParameters.PrimaryScreenHeight;
+            ScreenWidth = (int)System.Windows.SystemParameters.PrimaryScreenWidth;
+            ScreenHeight = (int)System.Windows.SystemParameters.PrimaryScreenHeight;
 
             #region 单实例设置后台开
 
@@ -512,7 +512,7 @@ namespace RALDAVIO
             this.RALDAVIO.IsHitTestVisible = true;
 
 
-            // Only the bit set for the selected LanguageR is combined. For any other value, Zh_R
+            // Only the bit set for the selected LanguageR is combined. For any other value, RecognitionRange
             // keeps whatever it held before and no mask string is rebuilt.
             if (LanguageR == 0)
             {
@@ -524,39 +524,39 @@ namespace RALDAVIO
                 // Convert.ToInt32(s, 2) throws FormatException if any character is not 0 or 1, or
                 // if the string is empty. It also throws if the string is longer than 32
                 // characters.
-                Zh_R = Convert.ToInt32((string)mix_bit16, 2);//换成十进制
-                mix_bit16 = Convert.ToString(Zh_R, 16);//十进制转十六进制
+                RecognitionRange = Convert.ToInt32((string)mix_bit16, 2);//换成十进制
+                mix_bit16 = Convert.ToString(RecognitionRange, 16);//十进制转十六进制
 
             }
             else if (LanguageR == 1)
             {
                 mixT_bit16 = this.mixT_bit15 + this.mixT_bit14 + this.mixT_bit13 + this.mixT_bit12 + this.mixT_bit11 + this.mixT_bit10 + this.mixT_bit9 + this.mixT_bit8 + this.mixT_bit7 + this.mixT_bit6 + this.mixT_bit5 + this.mixT_bit4 + this.mixT_bit3 + this.mixT_bit2 + this.mixT_bit1 + this.mixT_bit0;
 
-                Zh_R = Convert.ToInt32((string)mixT_bit16, 2);//换成十进制
-                mixT_bit16 = Convert.ToString(Zh_R, 16);//十进制转十六进制
+                RecognitionRange = Convert.ToInt32((string)mixT_bit16, 2);//换成十进制
+                mixT_bit16 = Convert.ToString(RecognitionRange, 16);//十进制转十六进制
 
             }
             else if (LanguageR == 2)
             {
                 mixE_bit16 = this.mixE_bit15 + this.mixE_bit14 + this.mixE_bit13 + this.mixE_bit12 + this.mixE_bit11 + this.mixE_bit10 + this.mixE_bit9 + this.mixE_bit8 + this.mixE_bit7 + this.mixE_bit6 + this.mixE_bit5 + this.mixE_bit4 + this.mixE_bit3 + this.mixE_bit2 + this.mixE_bit1 + this.mixE_bit0;
 
-                Zh_R = Convert.ToInt32((string)mixE_bit16, 2);//换成十进制
-                mixE_bit16 = Convert.ToString(Zh_R, 16);//十进制转十六进制
+                RecognitionRange = Convert.ToInt32((string)mixE_bit16, 2);//换成十进制
+                mixE_bit16 = Convert.ToString(RecognitionRange, 16);//十进制转十六进制
             }
             else if (LanguageR == 3)
             {
                 mixJ_bit16 = this.mixJ_bit15 + this.mixJ_bit14 + this.mixJ_bit13 + this.mixJ_bit12 + this.mixJ_bit11 + this.mixJ_bit10 + this.mixJ_bit9 + this.mixJ_bit8 + this.mixJ_bit7 + this.mixJ_bit6 + this.mixJ_bit5 + this.mixJ_bit4 + this.mixJ_bit3 + this.mixJ_bit2 + this.mixJ_bit1 + this.mixJ_bit0;
 
-                Zh_R = Convert.ToInt32((string)mixJ_bit16, 2);//换成十进制
-                mixJ_bit16 = Convert.ToString(Zh_R, 16);//十进制转十六进制
+                RecognitionRange = Convert.ToInt32((string)mixJ_bit16, 2);//换成十进制
+                mixJ_bit16 = Convert.ToString(RecognitionRange, 16);//十进制转十六进制
 
             }
             else if (LanguageR == 4)
             {
                 mixK_bit16 = this.mixK_bit15 + this.mixK_bit14 + this.mixK_bit13 + this.mixK_bit12 + this.mixK_bit11 + this.mixK_bit10 + this.mixK_bit9 + this.mixK_bit8 + this.mixK_bit7 + this.mixK_bit6 + this.mixK_bit5 + this.mixK_bit4 + this.mixK_bit3 + this.mixK_bit2 + this.mixK_bit1 + this.mixK_bit0;
 
-                Zh_R = Convert.ToInt32((string)mixK_bit16, 2);//换成十进制
-                mixK_bit16 = Convert.ToString(Zh_R, 16);//十进制转十六进制
+                RecognitionRange = Convert.ToInt32((string)mixK_bit16, 2);//换成十进制
+                mixK_bit16 = Convert.ToString(RecognitionRange, 16);//十进制转十六进制
 
             }
 
@@ -564,7 +564,7 @@ namespace RALDAVIO
 
 
             // This runs after the mask was taken from the mixE bits. LanguageR 2 therefore
-            // initializes the recognizer as language 1 but with the E range in Zh_R.
+            // initializes the recognizer as language 1 but with the E range in RecognitionRange.
             if (LanguageR == 2)
                 LanguageR = 1;
 
@@ -577,7 +577,7 @@ namespace RALDAVIO
             if (recResId != 0)
             {
                 //语言范围
-                CRecognize.RecMdSetRange(recResId, Zh_R);
+                CRecognize.RecMdSetRange(recResId, RecognitionRange);
                 //设置输出内部码
                 CRecognize.RecMdSetInnerCode(recResId, 4);
             }

@@ -26,7 +26,7 @@ namespace RALDAVIO
         /// Every button here follows one pattern. The ...C element is a dark overlay: it is shown
         /// at Opacity 0.6 on hover or press and set to 0 otherwise. The ...D element is the
         /// button's label. PreviewMouseLeftButtonDown sets K0 to 1, and PreviewMouseLeftButtonUp
-        /// sets it back to 2 and clears K1. MouseEnter reads K0, so a button entered while the
+        /// sets it back to 2 and clears ShiftState. MouseEnter reads K0, so a button entered while the
         /// mouse is still held from another button shows the pressed look.
         /// </summary>
         private void H11103_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
@@ -61,15 +61,15 @@ namespace RALDAVIO
             HW11103C.Background = brush;
             HW11103C.BorderThickness = new Thickness(1);
             HW11103C.CornerRadius = new System.Windows.CornerRadius(5);
-            // SendWait blocks until the active application has processed the keystroke, so H11 and
+            // SendWait blocks until the active application has processed the keystroke, so SymbolPage and
             // the panel state below change only afterwards.
             System.Windows.Forms.SendKeys.SendWait("\n");
-            // H11 is left at -1 here. The H11127 and H11115 handlers only move it from 0 to 1, so
+            // SymbolPage is left at -1 here. The H11127 and H11115 handlers only move it from 0 to 1, so
             // after this button they leave it at -1.
-            H11 = -1;
+            SymbolPage = -1;
             HW11111HX.Visibility = System.Windows.Visibility.Hidden;
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
         }
         private void H11124_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
@@ -117,9 +117,9 @@ namespace RALDAVIO
             HW11124C.Background = brush;
             HW11124C.BorderThickness = new Thickness(1);
             HW11124C.CornerRadius = new System.Windows.CornerRadius(5);
-            // The switch to panel mode runs only when K1 is 0 or 1. The resets after this block
-            // run for any K1.
-            if ((K1 == 0) || (K1 == 1))
+            // The switch to panel mode runs only when ShiftState is 0 or 1. The resets after this block
+            // run for any ShiftState.
+            if ((ShiftState == 0) || (ShiftState == 1))
             {
                 requestTimer.Stop();
                 requestRestartTimer.Start();
@@ -134,14 +134,14 @@ namespace RALDAVIO
                     WritePrivateProfileString("RALDAVIO_Windows", "start_Application", "4", str);
                 }
                 K0 = 2;
-                K1 = 0;
+                ShiftState = 0;
                 PK11401C.Opacity = 0;
                 PK11401E.Opacity = 1;
-                H6 = 0;
+                ShiftKeyLit = 0;
                 ShowKeyCaptions();
                 showLaterTimer.Start();
                 
-                H2 = 4;
+                PanelMode = 4;
 
                 ATH96.Visibility = System.Windows.Visibility.Visible;
                 TH96SC.Visibility = System.Windows.Visibility.Visible;
@@ -168,7 +168,7 @@ namespace RALDAVIO
                     ATH96.Top = WinB_DY - WinSHA_Y;
                 }
 
-                H2 = 4;
+                PanelMode = 4;
                 this.RALDAVIO.Visibility = System.Windows.Visibility.Hidden;
                 ATH96.MaxWidth = MaxSH_X;
                 ATH96.MaxHeight = MaxSH_Y;
@@ -176,10 +176,10 @@ namespace RALDAVIO
                 ATH96.MinHeight = MinSH_Y;
                 ATH96.Width = WinSHA_X;
                 ATH96.Height = WinSHA_Y;
-                // If the panel's right edge passes Win_X, the panel moves left by WinSHA_X -
+                // If the panel's right edge passes ScreenWidth, the panel moves left by WinSHA_X -
                 // WinB_DX; with WinSHA_X 400 and WinB_DX 60 that is 340. This shift happens before
                 // the saved position below is applied, so under "true" the shift is overridden.
-                if (ATH96.Left + ATH96.Width > Win_X) { ATH96.Left -= WinSHA_X - WinB_DX; }
+                if (ATH96.Left + ATH96.Width > ScreenWidth) { ATH96.Left -= WinSHA_X - WinB_DX; }
 
                 TH96SC.Visibility = System.Windows.Visibility.Visible;
                 if (start_Reset == "true") { ATH96.Left = S_Left; ATH96.Top = S_Top; }
@@ -190,21 +190,21 @@ namespace RALDAVIO
 
 
                 // Clamping runs last, so neither the saved position nor the right-edge shift can
-                // leave the panel outside the area. Left stays within 0..Win_X - WinSHA_X and Top
-                // within WinD_XY..Win_Y - WinSHA_Y - WinD_XY. With Win_X 1920 and WinSHA_X 400,
+                // leave the panel outside the area. Left stays within 0..ScreenWidth - WinSHA_X and Top
+                // within ScreenMargin..ScreenHeight - WinSHA_Y - ScreenMargin. With ScreenWidth 1920 and WinSHA_X 400,
                 // Left is capped at 1520.
-                if (ATH96.Left < 0) ATH96.Left = 0; if (ATH96.Top < WinD_XY) ATH96.Top = WinD_XY;
-                if (ATH96.Left > Win_X - WinSHA_X) ATH96.Left = Win_X - WinSHA_X; if (ATH96.Top > Win_Y - WinSHA_Y - WinD_XY) ATH96.Top = Win_Y - WinSHA_Y - WinD_XY;
-                if (ATH96.Left < 0) ATH96.Left = 0; if (ATH96.Top < WinD_XY) ATH96.Top = WinD_XY;
+                if (ATH96.Left < 0) ATH96.Left = 0; if (ATH96.Top < ScreenMargin) ATH96.Top = ScreenMargin;
+                if (ATH96.Left > ScreenWidth - WinSHA_X) ATH96.Left = ScreenWidth - WinSHA_X; if (ATH96.Top > ScreenHeight - WinSHA_Y - ScreenMargin) ATH96.Top = ScreenHeight - WinSHA_Y - ScreenMargin;
+                if (ATH96.Left < 0) ATH96.Left = 0; if (ATH96.Top < ScreenMargin) ATH96.Top = ScreenMargin;
                 // This last pass bounds the position by WinHA_X and WinHA_Y instead of the panel
                 // size. When those values are larger than WinSHA_X and WinSHA_Y, this pass sets
                 // the final, tighter limit.
-                if (ATH96.Left > Win_X - WinHA_X) ATH96.Left = Win_X - WinHA_X; if (ATH96.Top > Win_Y - WinHA_Y - WinD_XY) ATH96.Top = Win_Y - WinHA_Y - WinD_XY;
+                if (ATH96.Left > ScreenWidth - WinHA_X) ATH96.Left = ScreenWidth - WinHA_X; if (ATH96.Top > ScreenHeight - WinHA_Y - ScreenMargin) ATH96.Top = ScreenHeight - WinHA_Y - ScreenMargin;
             }
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
             SC11305C.Opacity = 0;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
         private void H11127_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
@@ -254,13 +254,13 @@ namespace RALDAVIO
             HW11127C.BorderThickness = new Thickness(1);
             HW11127C.CornerRadius = new System.Windows.CornerRadius(5);
             // Only a value of 0 becomes 1; -1 or any other value is left as it is.
-            if (H11 == 0) H11 = 1;
+            if (SymbolPage == 0) SymbolPage = 1;
             HW11111HX.Visibility = System.Windows.Visibility.Hidden;
             // ShowNextSymbolPage runs before the Right arrow key is sent and before SendWait returns.
             ShowNextSymbolPage();
             System.Windows.Forms.SendKeys.SendWait("{RIGHT}");
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
         }
         private void H11104_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
@@ -309,18 +309,18 @@ namespace RALDAVIO
             HW11104C.Background = brush;
             HW11104C.BorderThickness = new Thickness(1);
             HW11104C.CornerRadius = new System.Windows.CornerRadius(5);
-            // H11 is -1 only while Backspace is sent and CopyCharBeforeCaret runs, and then returns to 0.
+            // SymbolPage is -1 only while Backspace is sent and CopyCharBeforeCaret runs, and then returns to 0.
             System.Windows.Forms.SendKeys.SendWait("{BACKSPACE}");
-            H11 = -1;
+            SymbolPage = -1;
 
 
             // The clipboard is read only after SendWait has returned, that is, after the active
             // application has handled Backspace.
             Text3 = ClipboardHandler.GetTextFromClipboard();
             CopyCharBeforeCaret();
-            H11 = 0;
+            SymbolPage = 0;
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
         }
         private void H11105_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
@@ -342,12 +342,12 @@ namespace RALDAVIO
                 HW11105C.CornerRadius = new System.Windows.CornerRadius(5);
                 HW11105C.Background = brush;
                 // Unlike the other buttons, hovering this one with no button held also resets K0,
-                // K1, the PK11401 opacities and H6, and calls ShowKeyCaptions, on every entry.
+                // ShiftState, the PK11401 opacities and ShiftKeyLit, and calls ShowKeyCaptions, on every entry.
                 K0 = 2;
-                K1 = 0;
+                ShiftState = 0;
                 PK11401C.Opacity = 0;
                 PK11401E.Opacity = 1;
-                H6 = 0;
+                ShiftKeyLit = 0;
                 ShowKeyCaptions();
             }
         }
@@ -381,7 +381,7 @@ namespace RALDAVIO
             // value does none of these, only the resets below.
             if (close_action == "2")
             {
-                H7 = 0;
+                CollapseState = 0;
                 ATH96.Left = B_Left;
                 ATH96.Top = B_Top;
                 H19 = 10;
@@ -408,9 +408,9 @@ namespace RALDAVIO
             }
             // These resets run in every branch, including after Close in the "0" branch.
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
             SC11405C.Opacity = 0;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
         private void H11106_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
@@ -463,9 +463,9 @@ namespace RALDAVIO
             // returns only then.
             Text3 = ClipboardHandler.GetTextFromClipboard();
             CopyCharBeforeCaret();
-            H11 = 0;
+            SymbolPage = 0;
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
         }
         private void H11115_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
@@ -511,16 +511,16 @@ namespace RALDAVIO
             HW11115C.Background = brush;
             HW11115C.BorderThickness = new Thickness(1);
             HW11115C.CornerRadius = new System.Windows.CornerRadius(5);
-            if (H11 == 0) H11 = 1;
+            if (SymbolPage == 0) SymbolPage = 1;
             HW11111HX.Visibility = System.Windows.Visibility.Hidden;
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
         }
         private void H11116_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
-            // While H0 is 1, hovering gives no feedback. The release handler moves H0 from 1 to 2,
+            // While PressMode is 1, hovering gives no feedback. The release handler moves PressMode from 1 to 2,
             // which turns hover feedback back on.
-            if (H0 != 1)
+            if (PressMode != 1)
             {
                 HW11116C.Opacity = 0.6;
                 if (K0 == 1)
@@ -565,8 +565,8 @@ namespace RALDAVIO
             HW11116C.BorderThickness = new Thickness(1);
             HW11116C.CornerRadius = new System.Windows.CornerRadius(5);
             K0 = 2;
-            K1 = 0;
-            if (H0 == 1) H0 = 2;
+            ShiftState = 0;
+            if (PressMode == 1) PressMode = 2;
         }
         private void CH11117_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
@@ -623,7 +623,7 @@ namespace RALDAVIO
             CHW11117C.Background = brush;
             ShowNextAssociationPage();
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
         }
 
 

@@ -10,7 +10,7 @@ namespace RALDAVIO {
   using System.Windows.Media.Animation;
   public partial class MainWindow : Window {
     /// <summary>
-    /// Clicking the panel gives it a purple gradient, runs ShowNextAssociationPage() and then sets K0 = 2 and K1 = 0.
+    /// Clicking the panel gives it a purple gradient, runs ShowNextAssociationPage() and then sets K0 = 2 and ShiftState = 0.
     /// Labels entered afterwards take the K0 == 2 brush, the same as after a label click.
     /// </summary>
     private void H11117_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e) {
@@ -26,11 +26,11 @@ namespace RALDAVIO {
       this.HW11117C.BorderThickness = new System.Windows.Thickness(1d);
       this.HW11117C.CornerRadius = new System.Windows.CornerRadius(5d);
       this.HW11117C.Background = B0;
-      // ShowNextAssociationPage() runs before K0 and K1 are reset. Anything it reads from K0 or K1 sees the values
+      // ShowNextAssociationPage() runs before K0 and ShiftState are reset. Anything it reads from K0 or ShiftState sees the values
       // from before the click.
       ShowNextAssociationPage();
       K0 = 2;
-      K1 = 0;
+      ShiftState = 0;
     }
     /// <summary>
     /// Label 1 is handled differently from the others. Entering it already sets K0 = 1 (the
@@ -139,25 +139,25 @@ namespace RALDAVIO {
       // Content must not be null. Otherwise ToString() throws here, before any counter is reset or
       // routine run.
       Text8 = this.WHXlabel2.Content.ToString();
-      // Text8 and H9 are assigned before TypeTileText() and ShowAssociations() are called. Any read of them inside those
-      // calls sees the new selection and a zeroed H9.
-      H9 = 0;
+      // Text8 and ReplaceLastChar are assigned before TypeTileText() and ShowAssociations() are called. Any read of them inside those
+      // calls sees the new selection and a zeroed ReplaceLastChar.
+      ReplaceLastChar = 0;
       TypeTileText();
       ShowAssociations();
       // ShowNextSymbolPage() runs only when H18 is 1, and H18 is cleared afterwards. One click therefore triggers
-      // it at most once, and a later click skips it unless H18 is set to 1 again. H11 is zeroed
+      // it at most once, and a later click skips it unless H18 is set to 1 again. SymbolPage is zeroed
       // first so ShowNextSymbolPage() sees 0. Any value ShowNextSymbolPage() itself writes to H18 is overwritten with 0.
       if (H18 == 1) {
-        H11 = 0;
+        SymbolPage = 0;
         ShowNextSymbolPage();
         H18 = 0;
       }
-      // H15 holds the character count of the label text, e.g. "Alpha" gives 5. It is set after
+      // WordLength holds the character count of the label text, e.g. "Alpha" gives 5. It is set after
       // TypeTileText, ShowAssociations and ShowNextSymbolPage, so those calls still see the previous selection's length.
-      H15 = this.WHXlabel2.Content.ToString().Length;
-      // K0 = 2 switches later hovers to the released (1.2) brush. K1 is reset on every selection.
+      WordLength = this.WHXlabel2.Content.ToString().Length;
+      // K0 = 2 switches later hovers to the released (1.2) brush. ShiftState is reset on every selection.
       K0 = 2;
-      K1 = 0;
+      ShiftState = 0;
     }
     /// <summary>
     /// Same K0-dependent hover as label 2.
@@ -213,17 +213,17 @@ namespace RALDAVIO {
       this.WHXlabel3.Background = B0;
       this.WHXlabel3.BorderThickness = new System.Windows.Thickness(1d);
       Text8 = this.WHXlabel3.Content.ToString();
-      H9 = 0;
+      ReplaceLastChar = 0;
       TypeTileText();
       ShowAssociations();
       if (H18 == 1) {
-        H11 = 0;
+        SymbolPage = 0;
         ShowNextSymbolPage();
         H18 = 0;
       }
-      H15 = this.WHXlabel3.Content.ToString().Length;
+      WordLength = this.WHXlabel3.Content.ToString().Length;
       K0 = 2;
-      K1 = 0;
+      ShiftState = 0;
     }
     /// <summary>
     /// Same K0-dependent hover as label 2.
@@ -279,17 +279,17 @@ namespace RALDAVIO {
       this.WHXlabel4.Background = B0;
       this.WHXlabel4.BorderThickness = new System.Windows.Thickness(1d);
       Text8 = this.WHXlabel4.Content.ToString();
-      H9 = 0;
+      ReplaceLastChar = 0;
       TypeTileText();
       ShowAssociations();
       if (H18 == 1) {
-        H11 = 0;
+        SymbolPage = 0;
         ShowNextSymbolPage();
         H18 = 0;
       }
-      H15 = this.WHXlabel4.Content.ToString().Length;
+      WordLength = this.WHXlabel4.Content.ToString().Length;
       K0 = 2;
-      K1 = 0;
+      ShiftState = 0;
     }
     /// <summary>
     /// Same K0-dependent hover as label 2.
@@ -345,17 +345,17 @@ namespace RALDAVIO {
       this.WHXlabel5.Background = B0;
       this.WHXlabel5.BorderThickness = new System.Windows.Thickness(1d);
       Text8 = this.WHXlabel5.Content.ToString();
-      H9 = 0;
+      ReplaceLastChar = 0;
       TypeTileText();
       ShowAssociations();
       if (H18 == 1) {
-        H11 = 0;
+        SymbolPage = 0;
         ShowNextSymbolPage();
         H18 = 0;
       }
-      H15 = this.WHXlabel5.Content.ToString().Length;
+      WordLength = this.WHXlabel5.Content.ToString().Length;
       K0 = 2;
-      K1 = 0;
+      ShiftState = 0;
     }
     /// <summary>
     /// Same K0-dependent hover as label 2.
@@ -411,17 +411,17 @@ namespace RALDAVIO {
       this.WHXlabel6.Background = B0;
       this.WHXlabel6.BorderThickness = new System.Windows.Thickness(1d);
       Text8 = this.WHXlabel6.Content.ToString();
-      H9 = 0;
+      ReplaceLastChar = 0;
       TypeTileText();
       ShowAssociations();
       if (H18 == 1) {
-        H11 = 0;
+        SymbolPage = 0;
         ShowNextSymbolPage();
         H18 = 0;
       }
-      H15 = this.WHXlabel6.Content.ToString().Length;
+      WordLength = this.WHXlabel6.Content.ToString().Length;
       K0 = 2;
-      K1 = 0;
+      ShiftState = 0;
     }
     /// <summary>
     /// Same K0-dependent hover as label 2.
@@ -477,17 +477,17 @@ namespace RALDAVIO {
       this.WHXlabel7.Background = B0;
       this.WHXlabel7.BorderThickness = new System.Windows.Thickness(1d);
       Text8 = this.WHXlabel7.Content.ToString();
-      H9 = 0;
+      ReplaceLastChar = 0;
       TypeTileText();
       ShowAssociations();
       if (H18 == 1) {
-        H11 = 0;
+        SymbolPage = 0;
         ShowNextSymbolPage();
         H18 = 0;
       }
-      H15 = this.WHXlabel7.Content.ToString().Length;
+      WordLength = this.WHXlabel7.Content.ToString().Length;
       K0 = 2;
-      K1 = 0;
+      ShiftState = 0;
     }
     /// <summary>
     /// Same K0-dependent hover as label 2.
@@ -543,17 +543,17 @@ namespace RALDAVIO {
       this.WHXlabel8.Background = B0;
       this.WHXlabel8.BorderThickness = new System.Windows.Thickness(1d);
       Text8 = this.WHXlabel8.Content.ToString();
-      H9 = 0;
+      ReplaceLastChar = 0;
       TypeTileText();
       ShowAssociations();
       if (H18 == 1) {
-        H11 = 0;
+        SymbolPage = 0;
         ShowNextSymbolPage();
         H18 = 0;
       }
-      H15 = this.WHXlabel8.Content.ToString().Length;
+      WordLength = this.WHXlabel8.Content.ToString().Length;
       K0 = 2;
-      K1 = 0;
+      ShiftState = 0;
     }
     /// <summary>
     /// Same K0-dependent hover as label 2.
@@ -609,17 +609,17 @@ namespace RALDAVIO {
       this.WHXlabel9.Background = B0;
       this.WHXlabel9.BorderThickness = new System.Windows.Thickness(1d);
       Text8 = this.WHXlabel9.Content.ToString();
-      H9 = 0;
+      ReplaceLastChar = 0;
       TypeTileText();
       ShowAssociations();
       if (H18 == 1) {
-        H11 = 0;
+        SymbolPage = 0;
         ShowNextSymbolPage();
         H18 = 0;
       }
-      H15 = this.WHXlabel9.Content.ToString().Length;
+      WordLength = this.WHXlabel9.Content.ToString().Length;
       K0 = 2;
-      K1 = 0;
+      ShiftState = 0;
     }
     /// <summary>
     /// Same K0-dependent hover as label 2.

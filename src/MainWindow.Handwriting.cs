@@ -13,8 +13,8 @@ namespace RALDAVIO
        
         public  Boolean UseCustomCursor
         {
-            get { return a; }
-            set { a = value; }
+            get { return useCustomCursor; }
+            set { useCustomCursor = value; }
         }
 
         protected override void OnActivated(EventArgs e)
@@ -75,11 +75,11 @@ namespace RALDAVIO
             recognizeTimer.Stop();
             System.Drawing.Point P1 = System.Windows.Forms.Control.MousePosition;
             InsertTrackPoint(P1.X, P1.Y);
-            // TT1 is 1 while the pen is down and 3 after the stroke ends. Moves are recorded only
+            // PenState is 1 while the pen is down and 3 after the stroke ends. Moves are recorded only
             // while it is 1.
-            TT1 = 1;
-            THFG_X = P1.X;
-            THFG_Y = P1.Y;
+            PenState = 1;
+            StrokeX = P1.X;
+            StrokeY = P1.Y;
             GrowStrokeBox();
             Panel.SetZIndex(myInkCanvas1, 1000);
             myInkCanvas1.Margin = new Thickness(6, 6, 6, 6);
@@ -89,25 +89,25 @@ namespace RALDAVIO
         public void Hand1__PreviewMouseMove(object sender, MouseEventArgs e)
         {
             System.Drawing.Point P1 = System.Windows.Forms.Control.MousePosition;
-            if (TT1 == 1)
+            if (PenState == 1)
             {
                 InsertTrackPoint(P1.X, P1.Y);
-                THFG_X = P1.X;
-                THFG_Y = P1.Y;
+                StrokeX = P1.X;
+                StrokeY = P1.Y;
                 GrowStrokeBox();
             }
         }
 
         private void Hand1_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            if (TT1 == 1)
+            if (PenState == 1)
             {
                 System.Drawing.Point P1 = System.Windows.Forms.Control.MousePosition;
                 InsertTrackEnd(P1.X, P1.Y);
                 recognizeTimer.Start();
-                TT1 = 3;
-                THFG_X = P1.X;
-                THFG_Y = P1.Y;
+                PenState = 3;
+                StrokeX = P1.X;
+                StrokeY = P1.Y;
                 GrowStrokeBox();
             }
         }
@@ -118,29 +118,29 @@ namespace RALDAVIO
             // Hand4 uses positions relative to myInkJ in WPF units. Hand1 uses screen pixels from
             // Control.MousePosition.
             Point P2 = e.GetPosition(myInkJ);
-            XJ1 = (int)P2.X;
-            YJ1 = (int)P2.Y;
-            // The box is seeded from the first point only while TJ1 is 0. Release sets TJ1 to 3,
-            // so the box keeps growing across strokes until TJ1 goes back to 0.
-            if (TJ1 == 0)
+            SignX = (int)P2.X;
+            SignY = (int)P2.Y;
+            // The box is seeded from the first point only while SignaturePenState is 0. Release sets SignaturePenState to 3,
+            // so the box keeps growing across strokes until SignaturePenState goes back to 0.
+            if (SignaturePenState == 0)
             {
-                XJ0 = XJ1;
-                XJ2 = XJ1;
-                YJ0 = YJ1;
-                YJ2 = YJ1;
+                SignLeft = SignX;
+                SignRight = SignX;
+                SignTop = SignY;
+                SignBottom = SignY;
             }
             GrowSignatureBox();
-            TJ1 = 1;
+            SignaturePenState = 1;
         }
 
         public void Hand4__PreviewMouseMove(object sender, MouseEventArgs e)
         {
             System.Drawing.Point P1 = System.Windows.Forms.Control.MousePosition;
           
-            if (TJ1 == 1)
+            if (SignaturePenState == 1)
             {   Point P2 = e.GetPosition(myInkJ);
-                XJ1 = (int)P2.X;
-                YJ1 = (int)P2.Y;
+                SignX = (int)P2.X;
+                SignY = (int)P2.Y;
                 GrowSignatureBox();
             }
            
@@ -148,13 +148,13 @@ namespace RALDAVIO
 
         private void Hand4_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            if (TJ1 == 1)
+            if (SignaturePenState == 1)
             {
                 System.Drawing.Point P1 = System.Windows.Forms.Control.MousePosition;
-                TJ1 = 3;
+                SignaturePenState = 3;
                 Point P2 = e.GetPosition(myInkJ);
-                XJ1 = (int)P2.X;
-                YJ1 = (int)P2.Y;
+                SignX = (int)P2.X;
+                SignY = (int)P2.Y;
                 GrowSignatureBox();
             }
         }
@@ -162,37 +162,37 @@ namespace RALDAVIO
         private void GrowSignatureBox()
         {
             // Only points left of and above the canvas's far edges widen the box.
-            if (XJ1 < myInkJ.ActualWidth && YJ1 < myInkJ.ActualHeight)
+            if (SignX < myInkJ.ActualWidth && SignY < myInkJ.ActualHeight)
             {
-                if (XJ1 <= XJ0)
+                if (SignX <= SignLeft)
                 {
-                    XJ0 = XJ1;
+                    SignLeft = SignX;
                 }
-                if (YJ1 <= YJ0)
+                if (SignY <= SignTop)
                 {
-                    YJ0 = YJ1;
+                    SignTop = SignY;
                 }
-                if (XJ1 > XJ2)
+                if (SignX > SignRight)
                 {
-                    XJ2 = XJ1;
+                    SignRight = SignX;
                 }
-                if (YJ1 > YJ2)
+                if (SignY > SignBottom)
                 {
-                    YJ2 = YJ1;
+                    SignBottom = SignY;
                 }
 
-                // For example, points (10,20) and (50,5) give XJ0=10, XJ2=50, YJ0=5, YJ2=20, so
-                // XXJ=40 and YYJ=15.
-                XXJ = XJ2 - XJ0;
-                YYJ = YJ2 - YJ0;
+                // For example, points (10,20) and (50,5) give SignLeft=10, SignRight=50, SignTop=5, SignBottom=20, so
+                // SignWidth=40 and SignHeight=15.
+                SignWidth = SignRight - SignLeft;
+                SignHeight = SignBottom - SignTop;
             }
            
         }
         private void TypeTileText()
         {
-            if (H9 == 1)
+            if (ReplaceLastChar == 1)
             {
-                // When H9 is 1, a backspace is sent before the text. ShowSymbolPage clears H9.
+                // When ReplaceLastChar is 1, a backspace is sent before the text. ShowSymbolPage clears ReplaceLastChar.
                 System.Windows.Forms.SendKeys.SendWait("{BACKSPACE}");
             }
             // SendKeys reads ~ % ^ + as Enter, Alt, Ctrl and Shift, so these must be wrapped in
@@ -238,24 +238,24 @@ namespace RALDAVIO
                     HW11111HX.Visibility = Visibility.Hidden;
                 }
 
-                Array.Clear(str1, 0, 70);
-                Array.Copy(asscBuffer, str1,70);
-                H13 = 1;
+                Array.Clear(associationChars, 0, 70);
+                Array.Copy(asscBuffer, associationChars,70);
+                TileIndex = 1;
                 Text2 = "";
-                // The first nine suggestions are shown. A zero entry blanks its label. H11111 ends
+                // The first nine suggestions are shown. A zero entry blanks its label. PageEnded ends
                 // as 1 only when the ninth slot is empty.
                 for (int i = 0; i < 9; i++)
                 {
-                    Text2 = str1[i].ToString();
-                    if (str1[i] == 0)
+                    Text2 = associationChars[i].ToString();
+                    if (associationChars[i] == 0)
                     {
                         Text2 = "";
                         AddAssociation();
-                        H11111 = 1;
+                        PageEnded = 1;
                     }
                     else
                     {
-                        H11111 = 0;
+                        PageEnded = 0;
                         AddAssociation();
                     }
 
@@ -265,11 +265,11 @@ namespace RALDAVIO
                 }
                 // The next ShowNextAssociationPage call shows entries 9 to 17. If the first page was already short,
                 // it goes back to page 0.
-                H111 = 1;
-                if (H11111 == 1)
+                AssociationPage = 1;
+                if (PageEnded == 1)
                 {
-                    H111 = 0;
-                    H11111 = 0;
+                    AssociationPage = 0;
+                    PageEnded = 0;
 
                 }
 
@@ -283,8 +283,8 @@ namespace RALDAVIO
         {
            
 
-            // Each call writes to WHlabel{H13} for H13 from 1 to 10 and then advances H13.
-            switch (H13)
+            // Each call writes to WHlabel{TileIndex} for TileIndex from 1 to 10 and then advances TileIndex.
+            switch (TileIndex)
             {
                 case 10:
                     WHlabel10.Content = Text2.ToString();
@@ -318,15 +318,15 @@ namespace RALDAVIO
                     break;
 
             }
-            H13 = H13 + 1;
+            TileIndex = TileIndex + 1;
         }
         private void AddAssociation()
         {
 
-            // Each call fills the label after the one H13 names (1 → WHXlabel2, 14 → WHXlabel15)
-            // and then advances H13, so repeated calls fill labels in order. Values outside 1 to
-            // 14 only advance H13.
-            switch (H13)
+            // Each call fills the label after the one TileIndex names (1 → WHXlabel2, 14 → WHXlabel15)
+            // and then advances TileIndex, so repeated calls fill labels in order. Values outside 1 to
+            // 14 only advance TileIndex.
+            switch (TileIndex)
             {
                 case 10:
                     WHXlabel11.Content = Text2.ToString();
@@ -372,68 +372,68 @@ namespace RALDAVIO
                     WHXlabel15.Content = Text2.ToString();
                     break;
             }
-            H13 = H13 + 1;
+            TileIndex = TileIndex + 1;
         }
 
         private void ShowNextAssociationPage()
         {
-            H13 = 1;
+            TileIndex = 1;
             Text2 = "";
             int i = 0;
-            i = 9 * H111;
-            // Page H111 holds str1[9*H111] through str1[9*H111+8]. For example, H111 = 2 shows
+            i = 9 * AssociationPage;
+            // Page AssociationPage holds associationChars[9*AssociationPage] through associationChars[9*AssociationPage+8]. For example, AssociationPage = 2 shows
             // entries 18 to 26. Pages wrap after page 4 (entries 36 to 44), so no index above 44
             // is read from the 70 copied.
-            for (; i < 9+9*H111; i++)
+            for (; i < 9+9*AssociationPage; i++)
             {
-                Text2 = str1[i].ToString();
-                if (str1[i] == 0)
+                Text2 = associationChars[i].ToString();
+                if (associationChars[i] == 0)
                 {
                     Text2 = "";
                     AddAssociation();
 
-                    if (H111 == 0)
+                    if (AssociationPage == 0)
                     {
-                        H11111 = 1;
+                        PageEnded = 1;
                     }
                     else
                     {
-                        H11111 = 2;
+                        PageEnded = 2;
                     }
                 }
                 else
                 {
-                    H11111 = 0;
+                    PageEnded = 0;
                     AddAssociation();
                 }
             }
-            H111 = H111 + 1;
-            // H11111 reflects only the last slot on the page. If that slot is empty, the list has
+            AssociationPage = AssociationPage + 1;
+            // PageEnded reflects only the last slot on the page. If that slot is empty, the list has
             // run out and the next call starts again at page 0.
-            if (H11111 == 1 || H11111 == 2)
+            if (PageEnded == 1 || PageEnded == 2)
             {
-                H111 = 0;
-                H11111 = 0;
+                AssociationPage = 0;
+                PageEnded = 0;
             }
-                if (H111 == 5) H111 = 0;
+                if (AssociationPage == 5) AssociationPage = 0;
         }
         private void ShowNextSymbolPage()
         {
             
-             // H11 holds the page to show on the next call. If it starts at -1 or between 0 and 5,
+             // SymbolPage holds the page to show on the next call. If it starts at -1 or between 0 and 5,
              // only pages 0 to 4 reach ShowSymbolPage, and 5 wraps to 0.
-             if (H11 == -1)
+             if (SymbolPage == -1)
                 {
-                    H11 = 0;
+                    SymbolPage = 0;
                     ShowSymbolPage();
-                    H11 = H11 + 1;
+                    SymbolPage = SymbolPage + 1;
                 }
                 else
                 {
-                    if (H11 == 5)
-                    H11 = 0;
+                    if (SymbolPage == 5)
+                    SymbolPage = 0;
                     ShowSymbolPage();
-                H11= H11 + 1;
+                SymbolPage= SymbolPage + 1;
             }
            
 
@@ -445,11 +445,11 @@ namespace RALDAVIO
             HW11127D.Content = " ▼";
             WHlabel11.Content = "符";
             WHlabel12.Content = "号";
-            // Showing a symbol page clears H9, so the next symbol typed is not preceded by a
+            // Showing a symbol page clears ReplaceLastChar, so the next symbol typed is not preceded by a
             // backspace.
-            H9 = 0;
+            ReplaceLastChar = 0;
             
-            switch (H11)
+            switch (SymbolPage)
             {
                 // Pages 0 to 4 do not set WHlabel10, so it keeps whatever it showed before.
                 case 0:

@@ -115,21 +115,21 @@ namespace RALDAVIO
             // Text8 is set before TypeTileText and ShowAssociations run, so both read the caption of the label just
             // released.
             Text8 = WHlabel9.Content.ToString();
-            // HW11111HX is hidden only while H9 is 0. Otherwise its visibility is left as it was.
-            if (H9 == 0)
+            // HW11111HX is hidden only while ReplaceLastChar is 0. Otherwise its visibility is left as it was.
+            if (ReplaceLastChar == 0)
             {
                 HW11111HX.Visibility = Visibility.Hidden;
             }
 
             TypeTileText();
             ShowAssociations();
-            // H15 holds the caption length in characters. For example, "Arial" gives 5.
-            H15 = WHlabel9.Content.ToString().Length;
+            // WordLength holds the caption length in characters. For example, "Arial" gives 5.
+            WordLength = WHlabel9.Content.ToString().Length;
 
             // K0 = 2 marks "released". MouseEnter reads it to redraw the released look, so this
-            // must stay after the caption handling. K1 is cleared on every release.
+            // must stay after the caption handling. ShiftState is cleared on every release.
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
 
         }
 
@@ -217,18 +217,18 @@ namespace RALDAVIO
             // Text8 is set before TypeTileText and ShowAssociations run, so both read the caption of the label just
             // released.
             Text8 = WHlabel10.Content.ToString();
-            if (H9 == 0)
+            if (ReplaceLastChar == 0)
             {
                 HW11111HX.Visibility = Visibility.Hidden;
             }
 
             TypeTileText();
             ShowAssociations();
-            H15 = WHlabel10.Content.ToString().Length;
+            WordLength = WHlabel10.Content.ToString().Length;
             // K0 = 2 marks "released". MouseEnter reads it to redraw the released look, so this
-            // must stay after the caption handling. K1 is cleared on every release.
+            // must stay after the caption handling. ShiftState is cleared on every release.
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
 
         }
 

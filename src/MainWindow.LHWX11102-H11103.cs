@@ -464,12 +464,12 @@ namespace RALDAVIO
             strOne = System.IO.Path.GetFileNameWithoutExtension(str);
             // The key is written only when the file already exists, since this call would
             // otherwise create it. A missing settings file stays missing and no startup choice is
-            // recorded, but H2 below is still set.
+            // recorded, but PanelMode below is still set.
             if (System.IO.File.Exists(str))//指定启动
             {
                 WritePrivateProfileString("RALDAVIO_Windows", "start_Application", "1", str);
             }
-            H2 = 1;
+            PanelMode = 1;
 
             this.RALDAVIO.Visibility = System.Windows.Visibility.Visible;
             // Hidden keeps these elements' layout space, unlike Collapsed.
@@ -488,11 +488,11 @@ namespace RALDAVIO
             ATH96.Width = WinB_DX;
             ATH96.Height = WinB_DY;
 
-            // This keeps a 10-unit gap at the right edge. With Win_X 1920, Width 400 and Left
+            // This keeps a 10-unit gap at the right edge. With ScreenWidth 1920, Width 400 and Left
             // 1600, the sum is 2010 > 1920, so Left becomes 1510.
-            if ((ATH96.Left + ATH96.Width + 10) > Win_X)
+            if ((ATH96.Left + ATH96.Width + 10) > ScreenWidth)
             {
-                ATH96.Left = Win_X - ATH96.Width - 10;
+                ATH96.Left = ScreenWidth - ATH96.Width - 10;
             }
 
             // This is an exact, case-sensitive string match. "true" replaces the position with
@@ -510,22 +510,22 @@ namespace RALDAVIO
             }
 
             // This final clamp applies whichever branch ran above. Left stays at least 0 and Top
-            // at least WinD_XY, and the check below keeps the same WinD_XY gap at the bottom.
+            // at least ScreenMargin, and the check below keeps the same ScreenMargin gap at the bottom.
             if (ATH96.Left < 0) ATH96.Left = 0;
-            if (ATH96.Top < WinD_XY) ATH96.Top = WinD_XY;
+            if (ATH96.Top < ScreenMargin) ATH96.Top = ScreenMargin;
 
             // The upper bounds run after the lower ones, so they win when the panel is larger than
-            // the screen. With Win_X 800 and WinB_DX 1000, Left ends at -200.
-            if (ATH96.Left > Win_X - WinB_DX) ATH96.Left = Win_X - WinB_DX;
-            if (ATH96.Top > Win_Y - WinB_DY - WinD_XY) ATH96.Top = Win_Y - WinB_DY - WinD_XY;
+            // the screen. With ScreenWidth 800 and WinB_DX 1000, Left ends at -200.
+            if (ATH96.Left > ScreenWidth - WinB_DX) ATH96.Left = ScreenWidth - WinB_DX;
+            if (ATH96.Top > ScreenHeight - WinB_DY - ScreenMargin) ATH96.Top = ScreenHeight - WinB_DY - ScreenMargin;
 
             // K0 is shared with the other buttons' MouseEnter handlers. Value 2 makes the next
             // hover use a brush with no stops, which paints nothing, until a press sets it back to
             // 1.
-            K0 = 2; K1 = 0;
+            K0 = 2; ShiftState = 0;
 
             SC11205C.Opacity = 0;
-            H6 = 0;
+            ShiftKeyLit = 0;
         }
         /// <summary>
         /// Same as H11101_MouseEnter for HW11103C and HW11103D, reading the same shared K0.

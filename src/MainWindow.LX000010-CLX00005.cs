@@ -28,20 +28,20 @@ namespace RALDAVIO
             WHXlabel10.Opacity = 0.6;
             WHXlabel10.Background = new System.Windows.Media.RadialGradientBrush() { GradientStops = { new System.Windows.Media.GradientStop(Colors.Black, 1.2) } };
             WHXlabel10.BorderThickness = new Thickness(1);
-            // Text8 and H9 are assigned before TypeTileText and ShowAssociations run, so both calls already see this
+            // Text8 and ReplaceLastChar are assigned before TypeTileText and ShowAssociations run, so both calls already see this
             // caption. A null Content throws here: the opacity, brush and border above have
-            // already changed, but Text8, H15, K0 and K1 have not.
-            Text8 = WHXlabel10.Content.ToString(); H9 = 0;
+            // already changed, but Text8, WordLength, K0 and ShiftState have not.
+            Text8 = WHXlabel10.Content.ToString(); ReplaceLastChar = 0;
             // ShowNextSymbolPage runs only while H18 is 1, and H18 is cleared straight after, so each raising of
-            // H18 triggers one ShowNextSymbolPage. H11 is zeroed first so that ShowNextSymbolPage starts from 0.
-            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { H11 = 0; this.ShowNextSymbolPage(); H18 = 0; }
+            // H18 triggers one ShowNextSymbolPage. SymbolPage is zeroed first so that ShowNextSymbolPage starts from 0.
+            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { SymbolPage = 0; this.ShowNextSymbolPage(); H18 = 0; }
             // This comes after TypeTileText, ShowAssociations and ShowNextSymbolPage, so those calls still see the previous caption's
             // length. A five-character caption gives 5.
-            H15 = WHXlabel10.Content.ToString().Length;
+            WordLength = WHXlabel10.Content.ToString().Length;
             // With K0 at 2, the next hover on any label shows the release brush instead of the
             // press brush.
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
         }
         /// <summary>
         /// The hover look follows K0. A value of 1 copies the press brush, and 2 copies the release
@@ -98,11 +98,11 @@ namespace RALDAVIO
             WHXlabel11.Opacity = 0.6;
             WHXlabel11.Background = new System.Windows.Media.RadialGradientBrush() { GradientStops = { new System.Windows.Media.GradientStop(Colors.Black, 1.2) } };
             WHXlabel11.BorderThickness = new Thickness(1);
-            Text8 = WHXlabel11.Content.ToString(); H9 = 0;
-            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { H11 = 0; this.ShowNextSymbolPage(); H18 = 0; }
-            H15 = WHXlabel11.Content.ToString().Length;
+            Text8 = WHXlabel11.Content.ToString(); ReplaceLastChar = 0;
+            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { SymbolPage = 0; this.ShowNextSymbolPage(); H18 = 0; }
+            WordLength = WHXlabel11.Content.ToString().Length;
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
         }
         /// <summary>
         /// Same K0 rule as WHXlabel11.
@@ -142,11 +142,11 @@ namespace RALDAVIO
             WHXlabel12.Opacity = 0.6;
             WHXlabel12.Background = new System.Windows.Media.RadialGradientBrush() { GradientStops = { new System.Windows.Media.GradientStop(Colors.Black, 1.2) } };
             WHXlabel12.BorderThickness = new Thickness(1);
-            Text8 = WHXlabel12.Content.ToString(); H9 = 0;
-            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { H11 = 0; this.ShowNextSymbolPage(); H18 = 0; }
-            H15 = WHXlabel12.Content.ToString().Length;
+            Text8 = WHXlabel12.Content.ToString(); ReplaceLastChar = 0;
+            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { SymbolPage = 0; this.ShowNextSymbolPage(); H18 = 0; }
+            WordLength = WHXlabel12.Content.ToString().Length;
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
         }
         private void LX000013_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
@@ -176,7 +176,7 @@ namespace RALDAVIO
             K0 = 1;
         }
         /// <summary>
-        /// Same release sequence as WHXlabel10. Any label's release replaces Text8 and H15, so the
+        /// Same release sequence as WHXlabel10. Any label's release replaces Text8 and WordLength, so the
         /// last release wins.
         /// </summary>
         private void LX000013_PreviewMouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
@@ -184,11 +184,11 @@ namespace RALDAVIO
             WHXlabel13.Opacity = 0.6;
             WHXlabel13.Background = new System.Windows.Media.RadialGradientBrush() { GradientStops = { new System.Windows.Media.GradientStop(Colors.Black, 1.2) } };
             WHXlabel13.BorderThickness = new Thickness(1);
-            Text8 = WHXlabel13.Content.ToString(); H9 = 0;
-            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { H11 = 0; this.ShowNextSymbolPage(); H18 = 0; }
-            H15 = WHXlabel13.Content.ToString().Length;
+            Text8 = WHXlabel13.Content.ToString(); ReplaceLastChar = 0;
+            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { SymbolPage = 0; this.ShowNextSymbolPage(); H18 = 0; }
+            WordLength = WHXlabel13.Content.ToString().Length;
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
         }
         private void LX000014_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
@@ -225,11 +225,11 @@ namespace RALDAVIO
             WHXlabel14.Opacity = 0.6;
             WHXlabel14.Background = new System.Windows.Media.RadialGradientBrush() { GradientStops = { new System.Windows.Media.GradientStop(Colors.Black, 1.2) } };
             WHXlabel14.BorderThickness = new Thickness(1);
-            Text8 = WHXlabel14.Content.ToString(); H9 = 0;
-            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { H11 = 0; this.ShowNextSymbolPage(); H18 = 0; }
-            H15 = WHXlabel14.Content.ToString().Length;
+            Text8 = WHXlabel14.Content.ToString(); ReplaceLastChar = 0;
+            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { SymbolPage = 0; this.ShowNextSymbolPage(); H18 = 0; }
+            WordLength = WHXlabel14.Content.ToString().Length;
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
         }
         private void LX000015_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
@@ -266,11 +266,11 @@ namespace RALDAVIO
             WHXlabel15.Opacity = 0.6;
             WHXlabel15.Background = new System.Windows.Media.RadialGradientBrush() { GradientStops = { new System.Windows.Media.GradientStop(Colors.Black, 1.2) } };
             WHXlabel15.BorderThickness = new Thickness(1);
-            Text8 = WHXlabel15.Content.ToString(); H9 = 0;
-            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { H11 = 0; this.ShowNextSymbolPage(); H18 = 0; }
-            H15 = WHXlabel15.Content.ToString().Length;
+            Text8 = WHXlabel15.Content.ToString(); ReplaceLastChar = 0;
+            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { SymbolPage = 0; this.ShowNextSymbolPage(); H18 = 0; }
+            WordLength = WHXlabel15.Content.ToString().Length;
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
         }
         /// <summary>
         /// Unlike the other labels, hovering this one sets K0 to 1. The next label hovered then
@@ -336,21 +336,21 @@ namespace RALDAVIO
             K0 = 1;
         }
         /// <summary>
-        /// The caption is taken in the same order as in the WHXlabel buttons: Text8 and H9 first,
-        /// then TypeTileText and ShowAssociations, then H15 and K0.
+        /// The caption is taken in the same order as in the WHXlabel buttons: Text8 and ReplaceLastChar first,
+        /// then TypeTileText and ShowAssociations, then WordLength and K0.
         /// </summary>
         private void CLX00002_PreviewMouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
             CWHXlabel2.Opacity = 0.6;
             CWHXlabel2.Background = new System.Windows.Media.RadialGradientBrush() { GradientStops = { new System.Windows.Media.GradientStop(Colors.Black, 1.2) } };
             CWHXlabel2.BorderThickness = new Thickness(1);
-            Text8 = CWHXlabel2.Content.ToString(); H9 = 0;
-            // This path zeroes H11 but neither calls ShowNextSymbolPage nor clears H18. An H18 of 1 therefore
+            Text8 = CWHXlabel2.Content.ToString(); ReplaceLastChar = 0;
+            // This path zeroes SymbolPage but neither calls ShowNextSymbolPage nor clears H18. An H18 of 1 therefore
             // stays set until a WHXlabel release runs ShowNextSymbolPage and clears it.
-            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { H11 = 0; }
-            H15 = CWHXlabel2.Content.ToString().Length;
+            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { SymbolPage = 0; }
+            WordLength = CWHXlabel2.Content.ToString().Length;
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
         }
         private void CLX00003_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
@@ -387,12 +387,12 @@ namespace RALDAVIO
             CWHXlabel3.Opacity = 0.6;
             CWHXlabel3.Background = new System.Windows.Media.RadialGradientBrush() { GradientStops = { new System.Windows.Media.GradientStop(Colors.Black, 1.2) } };
             CWHXlabel3.BorderThickness = new Thickness(1);
-            Text8 = CWHXlabel3.Content.ToString(); H9 = 0;
+            Text8 = CWHXlabel3.Content.ToString(); ReplaceLastChar = 0;
             // As with CWHXlabel2, H18 is left unchanged here.
-            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { H11 = 0; }
-            H15 = CWHXlabel3.Content.ToString().Length;
+            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { SymbolPage = 0; }
+            WordLength = CWHXlabel3.Content.ToString().Length;
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
         }
         private void CLX00004_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
@@ -429,12 +429,12 @@ namespace RALDAVIO
             CWHXlabel4.Opacity = 0.6;
             CWHXlabel4.Background = new System.Windows.Media.RadialGradientBrush() { GradientStops = { new System.Windows.Media.GradientStop(Colors.Black, 1.2) } };
             CWHXlabel4.BorderThickness = new Thickness(1);
-            Text8 = CWHXlabel4.Content.ToString(); H9 = 0;
+            Text8 = CWHXlabel4.Content.ToString(); ReplaceLastChar = 0;
             // As with CWHXlabel2, H18 is left unchanged here.
-            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { H11 = 0; }
-            H15 = CWHXlabel4.Content.ToString().Length;
+            this.TypeTileText(); this.ShowAssociations(); if (H18 == 1) { SymbolPage = 0; }
+            WordLength = CWHXlabel4.Content.ToString().Length;
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
         }
         /// <summary>
         /// Same K0 hover rule as the other labels. A K0 of 1 left by a CWHXlabel1 hover shows the

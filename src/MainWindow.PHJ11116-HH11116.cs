@@ -152,14 +152,14 @@ namespace RALDAVIO
             requestRestartTimer.Start();
             // The ini entry is written only when AVF1.ini already exists in the startup folder, so
             // this never creates the file. start_Application gets "1" here and "2" in HH11105,
-            // matching the value given to H2.
+            // matching the value given to PanelMode.
             str = System.Windows.Forms.Application.StartupPath + "\\AVF1.ini";
             strOne = System.IO.Path.GetFileNameWithoutExtension(str);
             if (System.IO.File.Exists(str))
             {
                 WritePrivateProfileString("RALDAVIO_Windows", "start_Application", "1", str);
             }
-            H2 = 1;
+            PanelMode = 1;
             TH96HJ.Visibility = Visibility.Hidden;
             myInkJ.Visibility = Visibility.Hidden;
             // The limits are replaced together with the size. A WinB_DX or WinB_DY outside the
@@ -173,16 +173,16 @@ namespace RALDAVIO
             // Only the right edge is checked. The shift equals the width growth WinB_DX - WinHA_X,
             // which presumes the previous width was WinHA_X; for example, WinHA_X 300 and WinB_DX
             // 500 move the window 200 to the left. Nothing here stops Left from going below 0.
-            if (ATH96.Left + ATH96.Width > Win_X)
+            if (ATH96.Left + ATH96.Width > ScreenWidth)
             {
                 ATH96.Left = ATH96.Left - (WinB_DX - WinHA_X);
             }
             this.RALDAVIO.Visibility = Visibility.Visible;
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 
@@ -236,9 +236,9 @@ namespace RALDAVIO
             HJ11103C.CornerRadius = new CornerRadius(5);
             HJ11103C.Background = MyRadialGradientBrush;
             ATH96.Visibility = Visibility.Hidden;
-            // The translation moves the ink point (XJ0, YJ0) to (10, 10). For example, XJ0 250 and
-            // YJ0 80 give an offset of (-240, -70).
-            myInkJ.RenderTransform = new TranslateTransform(-XJ0 + 10, -YJ0 + 10);
+            // The translation moves the ink point (SignLeft, SignTop) to (10, 10). For example, SignLeft 250 and
+            // SignTop 80 give an offset of (-240, -70).
+            myInkJ.RenderTransform = new TranslateTransform(-SignLeft + 10, -SignTop + 10);
             // This changes the Background brush itself, so the brush must not be frozen. Every
             // element that shares the same brush turns transparent as well.
             myInkJ.Background.Opacity = 0;
@@ -294,11 +294,11 @@ namespace RALDAVIO
             HJ11104C.BorderThickness = new Thickness(1);
             HJ11104C.CornerRadius = new CornerRadius(5);
             HJ11104C.Background = MyRadialGradientBrush;
-            // In these handlers, clearing the strokes always goes with setting H11 to -1.
+            // In these handlers, clearing the strokes always goes with setting SymbolPage to -1.
             myInkJ.Strokes.Clear();
-            H11 = -1;
+            SymbolPage = -1;
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
 
         }
 
@@ -360,14 +360,14 @@ namespace RALDAVIO
                 WritePrivateProfileString("RALDAVIO_Windows", "start_Application", "2", str);
             }
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
             showLaterTimer.Start();
             hintTimer.Start();
-            H2 = 2;
+            PanelMode = 2;
             TH96HJ.Visibility = Visibility.Hidden;
             myInkJ.Visibility = Visibility.Hidden;
             myInkCanvas1.Visibility = Visibility.Visible;
@@ -394,26 +394,26 @@ namespace RALDAVIO
             {
                 ATH96.Top = ATH96.Top - (WinHA_Y - WinB_DY);
             }
-            // These clamps keep the window within 0..Win_X horizontally and WinD_XY..Win_Y -
-            // WinD_XY vertically. They use WinHA_X and WinHA_Y because those are the sizes just
+            // These clamps keep the window within 0..ScreenWidth horizontally and ScreenMargin..ScreenHeight -
+            // ScreenMargin vertically. They use WinHA_X and WinHA_Y because those are the sizes just
             // applied. The upper bounds are checked last, so if the window is larger than the area
-            // they win and Left or Top can end up below the lower bound. For example, Win_X 1920
+            // they win and Left or Top can end up below the lower bound. For example, ScreenWidth 1920
             // and WinHA_X 400 cap Left at 1520.
             if (ATH96.Left < 0)
                 ATH96.Left = 0;
-            if (ATH96.Top < WinD_XY)
-                ATH96.Top = WinD_XY;
-            if (ATH96.Left > Win_X - WinHA_X)
-                ATH96.Left = Win_X - WinHA_X;
-            if (ATH96.Top > Win_Y - WinHA_Y - WinD_XY)
-                ATH96.Top = Win_Y - WinHA_Y - WinD_XY;
+            if (ATH96.Top < ScreenMargin)
+                ATH96.Top = ScreenMargin;
+            if (ATH96.Left > ScreenWidth - WinHA_X)
+                ATH96.Left = ScreenWidth - WinHA_X;
+            if (ATH96.Top > ScreenHeight - WinHA_Y - ScreenMargin)
+                ATH96.Top = ScreenHeight - WinHA_Y - ScreenMargin;
 
             myInkJ.Strokes.Clear();
-            H11 = -1;
+            SymbolPage = -1;
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
             SC11405C.Opacity = 0;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 
@@ -472,7 +472,7 @@ namespace RALDAVIO
             // reset below run in every case, including after Close.
             if (close_action == "2")
             {
-                H7 = 0;
+                CollapseState = 0;
                 blinkTimer.Start();
                 ToggleExpanded();
 
@@ -498,26 +498,26 @@ namespace RALDAVIO
                 this.Close();
             }
             myInkJ.Strokes.Clear();
-            H11 = -1;
+            SymbolPage = -1;
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
             SC11405C.Opacity = 0;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
 
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
             SC11405C.Opacity = 0;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 
         private void HH11116_MouseEnter(object sender, MouseEventArgs e)
         {
-            // While H0 is 1, the hover effect is suppressed. Leaving then turns off hit testing on
+            // While PressMode is 1, the hover effect is suppressed. Leaving then turns off hit testing on
             // TH96HJ instead of hiding the overlay, and the next release on this button advances
-            // H0 to 2.
-            if (H0 != 1)
+            // PressMode to 2.
+            if (PressMode != 1)
             {
                 HJ11116C.Opacity = 0.8;
                 if (K0 == 1)
@@ -544,7 +544,7 @@ namespace RALDAVIO
 
         private void HH11116_MouseLeave(object sender, MouseEventArgs e)
         {
-            if (H0 != 1)
+            if (PressMode != 1)
             {
                 HJ11116C.Opacity = 0;
             }
@@ -556,8 +556,8 @@ namespace RALDAVIO
 
         private void HH11116_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            // The press still shows the overlay at 0.9 while H0 is 1, because this handler does
-            // not check H0.
+            // The press still shows the overlay at 0.9 while PressMode is 1, because this handler does
+            // not check PressMode.
             HJ11116C.Opacity = 0.9;
             RadialGradientBrush MyRadialGradientBrush = new RadialGradientBrush();
             MyRadialGradientBrush.GradientStops.Add(new GradientStop(Colors.Orchid, 1.2));
@@ -577,8 +577,8 @@ namespace RALDAVIO
             HJ11116C.CornerRadius = new CornerRadius(5);
             HJ11116C.Background = MyRadialGradientBrush;
             K0 = 2;
-            K1 = 0;
-            if (H0 == 1) H0 = 2;
+            ShiftState = 0;
+            if (PressMode == 1) PressMode = 2;
         }
     }
 }

@@ -180,9 +180,9 @@ namespace RALDAVIO
         }
 
         /// <summary>
-        /// Types the key's character on release, not on press. The character is chosen from K1
-        /// before K1 is cleared below. Moving that reset above the checks would always type the
-        /// unshifted character. K1 values other than 0 and 1 type nothing but still go through the
+        /// Types the key's character on release, not on press. The character is chosen from ShiftState
+        /// before ShiftState is cleared below. Moving that reset above the checks would always type the
+        /// unshifted character. ShiftState values other than 0 and 1 type nothing but still go through the
         /// resets.
         /// </summary>
         private void B11101_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
@@ -197,12 +197,12 @@ namespace RALDAVIO
             PK11101C.BorderThickness = new Thickness(1);
             PK11101C.CornerRadius = new CornerRadius(5);
             PK11101C.Background = rg11101;
-            if (K1 == 0)
+            if (ShiftState == 0)
             {
                 SendText("`");
             }
 
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 // In SendKeys, ~ stands for Enter, so it is wrapped in braces to type a literal
                 // tilde. SendWait returns only after the receiving application has processed the
@@ -210,14 +210,14 @@ namespace RALDAVIO
                 System.Windows.Forms.SendKeys.SendWait("{~}");
             }
 
-            // Every release ends the shift. K1 goes back to 0 and key 11401's overlay is hidden
-            // with its E label made opaque again, so the next key types its normal character. H6
+            // Every release ends the shift. ShiftState goes back to 0 and key 11401's overlay is hidden
+            // with its E label made opaque again, so the next key types its normal character. ShiftKeyLit
             // is cleared before ShowKeyCaptions runs.
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
         #endregion
@@ -277,21 +277,21 @@ namespace RALDAVIO
             PK11102C.BorderThickness = new Thickness(1);
             PK11102C.CornerRadius = new CornerRadius(5);
             PK11102C.Background = rg11102;
-            if (K1 == 0)
+            if (ShiftState == 0)
             {
                 SendText("1");
             }
 
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 SendText("!");
             }
 
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
         #endregion
@@ -345,21 +345,21 @@ namespace RALDAVIO
             PK11103C.BorderThickness = new Thickness(1);
             PK11103C.CornerRadius = new CornerRadius(5);
             PK11103C.Background = rg11103;
-            if (K1 == 0)
+            if (ShiftState == 0)
             {
                 SendText("2");
             }
 
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 SendText("@");
             }
 
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
         #endregion
@@ -413,21 +413,21 @@ namespace RALDAVIO
             PK11104C.BorderThickness = new Thickness(1);
             PK11104C.CornerRadius = new CornerRadius(5);
             PK11104C.Background = rg11104;
-            if (K1 == 0)
+            if (ShiftState == 0)
             {
                 SendText("3");
             }
 
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 SendText("#");
             }
 
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
         #endregion
@@ -481,21 +481,21 @@ namespace RALDAVIO
             PK11105C.BorderThickness = new Thickness(1);
             PK11105C.CornerRadius = new CornerRadius(5);
             PK11105C.Background = rg11105;
-            if (K1 == 0)
+            if (ShiftState == 0)
             {
                 SendText("4");
             }
 
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 SendText("$");
             }
 
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
         #endregion
@@ -549,12 +549,12 @@ namespace RALDAVIO
             PK11106C.BorderThickness = new Thickness(1);
             PK11106C.CornerRadius = new CornerRadius(5);
             PK11106C.Background = rg11106;
-            if (K1 == 0)
+            if (ShiftState == 0)
             {
                 SendText("5");
             }
 
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 // In SendKeys, % stands for Alt, so braces are needed to type a literal percent
                 // sign.
@@ -562,10 +562,10 @@ namespace RALDAVIO
             }
 
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
         #endregion
@@ -619,22 +619,22 @@ namespace RALDAVIO
             PK11107C.BorderThickness = new Thickness(1);
             PK11107C.CornerRadius = new CornerRadius(5);
             PK11107C.Background = rg11107;
-            if (K1 == 0)
+            if (ShiftState == 0)
             {
                 SendText("6");
             }
 
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 // In SendKeys, ^ stands for Ctrl, so braces are needed to type a literal caret.
                 System.Windows.Forms.SendKeys.SendWait("{^}");
             }
 
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
         #endregion
@@ -688,21 +688,21 @@ namespace RALDAVIO
             PK11108C.BorderThickness = new Thickness(1);
             PK11108C.CornerRadius = new CornerRadius(5);
             PK11108C.Background = rg11108;
-            if (K1 == 0)
+            if (ShiftState == 0)
             {
                 SendText("7");
             }
 
-            if (K1 == 1)
+            if (ShiftState == 1)
             {
                 SendText("&");
             }
 
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
         #endregion

@@ -528,27 +528,27 @@ namespace RALDAVIO
             PK11201C.CornerRadius = new CornerRadius(5);
 			PK11201C.Background = R;
 			
-			// Tab is sent only when K1 is 0 or 1. K1 is set to 0 below, so the next release sends
+			// Tab is sent only when ShiftState is 0 or 1. ShiftState is set to 0 below, so the next release sends
 			// it.
-			if (K1 == 0)
+			if (ShiftState == 0)
 			{
 				// SendWait blocks until the keystroke has been processed, so focus has moved
 				// before the state reset below.
 				System.Windows.Forms.SendKeys.SendWait("{TAB}");
 			}
-			if (K1 == 1)
+			if (ShiftState == 1)
 			{
 				System.Windows.Forms.SendKeys.SendWait("{TAB}");
 			}
 			
 			// K0 = 2 makes the next hover use the empty fill.
 			K0 = 2;
-			K1 = 0;
-            // Tile 11401's highlight is cleared and its label restored together with H6, all
+			ShiftState = 0;
+            // Tile 11401's highlight is cleared and its label restored together with ShiftKeyLit, all
             // before ShowKeyCaptions runs.
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-			H6 = 0;
+			ShiftKeyLit = 0;
 			ShowKeyCaptions();
         }
 		

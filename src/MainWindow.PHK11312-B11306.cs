@@ -183,12 +183,12 @@ namespace RALDAVIO
         /// <summary>
         /// Shift key hover. K0 is 1 while the left button is held on a key tile and 2 after a
         /// release over one. At any other value the highlight keeps its previous background. The
-        /// brush update is skipped while H8 is 1.
+        /// brush update is skipped while CapsKeyLit is 1.
         /// </summary>
         private void B11301_MouseEnter(object sender, MouseEventArgs e)
         {
             PK11301C.Opacity = 0.6; PK11301D.FontSize = Math.Abs(ZH2 * ZH13 * ZH3 * ZH4); PK11301E.Opacity = 0.3;
-            if (H8 == 0)
+            if (CapsKeyLit == 0)
             {
                 if (K0 == 1)
                 {
@@ -206,9 +206,9 @@ namespace RALDAVIO
 
         private void B11301_MouseLeave(object sender, MouseEventArgs e)
         {
-            // Runs only while H8 is 0, so a latched shift key keeps its highlight and changed
+            // Runs only while CapsKeyLit is 0, so a latched shift key keeps its highlight and changed
             // label size after the pointer leaves.
-            if (H8 == 0) { PK11301C.Opacity = 0; PK11301D.FontSize = Math.Abs(ZH2 * ZH13 * ZH3 * ZH5); PK11301E.Opacity = 1; }
+            if (CapsKeyLit == 0) { PK11301C.Opacity = 0; PK11301D.FontSize = Math.Abs(ZH2 * ZH13 * ZH3 * ZH5); PK11301E.Opacity = 1; }
         }
 
         private void B11301_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
@@ -222,23 +222,23 @@ namespace RALDAVIO
 
         private void B11301_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            // Toggles shift. H8 and K2 always change together here, so afterwards they hold the
+            // Toggles shift. CapsKeyLit and CapsState always change together here, so afterwards they hold the
             // same value. The highlight is cleared only when shift turns off. When it turns on,
             // the pressed look stays.
-            if (H8 == 1)
+            if (CapsKeyLit == 1)
             {
-                H8 = 0; K2 = 0;
+                CapsKeyLit = 0; CapsState = 0;
                 var g = new RadialGradientBrush(); g.GradientStops.Add(new GradientStop(Colors.Black, 1.2)); g.GradientStops.Add(new GradientStop(Colors.MintCream, 0.07));
                 PK11301C.Opacity = 0; PK11301C.BorderThickness = new Thickness(1); PK11301C.CornerRadius = new CornerRadius(5); PK11301C.Background = g;
             }
-            else { H8 = 1; K2 = 1; }
+            else { CapsKeyLit = 1; CapsState = 1; }
             K0 = 2; ShowKeyCaptions();
         }
 
         private void B11302_MouseEnter(object sender, MouseEventArgs e)
         {
             PK11302C.Opacity = 0.6; PK11302D.FontSize = Math.Abs(ZH2 * ZH3 * ZH4); PK11302E.Opacity = 0.3;
-            // Same K0 rule as the shift key, but without the H8 check.
+            // Same K0 rule as the shift key, but without the CapsKeyLit check.
             if (K0 == 1) { var g = new RadialGradientBrush(); g.GradientStops.Add(new GradientStop(Colors.Black, 0.07)); PK11302C.Background = g; PK11302C.BorderThickness = new Thickness(1); PK11302C.CornerRadius = new CornerRadius(5); }
             else if (K0 == 2) { var g = new RadialGradientBrush(); PK11302C.BorderThickness = new Thickness(1); PK11302C.CornerRadius = new CornerRadius(5); PK11302C.Background = g; }
         }
@@ -261,14 +261,14 @@ namespace RALDAVIO
         {
             var g = new RadialGradientBrush(); g.GradientStops.Add(new GradientStop(Colors.Black, 1.2)); g.GradientStops.Add(new GradientStop(Colors.MintCream, 0.07));
             PK11302C.Opacity = 0; PK11302C.BorderThickness = new Thickness(1); PK11302C.CornerRadius = new CornerRadius(5); PK11302C.Background = g;
-            // Case rule: lowercase when K1 equals K2, uppercase when they differ. K1 = 1 with K2 =
-            // 1 gives "a", and K1 = 1 with K2 = 0 gives "A". If either holds a value other than 0
+            // Case rule: lowercase when ShiftState equals CapsState, uppercase when they differ. ShiftState = 1 with CapsState =
+            // 1 gives "a", and ShiftState = 1 with CapsState = 0 gives "A". If either holds a value other than 0
             // or 1, nothing is sent.
-            if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { SendText("a"); } else if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { SendText("A"); }
-            // K1 is cleared after every letter, so it affects one character only. K2 keeps its
+            if ((ShiftState == 0 && CapsState == 0) || (ShiftState == 1 && CapsState == 1)) { SendText("a"); } else if ((ShiftState == 1 && CapsState == 0) || (ShiftState == 0 && CapsState == 1)) { SendText("A"); }
+            // ShiftState is cleared after every letter, so it affects one character only. CapsState keeps its
             // value until the shift key is clicked again. Key 11401's C and E layers are reset
             // along with it.
-            K0 = 2; K1 = 0; PK11401C.Opacity = 0; PK11401E.Opacity = 1; H6 = 0; ShowKeyCaptions();
+            K0 = 2; ShiftState = 0; PK11401C.Opacity = 0; PK11401E.Opacity = 1; ShiftKeyLit = 0; ShowKeyCaptions();
         }
 
         private void B11303_MouseEnter(object sender, MouseEventArgs e)
@@ -295,10 +295,10 @@ namespace RALDAVIO
             PK11303C.Opacity = 0; PK11303C.BorderThickness = new Thickness(1); PK11303C.CornerRadius = new CornerRadius(5); PK11303C.Background = g;
             // These two conditions exclude each other, so at most one character is sent, the same
             // as the else-if form on key 11302.
-            if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { SendText("s"); }
-            if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { SendText("S"); }
-            // The same one-shot reset of K1, key 11401's layers and H6 follows every letter key.
-            K0 = 2; K1 = 0; PK11401C.Opacity = 0; PK11401E.Opacity = 1; H6 = 0; ShowKeyCaptions();
+            if ((ShiftState == 0 && CapsState == 0) || (ShiftState == 1 && CapsState == 1)) { SendText("s"); }
+            if ((ShiftState == 1 && CapsState == 0) || (ShiftState == 0 && CapsState == 1)) { SendText("S"); }
+            // The same one-shot reset of ShiftState, key 11401's layers and ShiftKeyLit follows every letter key.
+            K0 = 2; ShiftState = 0; PK11401C.Opacity = 0; PK11401E.Opacity = 1; ShiftKeyLit = 0; ShowKeyCaptions();
         }
 
         private void B11304_MouseEnter(object sender, MouseEventArgs e)
@@ -323,9 +323,9 @@ namespace RALDAVIO
         {
             var g = new RadialGradientBrush(); g.GradientStops.Add(new GradientStop(Colors.Black, 1.2)); g.GradientStops.Add(new GradientStop(Colors.MintCream, 0.07));
             PK11304C.Opacity = 0; PK11304C.BorderThickness = new Thickness(1); PK11304C.CornerRadius = new CornerRadius(5); PK11304C.Background = g;
-            if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { SendText("d"); }
-            if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { SendText("D"); }
-            K0 = 2; K1 = 0; PK11401C.Opacity = 0; PK11401E.Opacity = 1; H6 = 0; ShowKeyCaptions();
+            if ((ShiftState == 0 && CapsState == 0) || (ShiftState == 1 && CapsState == 1)) { SendText("d"); }
+            if ((ShiftState == 1 && CapsState == 0) || (ShiftState == 0 && CapsState == 1)) { SendText("D"); }
+            K0 = 2; ShiftState = 0; PK11401C.Opacity = 0; PK11401E.Opacity = 1; ShiftKeyLit = 0; ShowKeyCaptions();
         }
 
         private void B11305_MouseEnter(object sender, MouseEventArgs e)
@@ -350,9 +350,9 @@ namespace RALDAVIO
         {
             var g = new RadialGradientBrush(); g.GradientStops.Add(new GradientStop(Colors.Black, 1.2)); g.GradientStops.Add(new GradientStop(Colors.MintCream, 0.07));
             PK11305C.Opacity = 0; PK11305C.BorderThickness = new Thickness(1); PK11305C.CornerRadius = new CornerRadius(5); PK11305C.Background = g;
-            if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { SendText("f"); }
-            if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { SendText("F"); }
-            K0 = 2; K1 = 0; PK11401C.Opacity = 0; PK11401E.Opacity = 1; H6 = 0; ShowKeyCaptions();
+            if ((ShiftState == 0 && CapsState == 0) || (ShiftState == 1 && CapsState == 1)) { SendText("f"); }
+            if ((ShiftState == 1 && CapsState == 0) || (ShiftState == 0 && CapsState == 1)) { SendText("F"); }
+            K0 = 2; ShiftState = 0; PK11401C.Opacity = 0; PK11401E.Opacity = 1; ShiftKeyLit = 0; ShowKeyCaptions();
         }
 
         private void B11306_MouseEnter(object sender, MouseEventArgs e)

@@ -415,9 +415,9 @@ namespace RALDAVIO {
             PK11401D.FontSize = Math.Abs(ZH2 * ZH13 * ZH3 * ZH4);
             PK11401E.Opacity = 0.3;
 
-            // While H6 is 1, the overlay background is left as it is, so hovering does not clear
+            // While ShiftKeyLit is 1, the overlay background is left as it is, so hovering does not clear
             // the shade that marks the set state.
-            if (H6 == 0) {
+            if (ShiftKeyLit == 0) {
                 // K0 is 1 after a press whose release did not arrive here. If the button is let go
                 // outside B, re-entering shows the pressed shade again.
                 if (K0 == 1) {
@@ -440,11 +440,11 @@ namespace RALDAVIO {
         }
 
         /// <summary>
-        /// The hover look is undone only while H6 is 0. While H6 is 1 the tile keeps its highlight
+        /// The hover look is undone only while ShiftKeyLit is 0. While ShiftKeyLit is 1 the tile keeps its highlight
         /// after the pointer leaves.
         /// </summary>
         void B11401_MouseLeave(object sender, MouseEventArgs e) {
-            if (H6 == 0) {
+            if (ShiftKeyLit == 0) {
                 PK11401C.Opacity = 0;
                 PK11401D.FontSize = Math.Abs(ZH2 * ZH13 * ZH3 * ZH5);
                 PK11401E.Opacity = 1;
@@ -467,21 +467,21 @@ namespace RALDAVIO {
         }
 
         /// <summary>
-        /// Each release on B flips H6 and K1 together between 0 and 1.
+        /// Each release on B flips ShiftKeyLit and ShiftState together between 0 and 1.
         /// </summary>
         void B11401_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e) {
             // When going back to 0, the press shade is cleared here. When going to 1, the black
             // shade from the press stays on the overlay.
-            if (H6 == 1) {
-                H6 = 0;
-                K1 = 0;
+            if (ShiftKeyLit == 1) {
+                ShiftKeyLit = 0;
+                ShiftState = 0;
                 RadialGradientBrush PG11401C2 = new RadialGradientBrush();
                 PK11401C.BorderThickness = new Thickness(1);
                 PK11401C.CornerRadius = new CornerRadius(5);
                 PK11401C.Background = PG11401C2;
             } else {
-                H6 = 1;
-                K1 = 1;
+                ShiftKeyLit = 1;
+                ShiftState = 1;
             }
             // Recorded as released, so a later enter draws the transparent overlay instead of the
             // press shade.
@@ -490,7 +490,7 @@ namespace RALDAVIO {
         }
 
         /// <summary>
-        /// Same hover logic as B11401, but with no H6 check. The caption is scaled without ZH13,
+        /// Same hover logic as B11401, but with no ShiftKeyLit check. The caption is scaled without ZH13,
         /// matching how this tile is sized.
         /// </summary>
         void B11402_MouseEnter(object sender, MouseEventArgs e) {
@@ -515,7 +515,7 @@ namespace RALDAVIO {
         }
 
         /// <summary>
-        /// With no H6 check, this tile always drops its hover look when the pointer leaves.
+        /// With no ShiftKeyLit check, this tile always drops its hover look when the pointer leaves.
         /// </summary>
         void B11402_MouseLeave(object sender, MouseEventArgs e) {
             PK11402C.Opacity = 0;

@@ -507,9 +507,9 @@ namespace RALDAVIO
             PK11501C.BorderThickness = new Thickness(1); //4
             PK11501C.CornerRadius = new CornerRadius(5); //5
             PK11501C.Background = userBrushPK11501C;
-            // The shrink-and-restore sequence runs only when K1 is 0 or 1. Any other value skips
+            // The shrink-and-restore sequence runs only when ShiftState is 0 or 1. Any other value skips
             // straight to the state reset below.
-            if (K1 == 1 || K1 == 0)
+            if (ShiftState == 1 || ShiftState == 0)
             {
                 requestTimer.Stop(); //主定时
                 requestRestartTimer.Start();
@@ -526,16 +526,16 @@ namespace RALDAVIO
                 }
                 //缩小至屏幕左上角
                 K0 = 2;
-                K1 = 0;
+                ShiftState = 0;
                 PK11401C.Opacity = 0;
                 PK11401E.Opacity = 1;
-                H6 = 0; //都不是最大化状态
+                ShiftKeyLit = 0; //都不是最大化状态
                 ShowKeyCaptions();
 
                 showLaterTimer.Start(); //拟态常变
                 hintTimer.Start(); //拟态时差
 
-                H2 = 2; //最大化下菜单栏 退出全屏
+                PanelMode = 2; //最大化下菜单栏 退出全屏
                 this.RALDAVIO.Visibility = Visibility.Hidden;
                 myInkCanvas1.Visibility = Visibility.Visible;
                 TH96HW.Visibility = Visibility.Visible;
@@ -570,28 +570,28 @@ namespace RALDAVIO
                 if (ATH96.Left < 0)
                     ATH96.Left = 0;
                 // The clamps use WinHA_X and WinHA_Y because Width and Height were just set to
-                // them. Top is kept at least WinD_XY from the top edge, and the same band is kept
+                // them. Top is kept at least ScreenMargin from the top edge, and the same band is kept
                 // free at the bottom.
-                if (ATH96.Top < WinD_XY) //工具栏按钮称为Title-bar,标题条...
-                    ATH96.Top = WinD_XY; //26=TitleBar.Height=DY_XTLH
+                if (ATH96.Top < ScreenMargin) //工具栏按钮称为Title-bar,标题条...
+                    ATH96.Top = ScreenMargin; //26=TitleBar.Height=DY_XTLH
                 // The clamps run in order and the later one wins. If the window is wider than
-                // Win_X, Left ends up negative even after the zero clamp above.
-                if (ATH96.Left > Win_X - WinHA_X)
-                    ATH96.Left = Win_X - WinHA_X;
-                // For example, with Win_Y at 900, WinHA_Y at 730 and WinD_XY at 26, Top is at most
+                // ScreenWidth, Left ends up negative even after the zero clamp above.
+                if (ATH96.Left > ScreenWidth - WinHA_X)
+                    ATH96.Left = ScreenWidth - WinHA_X;
+                // For example, with ScreenHeight at 900, WinHA_Y at 730 and ScreenMargin at 26, Top is at most
                 // 144. If the window is taller than the screen allows, this pushes Top below
-                // WinD_XY.
-                if (ATH96.Top > Win_Y - WinHA_Y - WinD_XY)
-                    ATH96.Top = Win_Y - WinHA_Y - WinD_XY;
+                // ScreenMargin.
+                if (ATH96.Top > ScreenHeight - WinHA_Y - ScreenMargin)
+                    ATH96.Top = ScreenHeight - WinHA_Y - ScreenMargin;
             }
 
-            // These run whether or not the K1 branch ran. After any release, the button state is
+            // These run whether or not the ShiftState branch ran. After any release, the button state is
             // back to 2 and the first toolbar button's glow is hidden.
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
             PK11401C.Opacity = 0;
             PK11401E.Opacity = 1;
-            H6 = 0; //都不是最大化状态
+            ShiftKeyLit = 0; //都不是最大化状态
             ShowKeyCaptions();
         }
 

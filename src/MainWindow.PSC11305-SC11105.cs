@@ -415,7 +415,7 @@ namespace RALDAVIO
             return;
         }
         /// <summary>
-        /// On release, the shade is hidden, the digit is sent, K0 becomes 2, K1 and H6 are cleared,
+        /// On release, the shade is hidden, the digit is sent, K0 becomes 2, ShiftState and ShiftKeyLit are cleared,
         /// and ShowKeyCaptions is called.
         /// </summary>
         private void SC11101_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
@@ -431,22 +431,22 @@ namespace RALDAVIO
             this.SC11101C.BorderThickness = new Thickness(1);
             this.SC11101C.CornerRadius = new CornerRadius(5);
             this.SC11101C.Background = SC11101C;
-            // Both branches send the same digit. Together they cover every mix of K1 and K2 in {0,
+            // Both branches send the same digit. Together they cover every mix of ShiftState and CapsState in {0,
             // 1}, and any other value sends nothing.
-            if ((K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1))
+            if ((ShiftState == 0 && CapsState == 0 || ShiftState == 1 && CapsState == 1))
             {
                 SendText("7");
             }
-            else if ((K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1))
+            else if ((ShiftState == 1 && CapsState == 0 || ShiftState == 0 && CapsState == 1))
             {
                 SendText("7");
             }
             // K0 moves from 1 on press to 2 on release.
             K0 = 2;
-            // Clearing K1 here means a value of 1 lasts for a single release.
-            K1 = 0;
+            // Clearing ShiftState here means a value of 1 lasts for a single release.
+            ShiftState = 0;
             this.SC11101C.Opacity = 0;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
             return;
         }
@@ -496,19 +496,19 @@ namespace RALDAVIO
             this.SC11102C.BorderThickness = new Thickness(1);
             this.SC11102C.CornerRadius = new CornerRadius(5);
             this.SC11102C.Background = SC11102C;
-            // Only K1 and K2 values of 0 or 1 send the digit.
-            if ((K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1))
+            // Only ShiftState and CapsState values of 0 or 1 send the digit.
+            if ((ShiftState == 0 && CapsState == 0 || ShiftState == 1 && CapsState == 1))
             {
                 SendText("8");
             }
-            else if ((K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1))
+            else if ((ShiftState == 1 && CapsState == 0 || ShiftState == 0 && CapsState == 1))
             {
                 SendText("8");
             }
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
             this.SC11102C.Opacity = 0;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
             return;
         }
@@ -558,19 +558,19 @@ namespace RALDAVIO
             this.SC11103C.BorderThickness = new Thickness(1);
             this.SC11103C.CornerRadius = new CornerRadius(5);
             this.SC11103C.Background = SC11103C;
-            // Only K1 and K2 values of 0 or 1 send the digit.
-            if ((K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1))
+            // Only ShiftState and CapsState values of 0 or 1 send the digit.
+            if ((ShiftState == 0 && CapsState == 0 || ShiftState == 1 && CapsState == 1))
             {
                 SendText("9");
             }
-            else if ((K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1))
+            else if ((ShiftState == 1 && CapsState == 0 || ShiftState == 0 && CapsState == 1))
             {
                 SendText("9");
             }
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
             this.SC11103C.Opacity = 0;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
             return;
         }
@@ -584,8 +584,8 @@ namespace RALDAVIO
         }
         private void SC11104_MouseLeave(object sender, MouseEventArgs e)
         {
-            // While H8 is not 0, leaving the key keeps the shade and the hover-size label.
-            if (H8 == 0)
+            // While CapsKeyLit is not 0, leaving the key keeps the shade and the hover-size label.
+            if (CapsKeyLit == 0)
             {
                 SC11104C.Opacity = 0;
                 SC11104D.FontSize = Math.Abs(ZH2 * ZH13 * ZHS3 * ZH5);
@@ -610,7 +610,7 @@ namespace RALDAVIO
             return;
         }
         /// <summary>
-        /// On release, a backspace is sent, then K0 becomes 2, K1 and H6 are cleared, and ShowKeyCaptions is
+        /// On release, a backspace is sent, then K0 becomes 2, ShiftState and ShiftKeyLit are cleared, and ShowKeyCaptions is
         /// called.
         /// </summary>
         private void SC11104_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
@@ -626,20 +626,20 @@ namespace RALDAVIO
             this.SC11104C.BorderThickness = new Thickness(1);
             this.SC11104C.CornerRadius = new CornerRadius(5);
             this.SC11104C.Background = SC11104C;
-            if ((K1 == 0 && K2 == 0 || K1 == 1 && K2 == 1))
+            if ((ShiftState == 0 && CapsState == 0 || ShiftState == 1 && CapsState == 1))
             {
                 // SendWait returns only after the active application has processed the keystroke.
                 // "{BACKSPACE}" is the SendKeys code for that key.
                 System.Windows.Forms.SendKeys.SendWait("{BACKSPACE}");
             }
-            else if ((K1 == 1 && K2 == 0 || K1 == 0 && K2 == 1))
+            else if ((ShiftState == 1 && CapsState == 0 || ShiftState == 0 && CapsState == 1))
             {
                 System.Windows.Forms.SendKeys.SendWait("{BACKSPACE}");
             }
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
             this.SC11104C.Opacity = 0;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
             return;
         }

@@ -22,9 +22,9 @@ namespace RALDAVIO {
 			this.SC11105C.CornerRadius = new CornerRadius(5);
 			this.SC11105C.Background = MPT1;
 			K0 = 2;
-			K1 = 0;
+			ShiftState = 0;
 			this.SC11105C.Opacity = 0;
-			H6 = 0;
+			ShiftKeyLit = 0;
 		}
 
 		/// <summary>
@@ -65,16 +65,16 @@ namespace RALDAVIO {
 			this.SC11201C.BorderThickness = new Thickness(1);
 			this.SC11201C.CornerRadius = new CornerRadius(5);
 			this.SC11201C.Background = MPT1;
-			// Together the two conditions enter the key whenever K1 and K2 are
+			// Together the two conditions enter the key whenever ShiftState and CapsState are
 			// each 0 or 1. Any other value enters nothing.
-			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { SendText("4"); }
-			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { SendText("4"); }
-			// Every release ends with K0 2 and K1 0, so the next press starts
+			if ((ShiftState == 0 && CapsState == 0) || (ShiftState == 1 && CapsState == 1)) { SendText("4"); }
+			if ((ShiftState == 1 && CapsState == 0) || (ShiftState == 0 && CapsState == 1)) { SendText("4"); }
+			// Every release ends with K0 2 and ShiftState 0, so the next press starts
 			// from the same state.
 			K0 = 2;
-			K1 = 0;
+			ShiftState = 0;
 			this.SC11201C.Opacity = 0;
-			H6 = 0;
+			ShiftKeyLit = 0;
 			// Keys 4, 2, 3, 0, the decimal point and Right save settings on release. Keys 5, 6 and
 			// Left do not.
 			RALDAVIO_saveing_file();
@@ -107,12 +107,12 @@ namespace RALDAVIO {
 			this.SC11202C.BorderThickness = new Thickness(1);
 			this.SC11202C.CornerRadius = new CornerRadius(5);
 			this.SC11202C.Background = MPT1;
-			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { SendText("5"); }
-			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { SendText("5"); }
+			if ((ShiftState == 0 && CapsState == 0) || (ShiftState == 1 && CapsState == 1)) { SendText("5"); }
+			if ((ShiftState == 1 && CapsState == 0) || (ShiftState == 0 && CapsState == 1)) { SendText("5"); }
 			K0 = 2;
-			K1 = 0;
+			ShiftState = 0;
 			this.SC11202C.Opacity = 0;
-			H6 = 0;
+			ShiftKeyLit = 0;
 		}
 
 		private void SC11203_MouseEnter(object sender, MouseEventArgs e) {
@@ -142,12 +142,12 @@ namespace RALDAVIO {
 			this.SC11203C.BorderThickness = new Thickness(1);
 			this.SC11203C.CornerRadius = new CornerRadius(5);
 			this.SC11203C.Background = MPT1;
-			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { SendText("6"); }
-			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { SendText("6"); }
+			if ((ShiftState == 0 && CapsState == 0) || (ShiftState == 1 && CapsState == 1)) { SendText("6"); }
+			if ((ShiftState == 1 && CapsState == 0) || (ShiftState == 0 && CapsState == 1)) { SendText("6"); }
 			K0 = 2;
-			K1 = 0;
+			ShiftState = 0;
 			this.SC11203C.Opacity = 0;
-			H6 = 0;
+			ShiftKeyLit = 0;
 		}
 
 		private void SC11204_MouseEnter(object sender, MouseEventArgs e) {
@@ -179,12 +179,12 @@ namespace RALDAVIO {
 			this.SC11204C.Background = MPT1;
 			// SendWait sends the named key to the foreground window and waits for it to be
 			// processed. Named keys need the braces.
-			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { System.Windows.Forms.SendKeys.SendWait("{LEFT}"); }
-			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { System.Windows.Forms.SendKeys.SendWait("{LEFT}"); }
+			if ((ShiftState == 0 && CapsState == 0) || (ShiftState == 1 && CapsState == 1)) { System.Windows.Forms.SendKeys.SendWait("{LEFT}"); }
+			if ((ShiftState == 1 && CapsState == 0) || (ShiftState == 0 && CapsState == 1)) { System.Windows.Forms.SendKeys.SendWait("{LEFT}"); }
 			K0 = 2;
-			K1 = 0;
+			ShiftState = 0;
 			this.SC11204C.Opacity = 0;
-			H6 = 0;
+			ShiftKeyLit = 0;
 		}
 
 		private void SC11205_MouseEnter(object sender, MouseEventArgs e) {
@@ -225,7 +225,7 @@ namespace RALDAVIO {
             // never created here.
             if (System.IO.File.Exists(str)) { WritePrivateProfileString("RALDAVIO_Windows", "start_Application", "1", str); } else { }
 			// 1 marks keyboard mode, matching the start_Application value written above.
-			H2 = 1;
+			PanelMode = 1;
 			// Hides the TH96SC panel and then shows the RALDAVIO keyboard at its final position.
 			TH96SC.Visibility = Visibility.Hidden;
 			// Limits are set before the size so the new Width and Height fall in this mode's
@@ -236,11 +236,11 @@ namespace RALDAVIO {
 			ATH96.MinHeight = MinA_Y;
 			ATH96.Width = WinB_DX;
 			ATH96.Height = WinB_DY;
-			// Nudges the window left so its right edge stays at least 10 units inside Win_X. For
-			// example, Win_X 1920, Width 300 and Left 1700 give 2010, so Left becomes 1610.
-			if (ATH96.Left + ATH96.Width + 10 > Win_X)
+			// Nudges the window left so its right edge stays at least 10 units inside ScreenWidth. For
+			// example, ScreenWidth 1920, Width 300 and Left 1700 give 2010, so Left becomes 1610.
+			if (ATH96.Left + ATH96.Width + 10 > ScreenWidth)
 			{
-				ATH96.Left = Win_X - ATH96.Width - 10;
+				ATH96.Left = ScreenWidth - ATH96.Width - 10;
 			}
 			// With start_Reset "true" the saved keypad position is restored. With "true1" the top
 			// moves by the height difference. Any other value leaves the current position.
@@ -260,17 +260,17 @@ namespace RALDAVIO {
 				}
 			}
 			// The clamps run in this order, so the right and bottom limits override the left and
-			// top ones when the panel is larger than the space. Top can then end above WinD_XY.
+			// top ones when the panel is larger than the space. Top can then end above ScreenMargin.
 			if (ATH96.Left < 0) ATH96.Left = 0;
-            if (ATH96.Top < WinD_XY) ATH96.Top = WinD_XY;
-            if (ATH96.Left > Win_X - WinB_DX) ATH96.Left = Win_X - WinB_DX;
-            if (ATH96.Top > Win_Y - WinB_DY - WinD_XY) ATH96.Top = Win_Y - WinB_DY - WinD_XY;
+            if (ATH96.Top < ScreenMargin) ATH96.Top = ScreenMargin;
+            if (ATH96.Left > ScreenWidth - WinB_DX) ATH96.Left = ScreenWidth - WinB_DX;
+            if (ATH96.Top > ScreenHeight - WinB_DY - ScreenMargin) ATH96.Top = ScreenHeight - WinB_DY - ScreenMargin;
             // Made visible only after size and position are final.
             this.RALDAVIO.Visibility = Visibility.Visible;
 			K0 = 2;
-			K1 = 0;
+			ShiftState = 0;
 			this.SC11205C.Opacity = 0;
-			H6 = 0;
+			ShiftKeyLit = 0;
 		}
 
 		private void SC11301_MouseEnter(object sender, MouseEventArgs e) {
@@ -300,12 +300,12 @@ namespace RALDAVIO {
 			this.SC11301C.BorderThickness = new Thickness(1);
 			this.SC11301C.CornerRadius = new CornerRadius(5);
 			this.SC11301C.Background = MPT1;
-			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { SendText("1"); };
-			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { SendText("1"); };
+			if ((ShiftState == 0 && CapsState == 0) || (ShiftState == 1 && CapsState == 1)) { SendText("1"); };
+			if ((ShiftState == 1 && CapsState == 0) || (ShiftState == 0 && CapsState == 1)) { SendText("1"); };
 			K0 = 2;
-			K1 = 0;
+			ShiftState = 0;
 			this.SC11301C.Opacity = 0;
-			H6 = 0;
+			ShiftKeyLit = 0;
 		}
 
 		private void SC11302_MouseEnter(object sender, MouseEventArgs e) {
@@ -335,12 +335,12 @@ namespace RALDAVIO {
 			this.SC11302C.BorderThickness = new Thickness(1);
 			this.SC11302C.CornerRadius = new CornerRadius(5);
 			this.SC11302C.Background = MPT1;
-			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { SendText("2"); }
-			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { SendText("2"); }
+			if ((ShiftState == 0 && CapsState == 0) || (ShiftState == 1 && CapsState == 1)) { SendText("2"); }
+			if ((ShiftState == 1 && CapsState == 0) || (ShiftState == 0 && CapsState == 1)) { SendText("2"); }
 			K0 = 2;
-			K1 = 0;
+			ShiftState = 0;
 			this.SC11302C.Opacity = 0;
-			H6 = 0;
+			ShiftKeyLit = 0;
 			RALDAVIO_saveing_file();
 		}
 
@@ -371,12 +371,12 @@ namespace RALDAVIO {
 			this.SC11303C.BorderThickness = new Thickness(1);
 			this.SC11303C.CornerRadius = new CornerRadius(5);
 			this.SC11303C.Background = MPT1;
-			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { SendText("3"); }
-			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { SendText("3"); }
+			if ((ShiftState == 0 && CapsState == 0) || (ShiftState == 1 && CapsState == 1)) { SendText("3"); }
+			if ((ShiftState == 1 && CapsState == 0) || (ShiftState == 0 && CapsState == 1)) { SendText("3"); }
 			K0 = 2;
-			K1 = 0;
+			ShiftState = 0;
 			this.SC11303C.Opacity = 0;
-			H6 = 0;
+			ShiftKeyLit = 0;
 			RALDAVIO_saveing_file();
 		}
 
@@ -409,12 +409,12 @@ namespace RALDAVIO {
 			this.SC11304C.Background = MPT1;
 			// Same flag rule as the digit keys, but it sends a Right arrow key press instead of a
 			// character.
-			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { System.Windows.Forms.SendKeys.SendWait("{RIGHT}"); }
-			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { System.Windows.Forms.SendKeys.SendWait("{RIGHT}"); }
+			if ((ShiftState == 0 && CapsState == 0) || (ShiftState == 1 && CapsState == 1)) { System.Windows.Forms.SendKeys.SendWait("{RIGHT}"); }
+			if ((ShiftState == 1 && CapsState == 0) || (ShiftState == 0 && CapsState == 1)) { System.Windows.Forms.SendKeys.SendWait("{RIGHT}"); }
 			K0 = 2;
-			K1 = 0;
+			ShiftState = 0;
 			this.SC11304C.Opacity = 0;
-			H6 = 0;
+			ShiftKeyLit = 0;
 			RALDAVIO_saveing_file();
 		}
 
@@ -447,7 +447,7 @@ namespace RALDAVIO {
 			this.SC11305C.Background = MPT1;
 			// Only flag values 0 or 1 switch to handwriting. Any other value skips the switch but
 			// still resets the press state below.
-			if (K1 == 0 || K1 == 1) {
+			if (ShiftState == 0 || ShiftState == 1) {
 				requestTimer.Stop();
                 requestRestartTimer.Start();
                 str = System.Windows.Forms.Application.StartupPath + @"\AVF1.ini";
@@ -456,15 +456,15 @@ namespace RALDAVIO {
                 // ini is updated.
                 if (System.IO.File.Exists(str)) { WritePrivateProfileString("RALDAVIO_Windows", "start_Application", "2", str); } else { }
 				K0 = 2;
-				K1 = 0;
+				ShiftState = 0;
 				PK11401C.Opacity = 0;
 				PK11401E.Opacity = 1;
-				H6 = 0;
+				ShiftKeyLit = 0;
 				RALDAVIO_saveing_file();
 				showLaterTimer.Start();
 				hintTimer.Start();
 				// 2 marks handwriting mode, matching the start_Application value written above.
-				H2 = 2;
+				PanelMode = 2;
 				// Hides TH96SC and shows the ink canvas together with the TH96HW container.
 				TH96SC.Visibility = Visibility.Hidden;
 				myInkCanvas1.Visibility = Visibility.Visible;
@@ -495,16 +495,16 @@ namespace RALDAVIO {
 				// Same clamp order as the keypad switch, but it uses the handwriting size WinHA_X
 				// and WinHA_Y.
 				if (ATH96.Left < 0) ATH96.Left = 0;
-                if (ATH96.Top < WinD_XY) ATH96.Top = WinD_XY;
-                if (ATH96.Left > Win_X - WinHA_X) ATH96.Left = Win_X - WinHA_X;
-                if (ATH96.Top > Win_Y - WinHA_Y - WinD_XY) ATH96.Top = Win_Y - WinHA_Y - WinD_XY;
+                if (ATH96.Top < ScreenMargin) ATH96.Top = ScreenMargin;
+                if (ATH96.Left > ScreenWidth - WinHA_X) ATH96.Left = ScreenWidth - WinHA_X;
+                if (ATH96.Top > ScreenHeight - WinHA_Y - ScreenMargin) ATH96.Top = ScreenHeight - WinHA_Y - ScreenMargin;
             }
 			// These resets also run after a switch, so RALDAVIO_saveing_file is reached a second time
 			// in that case.
 			K0 = 2;
-			K1 = 0;
+			ShiftState = 0;
 			this.SC11305C.Opacity = 0;
-			H6 = 0;
+			ShiftKeyLit = 0;
 			RALDAVIO_saveing_file();
 		}
 
@@ -535,12 +535,12 @@ namespace RALDAVIO {
 			this.SC11401C.BorderThickness = new Thickness(1);
 			this.SC11401C.CornerRadius = new CornerRadius(5);
 			this.SC11401C.Background = MPT1;
-			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { SendText("0"); }
-			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { SendText("0"); }
+			if ((ShiftState == 0 && CapsState == 0) || (ShiftState == 1 && CapsState == 1)) { SendText("0"); }
+			if ((ShiftState == 1 && CapsState == 0) || (ShiftState == 0 && CapsState == 1)) { SendText("0"); }
 			K0 = 2;
-			K1 = 0;
+			ShiftState = 0;
 			this.SC11401C.Opacity = 0;
-			H6 = 0;
+			ShiftKeyLit = 0;
 			RALDAVIO_saveing_file();
 		}
 
@@ -571,12 +571,12 @@ namespace RALDAVIO {
 			this.SC11402C.BorderThickness = new Thickness(1);
 			this.SC11402C.CornerRadius = new CornerRadius(5);
 			this.SC11402C.Background = MPT1;
-			if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { SendText("."); }
-			if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { SendText("."); }
+			if ((ShiftState == 0 && CapsState == 0) || (ShiftState == 1 && CapsState == 1)) { SendText("."); }
+			if ((ShiftState == 1 && CapsState == 0) || (ShiftState == 0 && CapsState == 1)) { SendText("."); }
 			K0 = 2;
-			K1 = 0;
+			ShiftState = 0;
 			this.SC11402C.Opacity = 0;
-			H6 = 0;
+			ShiftKeyLit = 0;
 			RALDAVIO_saveing_file();
 		}
 

@@ -34,16 +34,16 @@ namespace RALDAVIO
             SC11403C.BorderThickness = new Thickness(1);
             SC11403C.CornerRadius = new CornerRadius(5);
             SC11403C.Background = gradientBrush;
-            // For K1 and K2 both in 0 or 1, exactly one of these two conditions holds, so SendText("-")
+            // For ShiftState and CapsState both in 0 or 1, exactly one of these two conditions holds, so SendText("-")
             // runs once per release. If either flag holds any other value, both conditions fail
-            // and nothing is sent. K1 is cleared just below, so the next release starts from K1 =
+            // and nothing is sent. ShiftState is cleared just below, so the next release starts from ShiftState =
             // 0.
-            if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) SendText("-");
-            if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) SendText("-");
+            if ((ShiftState == 0 && CapsState == 0) || (ShiftState == 1 && CapsState == 1)) SendText("-");
+            if ((ShiftState == 1 && CapsState == 0) || (ShiftState == 0 && CapsState == 1)) SendText("-");
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
             SC11403C.Opacity = 0;
-            H6 = 0; ShowKeyCaptions();
+            ShiftKeyLit = 0; ShowKeyCaptions();
         }
 
         private void SC11404_MouseEnter(object sender, MouseEventArgs e)
@@ -85,12 +85,12 @@ namespace RALDAVIO
             // Same pairing as the other release handler: with 0/1 flags exactly one SendWait runs.
             // SendWait sends Enter to whichever window has focus and blocks until it has been
             // processed.
-            if ((K1 == 0 && K2 == 0) || (K1 == 1 && K2 == 1)) { System.Windows.Forms.SendKeys.SendWait("{ENTER}"); }
-            if ((K1 == 1 && K2 == 0) || (K1 == 0 && K2 == 1)) { System.Windows.Forms.SendKeys.SendWait("{ENTER}"); }
+            if ((ShiftState == 0 && CapsState == 0) || (ShiftState == 1 && CapsState == 1)) { System.Windows.Forms.SendKeys.SendWait("{ENTER}"); }
+            if ((ShiftState == 1 && CapsState == 0) || (ShiftState == 0 && CapsState == 1)) { System.Windows.Forms.SendKeys.SendWait("{ENTER}"); }
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
             SC11404C.Opacity = 0;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 
@@ -132,7 +132,7 @@ namespace RALDAVIO
             // skips all three branches, and only the visual and state reset below runs.
             if (close_action == "2")
             {
-                H7 = 0; ToggleExpanded();
+                CollapseState = 0; ToggleExpanded();
                 this.ATH96.Left = this.B_Left;
                 this.ATH96.Top = this.B_Top;
                 // H19 is set before blinkTimer starts, so it already holds 10 when the timer begins
@@ -162,9 +162,9 @@ namespace RALDAVIO
             }
             // This reset runs after every branch, including after Close in the "0" branch.
             K0 = 2;
-            K1 = 0;
+            ShiftState = 0;
             SC11405C.Opacity = 0;
-            H6 = 0;
+            ShiftKeyLit = 0;
             ShowKeyCaptions();
         }
 

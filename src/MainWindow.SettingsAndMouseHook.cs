@@ -50,30 +50,30 @@ namespace RALDAVIO
 
 		/// <summary>
 		/// Global hook callback for every mouse event. Each one-shot flag below is cleared once
-		/// handled, so move events that keep Text1 unchanged do not re-run them.
+		/// handled, so move events that keep LastHookButton unchanged do not re-run them.
 		/// </summary>
 		private void m_WJZHook_OnMouseActivity(object sender, global::System.Windows.Forms.MouseEventArgs e)
 		{
-			// Only click events update Text1, so move events keep the name of the last button
+			// Only click events update LastHookButton, so move events keep the name of the last button
 			// clicked.
 			bool flag = e.Clicks <= 0;
 			if (!flag)
 			{
-				Text1 = string.Format("{0}", e.Button);
+				LastHookButton = string.Format("{0}", e.Button);
 			}
 			// An XButton1 click ends the armed session: it stops the timers and applies the drag
-			// totals in X1/Y1 as a resize when H0 is 1.
-			flag = TT2 == 1 && Text1 == "XButton1";
+			// totals in X1/Y1 as a resize when PressMode is 1.
+			flag = DragArmed == 1 && LastHookButton == "XButton1";
 			if (flag)
 			{
 				tapTimer.Stop();
 				holdTimer.Stop();
-				TT2 = 0;
-				H3 = 0;
-				flag = H0 == 1 && H7 == 0;
+				DragArmed = 0;
+				MoveButtonDown = 0;
+				flag = PressMode == 1 && CollapseState == 0;
 				if (flag)
 				{
-					flag = H2 == 1;
+					flag = PanelMode == 1;
 					if (flag)
 					{
 						// A downward drag shrinks the height while Top moves down by the same
@@ -151,7 +151,7 @@ namespace RALDAVIO
 					}
 					else
 					{
-						flag = H2 == 2;
+						flag = PanelMode == 2;
 						if (flag)
 						{
 							flag = Y1 > 0;
@@ -210,7 +210,7 @@ namespace RALDAVIO
 						}
 						else
 						{
-							flag = H2 == 3;
+							flag = PanelMode == 3;
 							if (flag)
 							{
 								flag = Y1 > 0;
@@ -279,7 +279,7 @@ namespace RALDAVIO
 							}
 							else
 							{
-								flag = H2 == 4;
+								flag = PanelMode == 4;
 								if (flag)
 								{
 									flag = Y1 > 0;
@@ -358,17 +358,17 @@ namespace RALDAVIO
 				X2 = 0;
 				Y2 = 0;
 				K0 = 2;
-				K1 = 0;
+				ShiftState = 0;
 				PK11401C.Opacity = 0.0;
 				PK11401E.Opacity = 1.0;
-				H6 = 0;
+				ShiftKeyLit = 0;
 				ShowKeyCaptions();
-				// This runs after the resize branch, which needs H0 == 1, so H0 must not change
+				// This runs after the resize branch, which needs PressMode == 1, so PressMode must not change
 				// before it.
-				flag = Text1 == "XButton1" && H0 == 1;
+				flag = LastHookButton == "XButton1" && PressMode == 1;
 				if (flag)
 				{
-					H0 = 10;
+					PressMode = 10;
 					HW11116C.Opacity = 0.0;
 					PK11115C.Opacity = 0.0;
 					RALDAVIO.IsHitTestVisible = true;
@@ -379,30 +379,30 @@ namespace RALDAVIO
 			else
 			{
 				// Mobile is compared as the exact string "true".
-				flag = Text1 == "Left" && H3 == 1 && Mobile == "true";
+				flag = LastHookButton == "Left" && MoveButtonDown == 1 && Mobile == "true";
 				if (flag)
 				{
 					// The first qualifying event only arms the session. Later events do the
 					// moving.
-					flag = TT2 == 0;
+					flag = DragArmed == 0;
 					if (flag)
 					{
-						TT2 = 1;
+						DragArmed = 1;
 					}
 					else
 					{
 						System.Drawing.Point P = global::System.Windows.Forms.Control.MousePosition;
-						flag = H0 == 2 || H0 == 0;
+						flag = PressMode == 2 || PressMode == 0;
 						if (flag)
 						{
 							// Shifts the window by the cursor travel since the previous event, in
 							// screen coordinates.
 							ATH96.Left -= (double)(X2 - P.X);
 							ATH96.Top -= (double)(Y2 - P.Y);
-							flag = H7 == 0;
+							flag = CollapseState == 0;
 							if (flag)
 							{
-								flag = H2 == 1;
+								flag = PanelMode == 1;
 								if (flag)
 								{
 									// Lower bounds are applied before upper bounds, so for a
@@ -412,25 +412,25 @@ namespace RALDAVIO
 									{
 										ATH96.Left = 0.0;
 									}
-									flag = ATH96.Top < (double)WinD_XY;
+									flag = ATH96.Top < (double)ScreenMargin;
 									if (flag)
 									{
-										ATH96.Top = (double)WinD_XY;
+										ATH96.Top = (double)ScreenMargin;
 									}
-									flag = ATH96.Left > (double)Win_X - WinB_DX;
+									flag = ATH96.Left > (double)ScreenWidth - WinB_DX;
 									if (flag)
 									{
-										ATH96.Left = (double)Win_X - WinB_DX;
+										ATH96.Left = (double)ScreenWidth - WinB_DX;
 									}
-									flag = ATH96.Top > (double)Win_Y - WinB_DY - (double)WinD_XY;
+									flag = ATH96.Top > (double)ScreenHeight - WinB_DY - (double)ScreenMargin;
 									if (flag)
 									{
-										ATH96.Top = (double)Win_Y - WinB_DY - (double)WinD_XY;
+										ATH96.Top = (double)ScreenHeight - WinB_DY - (double)ScreenMargin;
 									}
 								}
 								else
 								{
-									flag = H2 == 2;
+									flag = PanelMode == 2;
 									if (flag)
 									{
 										flag = ATH96.Left < 0.0;
@@ -438,25 +438,25 @@ namespace RALDAVIO
 										{
 											ATH96.Left = 0.0;
 										}
-										flag = ATH96.Top < (double)WinD_XY;
+										flag = ATH96.Top < (double)ScreenMargin;
 										if (flag)
 										{
-											ATH96.Top = (double)WinD_XY;
+											ATH96.Top = (double)ScreenMargin;
 										}
-										flag = ATH96.Left > (double)Win_X - WinHA_X;
+										flag = ATH96.Left > (double)ScreenWidth - WinHA_X;
 										if (flag)
 										{
-											ATH96.Left = (double)Win_X - WinHA_X;
+											ATH96.Left = (double)ScreenWidth - WinHA_X;
 										}
-										flag = ATH96.Top > (double)Win_Y - WinHA_Y - (double)WinD_XY;
+										flag = ATH96.Top > (double)ScreenHeight - WinHA_Y - (double)ScreenMargin;
 										if (flag)
 										{
-											ATH96.Top = (double)Win_Y - WinHA_Y - (double)WinD_XY;
+											ATH96.Top = (double)ScreenHeight - WinHA_Y - (double)ScreenMargin;
 										}
 									}
 									else
 									{
-										flag = H2 == 3;
+										flag = PanelMode == 3;
 										if (flag)
 										{
 											flag = ATH96.Left < 0.0;
@@ -464,20 +464,20 @@ namespace RALDAVIO
 											{
 												ATH96.Left = 0.0;
 											}
-											flag = ATH96.Top < (double)WinD_XY;
+											flag = ATH96.Top < (double)ScreenMargin;
 											if (flag)
 											{
-												ATH96.Top = (double)WinD_XY;
+												ATH96.Top = (double)ScreenMargin;
 											}
-											flag = ATH96.Left > (double)Win_X - WinJHA_X;
+											flag = ATH96.Left > (double)ScreenWidth - WinJHA_X;
 											if (flag)
 											{
-												ATH96.Left = (double)Win_X - WinJHA_X;
+												ATH96.Left = (double)ScreenWidth - WinJHA_X;
 											}
-											flag = ATH96.Top > (double)Win_Y - WinJHA_Y - (double)WinD_XY;
+											flag = ATH96.Top > (double)ScreenHeight - WinJHA_Y - (double)ScreenMargin;
 											if (flag)
 											{
-												ATH96.Top = (double)Win_Y - WinJHA_Y - (double)WinD_XY;
+												ATH96.Top = (double)ScreenHeight - WinJHA_Y - (double)ScreenMargin;
 											}
 										}
 									}
@@ -485,38 +485,38 @@ namespace RALDAVIO
 							}
 							else
 							{
-								flag = H7 == 1;
+								flag = CollapseState == 1;
 								if (flag)
 								{
-									flag = ATH96.Left < (double)WinD_XY;
+									flag = ATH96.Left < (double)ScreenMargin;
 									if (flag)
 									{
-										ATH96.Left = (double)WinD_XY;
+										ATH96.Left = (double)ScreenMargin;
 									}
-									flag = ATH96.Top < (double)WinD_XY;
+									flag = ATH96.Top < (double)ScreenMargin;
 									if (flag)
 									{
-										ATH96.Top = (double)WinD_XY;
+										ATH96.Top = (double)ScreenMargin;
 									}
-									flag = ATH96.Left > (double)(Win_X - WinC_X - WinD_XY);
+									flag = ATH96.Left > (double)(ScreenWidth - WinC_X - ScreenMargin);
 									if (flag)
 									{
-										ATH96.Left = (double)(Win_X - WinC_X - WinD_XY);
+										ATH96.Left = (double)(ScreenWidth - WinC_X - ScreenMargin);
 									}
-									flag = ATH96.Top > (double)(Win_Y - WinC_Y - WinD_XY);
+									flag = ATH96.Top > (double)(ScreenHeight - WinC_Y - ScreenMargin);
 									if (flag)
 									{
-										ATH96.Top = (double)(Win_Y - WinC_Y - WinD_XY);
+										ATH96.Top = (double)(ScreenHeight - WinC_Y - ScreenMargin);
 									}
 								}
 							}
 						}
-						// X1/Y1 gather total travel even when H0 rules out moving. With H0 == 1
+						// X1/Y1 gather total travel even when PressMode rules out moving. With PressMode == 1
 						// the drag then becomes the resize applied on XButton1.
 						X1 += P.X - X2;
 						Y1 += P.Y - Y2;
-						H4 = Math.Abs(X0 - P.X);
-						H5 = Math.Abs(Y0 - P.Y);
+						TravelX = Math.Abs(X0 - P.X);
+						TravelY = Math.Abs(Y0 - P.Y);
 						// The anchor must be updated after the deltas above are computed from the
 						// old value.
 						X2 = P.X;
@@ -524,23 +524,23 @@ namespace RALDAVIO
 					}
 				}
 			}
-			flag = Text1 == "XButton1" && QQQP == 1;
+			flag = LastHookButton == "XButton1" && QQQP == 1;
 			if (flag)
 			{
 				QQQP = 0;
 				QQQP1.Visibility = global::System.Windows.Visibility.Hidden;
 				QQQP2.Visibility = global::System.Windows.Visibility.Hidden;
 			}
-			// TT1 = 3 makes this run once per click.
-			flag = TT1 == 1 && Text1 == "XButton1";
+			// PenState = 3 makes this run once per click.
+			flag = PenState == 1 && LastHookButton == "XButton1";
 			if (flag)
 			{
 				System.Drawing.Point p1 = global::System.Windows.Forms.Control.MousePosition;
 				InsertTrackEnd(p1.X, p1.Y);
 				recognizeTimer.Start();
-				TT1 = 3;
-				THFG_X = p1.X;
-				THFG_Y = p1.Y;
+				PenState = 3;
+				StrokeX = p1.X;
+				StrokeY = p1.Y;
 				GrowStrokeBox();
 			}
 		}

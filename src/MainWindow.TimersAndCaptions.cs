@@ -22,10 +22,10 @@ namespace RALDAVIO
         {
             // Stopped first so that one start of saveSignatureTimer produces exactly one capture.
             saveSignatureTimer.Stop();
-            // Pixel size is the ink area plus 20 on each axis; for example XXJ 300 and YYJ 150
+            // Pixel size is the ink area plus 20 on each axis; for example SignWidth 300 and SignHeight 150
             // give 320×170. The int casts drop fractions, and at 96 dpi one pixel equals one
             // device-independent unit.
-            RenderTargetBitmap bmps = new RenderTargetBitmap((int)(XXJ + 20), (int)(YYJ + 20), 96, 96, PixelFormats.Default);
+            RenderTargetBitmap bmps = new RenderTargetBitmap((int)(SignWidth + 20), (int)(SignHeight + 20), 96, 96, PixelFormats.Default);
             // The bitmap holds the strokes as they are at this call, so it must come before the
             // Strokes.Clear below.
             bmps.Render(myInkJ);
@@ -33,12 +33,12 @@ namespace RALDAVIO
             encoders.Frames.Add(BitmapFrame.Create(bmps));
             // The clipboard gets the same image whichever file is written.
             System.Windows.Clipboard.SetImage(bmps); 
-            // T2 alternates the target file. A value of 1 writes HJ01 and sets 2; any other value
+            // NextSignatureFile alternates the target file. A value of 1 writes HJ01 and sets 2; any other value
             // writes HJ02 and sets 1. Consecutive signatures therefore land in HJ01, HJ02, HJ01
             // and so on.
-            if (T2 == 1)
+            if (NextSignatureFile == 1)
             {
-                T2 = 2;
+                NextSignatureFile = 2;
                 try
                 {
                     // Any exception from opening or saving under Public Documents falls back to
@@ -56,7 +56,7 @@ namespace RALDAVIO
             }
             else
             {
-                T2 = 1;
+                NextSignatureFile = 1;
                 try
                 {
                     using (Stream stms = File.Open("C:/Users/Public/Documents/HJ02.png", FileMode.Create))
@@ -78,10 +78,10 @@ namespace RALDAVIO
             ATH96.Visibility = Visibility.Visible;
             // The mode counters return to their start values, so the next signature begins from
             // the same state.
-            H11 = -1;
+            SymbolPage = -1;
             K0 = 2;
-            K1 = 0;
-            TJ1 = 0;
+            ShiftState = 0;
+            SignaturePenState = 0;
         }
 
         private void ttt41_Tick(object sender, EventArgs e)
@@ -101,7 +101,7 @@ namespace RALDAVIO
                 // Only text content is taken; Text8 keeps its own reference to what was read.
                 Text4 = ClipboardHandler.GetTextFromClipboard();
                 Text8 = Text4;
-                if (H9 == 0) HW11111HX.Visibility = Visibility.Hidden;
+                if (ReplaceLastChar == 0) HW11111HX.Visibility = Visibility.Hidden;
                 ShowAssociations();
             }
             // Text3 is written back in every case, even when the clipboard held no text, so
@@ -112,7 +112,7 @@ namespace RALDAVIO
         private void tapTimer_Tick(object sender, EventArgs e)
         {
             tapTimer.Stop();
-            H0 = 2;
+            PressMode = 2;
         }
 
         /// <summary>
@@ -137,16 +137,16 @@ namespace RALDAVIO
         //清理识别结果
         private void holdTimer_Tick(object sender, EventArgs e)
         {
-            // One-shot. H4 is first raised to at least H5, so the test below uses the larger of
+            // One-shot. TravelX is first raised to at least TravelY, so the test below uses the larger of
             // the two.
             holdTimer.Stop();
-            if (H4 < H5) H4 = H5;
-            // Below 20, H0 becomes 1 and the active pad's button gets its highlight back: PK11115C
-            // when H2 is 1, HW11116C when H2 is 2. Both buttons get 0.9 opacity whatever H2 is.
-            if (H4 < 20)
+            if (TravelX < TravelY) TravelX = TravelY;
+            // Below 20, PressMode becomes 1 and the active pad's button gets its highlight back: PK11115C
+            // when PanelMode is 1, HW11116C when PanelMode is 2. Both buttons get 0.9 opacity whatever PanelMode is.
+            if (TravelX < 20)
             {
-                H0 = 1;
-                if (H2 == 1)
+                PressMode = 1;
+                if (PanelMode == 1)
                 {
                     RadialGradientBrush rgbk = new RadialGradientBrush();
                     // The stops lie at 0.07 (black) and 1.2 (yellow-green), so the rim at offset
@@ -160,7 +160,7 @@ namespace RALDAVIO
                 }
                 else
                 {
-                    if (H2 == 2)
+                    if (PanelMode == 2)
                     {
                         RadialGradientBrush rgbk = new RadialGradientBrush();
                         rgbk.GradientStops.Add(new GradientStop(Color.FromRgb(173, 255, 47), 1.2));
@@ -187,28 +187,28 @@ namespace RALDAVIO
         }
 
         /// <summary>
-        /// Three-step cycle driven by RR0: hide P, then show S, then show P and hide S, then
-        /// repeat. Any RR0 outside 0–2 stops the cycle.
+        /// Three-step cycle driven by BlinkStep: hide P, then show S, then show P and hide S, then
+        /// repeat. Any BlinkStep outside 0–2 stops the cycle.
         /// </summary>
         private void blinkTimer_Tick(object sender, EventArgs e)
         {
-            if (RR0 == 0)
+            if (BlinkStep == 0)
             {
                 PK00000P.Visibility = Visibility.Hidden;
-                RR0 = 1;
+                BlinkStep = 1;
             }
             else
-                if (RR0 == 1)
+                if (BlinkStep == 1)
                 {
                     PK00000S.Visibility = Visibility.Visible;
-                    RR0 = 2;
+                    BlinkStep = 2;
                 }
                 else
-                    if (RR0 == 2)
+                    if (BlinkStep == 2)
                     {
                         PK00000P.Visibility = Visibility.Visible;
                         PK00000S.Visibility = Visibility.Hidden;
-                        RR0 = 0;
+                        BlinkStep = 0;
                     }
         }
 
@@ -227,14 +227,14 @@ namespace RALDAVIO
             {
                 if (guiInfo.hwndCaret != IntPtr.Zero)
                 {
-                    // K3 remembers the last state seen (0 means a caret is present, 1 means none),
+                    // CaretState remembers the last state seen (0 means a caret is present, 1 means none),
                     // so ToggleExpanded runs only when that state changes, not on every tick.
-                    if (K3 == 1)
+                    if (CaretState == 1)
                     {
-                        K3 = 0;
-                        // When a caret appears, ToggleExpanded is skipped if H7 and K4 are both 0 or both 1.
+                        CaretState = 0;
+                        // When a caret appears, ToggleExpanded is skipped if CollapseState and K4 are both 0 or both 1.
                         // K4 is set by ToggleExpanded according to how it last toggled.
-                        if (!((H7 == 0 && K4 == 0) || (H7 == 1 && K4 == 1)))
+                        if (!((CollapseState == 0 && K4 == 0) || (CollapseState == 1 && K4 == 1)))
                         {
                             ToggleExpanded();
                         }
@@ -242,11 +242,11 @@ namespace RALDAVIO
                 }
                 else
                 {
-                    if (K3 == 0)
+                    if (CaretState == 0)
                     {
-                        K3 = 1;
-                        // When the caret goes away, ToggleExpanded is skipped if H7 is already 1.
-                        if (H7 != 1)
+                        CaretState = 1;
+                        // When the caret goes away, ToggleExpanded is skipped if CollapseState is already 1.
+                        if (CollapseState != 1)
                         {
                             ToggleExpanded();
                         }
@@ -256,13 +256,13 @@ namespace RALDAVIO
         }
 
         /// <summary>
-        /// Each tick flips the hint label between two looks, using K5. The grey version uses a font
+        /// Each tick flips the hint label between two looks, using HintStep. The grey version uses a font
         /// 2 points smaller than the red one. For example, with ZH2 22, ZH13 1 and ZH33 1 the sizes
         /// are 30 and 32. Math.Abs keeps the size positive if the product is negative.
         /// </summary>
         private void hintTimer_Tick(object sender, EventArgs e)
         {
-            if (K5 == 1)
+            if (HintStep == 1)
             {
                 HW11116D.Content = "    示例软件工作室  2012.9    ";
                 HW11116D.Foreground = Brushes.Gray;
@@ -271,7 +271,7 @@ namespace RALDAVIO
                 HW11116D.Margin = new Thickness(ZH9 * ZH33);
                 HW11116D.HorizontalContentAlignment = HorizontalAlignment.Left;
                 HW11116D.VerticalContentAlignment = VerticalAlignment.Top;
-                K5 = 0;
+                HintStep = 0;
                 PK00000K.Opacity = 0.8;
             }
             else
@@ -295,7 +295,7 @@ namespace RALDAVIO
                 HW11116D.Margin = new Thickness(ZH9 * ZH33);
                 HW11116D.HorizontalContentAlignment = HorizontalAlignment.Left;
                 HW11116D.VerticalContentAlignment = VerticalAlignment.Top;
-                K5 = 1;
+                HintStep = 1;
                 PK00000K.Opacity = 0.8;
             }
 
@@ -326,28 +326,28 @@ namespace RALDAVIO
         }
 
         /// <summary>
-        /// Toggles between the expanded panel (reached when H7 is 1) and the compact button
-        /// (reached when H7 is 0). ATH96 is hidden during the move and resize, and showTimer shows it
-        /// again on its next tick. With H7 equal to 2 nothing else changes.
+        /// Toggles between the expanded panel (reached when CollapseState is 1) and the compact button
+        /// (reached when CollapseState is 0). ATH96 is hidden during the move and resize, and showTimer shows it
+        /// again on its next tick. With CollapseState equal to 2 nothing else changes.
         /// </summary>
         private void ToggleExpanded()
         {
             showTimer.Start();
             ATH96.Visibility = Visibility.Hidden;
-            if (H7 == 2)
+            if (CollapseState == 2)
             {
 
                 ATH96.Visibility = Visibility.Hidden;
             }
             else
             {
-                if (H7 == 1)
+                if (CollapseState == 1)
                 {
                     PK00000B.Visibility = Visibility.Hidden;
                     PK00000K.Visibility = Visibility.Hidden;
                     PK00000S.Visibility = Visibility.Hidden;
                     PK00000P.Visibility = Visibility.Hidden;
-                    if (H2 == 1)
+                    if (PanelMode == 1)
                     {
                         // Growing from the compact width keeps the right edge fixed. For example,
                         // with WinC_X 60, WinB_DX 600 and Left 1000, Left becomes 460 and the
@@ -364,7 +364,7 @@ namespace RALDAVIO
 
                         this.RALDAVIO.Visibility = Visibility.Visible;
                         // With start_Reset "true" the panel always opens at its saved spot. With
-                        // "true1" only the first opening (RR1 = 0) uses the saved spot; later ones
+                        // "true1" only the first opening (FirstExpandDone = 0) uses the saved spot; later ones
                         // return to Q_Left/Q_Top, which were stored when the panel was last
                         // collapsed. Otherwise the panel is clamped on screen.
                         if (start_Reset == "true")
@@ -376,9 +376,9 @@ namespace RALDAVIO
                         {
                             if (start_Reset == "true1")
                             {
-                                if (RR1 == 0)
+                                if (FirstExpandDone == 0)
                                 {
-                                    RR1 = 1;
+                                    FirstExpandDone = 1;
                                     ATH96.Left = JP_Left;
                                     ATH96.Top = JP_Top;
                                 }
@@ -392,17 +392,17 @@ namespace RALDAVIO
                             {
 
                                 if (ATH96.Left < 0) ATH96.Left = 0;
-                                // Keeps a WinD_XY margin above and below. For example, with Win_Y
-                                // 1080, WinB_DY 300 and WinD_XY 40, Top stays between 40 and 740.
-                                if (ATH96.Top < WinD_XY) ATH96.Top = WinD_XY;
-                                if (ATH96.Left > Win_X - WinB_DX) ATH96.Left = Win_X - WinB_DX;
-                                if (ATH96.Top > Win_Y - WinB_DY - WinD_XY) ATH96.Top = Win_Y - WinB_DY - WinD_XY;
+                                // Keeps a ScreenMargin margin above and below. For example, with ScreenHeight
+                                // 1080, WinB_DY 300 and ScreenMargin 40, Top stays between 40 and 740.
+                                if (ATH96.Top < ScreenMargin) ATH96.Top = ScreenMargin;
+                                if (ATH96.Left > ScreenWidth - WinB_DX) ATH96.Left = ScreenWidth - WinB_DX;
+                                if (ATH96.Top > ScreenHeight - WinB_DY - ScreenMargin) ATH96.Top = ScreenHeight - WinB_DY - ScreenMargin;
                             }
                         }
                     }
                     else
                     {
-                        if (H2 == 2)
+                        if (PanelMode == 2)
                         {
                             // Starts the alternating hint on the handwriting pad.
                             hintTimer.Start();
@@ -427,9 +427,9 @@ namespace RALDAVIO
                             {
                                 if (start_Reset == "true1")
                                 {
-                                    if (RR1 == 0)
+                                    if (FirstExpandDone == 0)
                                     {
-                                        RR1 = 1;
+                                        FirstExpandDone = 1;
                                         ATH96.Left = HW_Left;
                                         ATH96.Top = HW_Top;
                                     }
@@ -442,15 +442,15 @@ namespace RALDAVIO
                                 else
                                 {
                                     if (ATH96.Left < 0) ATH96.Left = 0;
-                                    if (ATH96.Top < WinD_XY) ATH96.Top = WinD_XY;
-                                    if (ATH96.Left > Win_X - WinHA_X) ATH96.Left = Win_X - WinHA_X;
-                                    if (ATH96.Top > Win_Y - WinHA_Y - WinD_XY) ATH96.Top = Win_Y - WinHA_Y - WinD_XY;
+                                    if (ATH96.Top < ScreenMargin) ATH96.Top = ScreenMargin;
+                                    if (ATH96.Left > ScreenWidth - WinHA_X) ATH96.Left = ScreenWidth - WinHA_X;
+                                    if (ATH96.Top > ScreenHeight - WinHA_Y - ScreenMargin) ATH96.Top = ScreenHeight - WinHA_Y - ScreenMargin;
                                 }
                             }
                         }
                         else
                         {
-                            if (H2 == 3)
+                            if (PanelMode == 3)
                             {
                                 // The signature pad ignores start_Reset and is always only clamped
                                 // to the screen.
@@ -466,13 +466,13 @@ namespace RALDAVIO
                                 TH96HJ.Visibility = Visibility.Visible;
                                 myInkJ.Visibility = Visibility.Visible;
                                 if (ATH96.Left < 0) ATH96.Left = 0;
-                                if (ATH96.Top < WinD_XY) ATH96.Top = WinD_XY;
-                                if (ATH96.Left > Win_X - WinJHA_X) ATH96.Left = Win_X - WinJHA_X;
-                                if (ATH96.Top > Win_Y - WinJHA_Y - WinD_XY) ATH96.Top = Win_Y - WinJHA_Y - WinD_XY;   
+                                if (ATH96.Top < ScreenMargin) ATH96.Top = ScreenMargin;
+                                if (ATH96.Left > ScreenWidth - WinJHA_X) ATH96.Left = ScreenWidth - WinJHA_X;
+                                if (ATH96.Top > ScreenHeight - WinJHA_Y - ScreenMargin) ATH96.Top = ScreenHeight - WinJHA_Y - ScreenMargin;   
                             }
                             else
                             {
-                                if (H2 == 4)
+                                if (PanelMode == 4)
                                 {
                                     this.RALDAVIO.Visibility = Visibility.Hidden;
                                     // Uses one scale for both axes, the smaller of the two ratios.
@@ -520,7 +520,7 @@ namespace RALDAVIO
                                     // If the wider panel would run past the right edge, it shifts
                                     // left by how much wider it is than the keyboard panel. The
                                     // clamps below still apply afterwards.
-                                    if (ATH96.Left + ATH96.Width > Win_X)
+                                    if (ATH96.Left + ATH96.Width > ScreenWidth)
                                     {
                                         ATH96.Left -= WinSHA_X - WinB_DX;                                    
                                     }
@@ -539,36 +539,36 @@ namespace RALDAVIO
                                     }
 
                                     if (ATH96.Left < 0) ATH96.Left = 0;
-                                    if (ATH96.Top < WinD_XY) ATH96.Top = WinD_XY;
-                                    if (ATH96.Left > Win_X - WinSHA_X) ATH96.Left = Win_X - WinSHA_X;
-                                    if (ATH96.Top > Win_Y - WinSHA_Y - WinD_XY) ATH96.Top = Win_Y - WinSHA_Y - WinD_XY;   
+                                    if (ATH96.Top < ScreenMargin) ATH96.Top = ScreenMargin;
+                                    if (ATH96.Left > ScreenWidth - WinSHA_X) ATH96.Left = ScreenWidth - WinSHA_X;
+                                    if (ATH96.Top > ScreenHeight - WinSHA_Y - ScreenMargin) ATH96.Top = ScreenHeight - WinSHA_Y - ScreenMargin;   
 
                                     TH96SC.Visibility = Visibility.Visible;
                                     // The full keyboard opens on the unshifted layer, and ShowKeyCaptions
                                     // relabels the keys for it.
                                     K0 = 2;
-                                    K1 = 0;
+                                    ShiftState = 0;
                                     PK11401C.Opacity = 0;
                                     PK11401E.Opacity = 1;
-                                    H6 = 0;
+                                    ShiftKeyLit = 0;
                                     ShowKeyCaptions();
                                 }
                             }
                         }
                     }
-                    // K4 records, while a caret is present (K3 = 0), which way the panel last
-                    // toggled: 0 after expanding, 1 after collapsing. caretTimer compares it with H7.
-                    if (K3 == 0)
+                    // K4 records, while a caret is present (CaretState = 0), which way the panel last
+                    // toggled: 0 after expanding, 1 after collapsing. caretTimer compares it with CollapseState.
+                    if (CaretState == 0)
                     {
                         K4 = 0;
 
                     }
-                    // H7 = 0 makes the next ToggleExpanded collapse the panel.
-                    H7 = 0;
+                    // CollapseState = 0 makes the next ToggleExpanded collapse the panel.
+                    CollapseState = 0;
                 }
                 else
                 {
-                    if (H7 == 0)
+                    if (CollapseState == 0)
                     {
                         // zalvavex_action selects what collapsing does: "2" shrinks to the button,
                         // "0" releases the recognizer before closing the window, and "1" changes
@@ -594,7 +594,7 @@ namespace RALDAVIO
                                 // With start_Reset set, only the keyboard and handwriting modes
                                 // send the button to B_Left/B_Top; other modes keep the shifted
                                 // position without clamping.
-                                if (H2 == 2 || H2 == 1)
+                                if (PanelMode == 2 || PanelMode == 1)
                                 {
                                     ATH96.Left = B_Left;
                                     ATH96.Top = B_Top;
@@ -602,20 +602,20 @@ namespace RALDAVIO
                             }
                             else
                             {
-                                // Without start_Reset, only the first collapse (RR = 0) goes to
-                                // B_Left/B_Top. After that, a position off screen is moved WinD_XY
+                                // Without start_Reset, only the first collapse (FirstCollapseDone = 0) goes to
+                                // B_Left/B_Top. After that, a position off screen is moved ScreenMargin
                                 // inside the edge rather than onto it.
-                                if (RR == 0)
+                                if (FirstCollapseDone == 0)
                                 {
-                                    RR = 1;
+                                    FirstCollapseDone = 1;
                                     ATH96.Left = B_Left;
                                     ATH96.Top = B_Top;
                                 }
 
-                                if (ATH96.Left < 0) ATH96.Left = WinD_XY;
-                                if (ATH96.Top < 0) ATH96.Top = WinD_XY;
-                                if (ATH96.Left > Win_X - WinC_X) ATH96.Left = Win_X - WinC_X - WinD_XY;
-                                if (ATH96.Top > Win_Y - WinC_Y) ATH96.Top = Win_Y - WinC_Y - WinD_XY; 
+                                if (ATH96.Left < 0) ATH96.Left = ScreenMargin;
+                                if (ATH96.Top < 0) ATH96.Top = ScreenMargin;
+                                if (ATH96.Left > ScreenWidth - WinC_X) ATH96.Left = ScreenWidth - WinC_X - ScreenMargin;
+                                if (ATH96.Top > ScreenHeight - WinC_Y) ATH96.Top = ScreenHeight - WinC_Y - ScreenMargin; 
                             }
 
                             // Set after Min and Max both equal WinC, so the button's size is
@@ -633,7 +633,7 @@ namespace RALDAVIO
 
                             if (zalvavex_action == "1")
                             {
-                                H7 = 0;                                
+                                CollapseState = 0;                                
                             }
                             else
                             {
@@ -644,15 +644,15 @@ namespace RALDAVIO
                                 }
                             }
                         }
-                        if (K3 == 0)
+                        if (CaretState == 0)
                         {
                             K4 = 1;
 
                         }
-                        // Action "1" leaves the panel expanded, so H7 stays 0 for it.
+                        // Action "1" leaves the panel expanded, so CollapseState stays 0 for it.
                         if (zalvavex_action != "1")
                         {
-                            H7 = 1;
+                            CollapseState = 1;
                         }
                     }
                 }
@@ -661,14 +661,14 @@ namespace RALDAVIO
         }
 
         /// <summary>
-        /// K1 0 puts digits on the primary labels (D) and symbols on the secondary labels (E); K1 1
-        /// swaps them. Letter case follows both flags: lower case when K1 and K2 are equal, upper
-        /// case otherwise. Any K1 other than 0 or 1, any LanguageQ other than en_US or zh_CN, and
+        /// ShiftState 0 puts digits on the primary labels (D) and symbols on the secondary labels (E); ShiftState 1
+        /// swaps them. Letter case follows both flags: lower case when ShiftState and CapsState are equal, upper
+        /// case otherwise. Any ShiftState other than 0 or 1, any LanguageQ other than en_US or zh_CN, and
         /// any close_action outside "0" to "2" leave the affected labels unchanged.
         /// </summary>
         private void ShowKeyCaptions()
         {
-            if (K1 == 0)
+            if (ShiftState == 0)
             {
                 PK11101D.Content = "`";
                 PK11101E.Content = "~";
@@ -792,13 +792,13 @@ namespace RALDAVIO
                         }
                     }
                 }
-                if (K2 == 0)
+                if (CapsState == 0)
                 {
                     ShowLowerCaseLetters();
                 }
                 else
                 {
-                    if (K2 == 1)
+                    if (CapsState == 1)
                     {
                         ShowUpperCaseLetters();
                     }
@@ -807,7 +807,7 @@ namespace RALDAVIO
             }
             else
             {
-                if (K1 == 1)
+                if (ShiftState == 1)
                 {
                     PK11101D.Content = "~";
                     PK11101E.Content = "`";
@@ -873,13 +873,13 @@ namespace RALDAVIO
                             PK11503D.Content = "关于";
                         }
                     }
-                    if (K2 == 0)
+                    if (CapsState == 0)
                     {
                         ShowUpperCaseLetters();
                     }
                     else
                     {
-                        if (K2 == 1)
+                        if (CapsState == 1)
                         {
                             ShowLowerCaseLetters();
                         }
