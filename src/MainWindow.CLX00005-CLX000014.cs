@@ -73,8 +73,7 @@ namespace RALDAVIO
 			this.ShowAssociations();
 			// SymbolPage is cleared only when H18 is exactly 1. For any other value it keeps whatever TypeTileText
 			// and ShowAssociations left in it.
-			bool flag = this.H18 == 1;
-            if (flag)
+            if (this.H18 == 1)
             {
                 this.SymbolPage = 0;
             }
@@ -95,8 +94,7 @@ namespace RALDAVIO
         private void CLX00006_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
             this.CWHXlabel6.Opacity = 0.6;
-            bool flag = K0 != 1;
-            if (!flag)
+            if (K0 == 1)
             {
                 System.Windows.Media.RadialGradientBrush radialGradientBrush = new System.Windows.Media.RadialGradientBrush();
                 radialGradientBrush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Colors.Black, 0.07));
@@ -105,8 +103,7 @@ namespace RALDAVIO
             }
             else
             {
-                flag = K0 != 2;
-                if (!flag)
+                if (K0 == 2)
                 {
                     System.Windows.Media.RadialGradientBrush radialGradientBrush = new System.Windows.Media.RadialGradientBrush();
                     radialGradientBrush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Colors.Black, 1.2));
@@ -164,8 +161,7 @@ namespace RALDAVIO
             // tiles.
             this.TypeTileText();
             this.ShowAssociations();
-            bool flag = this.H18 == 1;
-            if (flag)
+            if (this.H18 == 1)
             {
                 this.SymbolPage = 0;
             }
@@ -180,8 +176,7 @@ namespace RALDAVIO
         private void CLX00007_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
             this.CWHXlabel7.Opacity = 0.6;
-            bool flag = K0 != 1;
-            if (!flag)
+            if (K0 == 1)
             {
                 System.Windows.Media.RadialGradientBrush radialGradientBrush = new System.Windows.Media.RadialGradientBrush();
                 radialGradientBrush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Colors.Black, 0.07));
@@ -190,8 +185,7 @@ namespace RALDAVIO
             }
             else
             {
-                flag = K0 != 2;
-                if (!flag)
+                if (K0 == 2)
                 {
                     System.Windows.Media.RadialGradientBrush radialGradientBrush = new System.Windows.Media.RadialGradientBrush();
                     radialGradientBrush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Colors.Black, 1.2));
@@ -245,8 +239,7 @@ namespace RALDAVIO
             this.ReplaceLastChar = 0;
             this.TypeTileText();
             this.ShowAssociations();
-            bool flag = this.H18 == 1;
-            if (flag)
+            if (this.H18 == 1)
             {
                 this.SymbolPage = 0;
             }
@@ -263,8 +256,7 @@ namespace RALDAVIO
         private void CLX00008_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
             this.CWHXlabel8.Opacity = 0.6;
-            bool flag = K0 != 1;
-            if (!flag)
+            if (K0 == 1)
             {
                 System.Windows.Media.RadialGradientBrush radialGradientBrush = new System.Windows.Media.RadialGradientBrush();
                 radialGradientBrush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Colors.Black, 0.07));
@@ -273,8 +265,7 @@ namespace RALDAVIO
             }
             else
             {
-                flag = K0 != 2;
-                if (!flag)
+                if (K0 == 2)
                 {
                     System.Windows.Media.RadialGradientBrush radialGradientBrush = new System.Windows.Media.RadialGradientBrush();
                     radialGradientBrush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Colors.Black, 1.2));
@@ -329,8 +320,7 @@ namespace RALDAVIO
 			this.ReplaceLastChar = 0;
 			this.TypeTileText();
 			this.ShowAssociations();
-			bool flag = this.H18 == 1;
-			if (flag)
+			if (this.H18 == 1)
 			{
 				this.SymbolPage = 0;
 			}
@@ -345,8 +335,7 @@ namespace RALDAVIO
         private void CLX00009_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
             this.CWHXlabel9.Opacity = 0.6;
-            bool flag = K0 != 1;
-            if (!flag)
+            if (K0 == 1)
             {
                 System.Windows.Media.RadialGradientBrush radialGradientBrush = new System.Windows.Media.RadialGradientBrush();
                 radialGradientBrush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Colors.Black, 0.07));
@@ -355,8 +344,7 @@ namespace RALDAVIO
             }
             else
             {
-                flag = K0 != 2;
-                if (!flag)
+                if (K0 == 2)
                 {
                     System.Windows.Media.RadialGradientBrush radialGradientBrush = new System.Windows.Media.RadialGradientBrush();
                     radialGradientBrush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Colors.Black, 1.2));
@@ -411,8 +399,7 @@ namespace RALDAVIO
             this.ReplaceLastChar = 0;
             this.TypeTileText();
             this.ShowAssociations();
-            bool flag = this.H18 == 1;
-            if (flag)
+            if (this.H18 == 1)
             {
                 this.SymbolPage = 0;
             }
@@ -427,8 +414,7 @@ namespace RALDAVIO
         private void CLX000010_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
             this.CWHXlabel10.Opacity = 0.6;
-            bool flag = K0 != 1;
-            if (!flag)
+            if (K0 == 1)
             {
                 System.Windows.Media.RadialGradientBrush radialGradientBrush = new System.Windows.Media.RadialGradientBrush();
                 radialGradientBrush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Colors.Black, 0.07));
@@ -437,8 +423,7 @@ namespace RALDAVIO
             }
             else
             {
-                flag = K0 != 2;
-                if (!flag)
+                if (K0 == 2)
                 {
                     System.Windows.Media.RadialGradientBrush radialGradientBrush = new System.Windows.Media.RadialGradientBrush();
                     radialGradientBrush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Colors.Black, 1.2));
@@ -493,8 +478,7 @@ namespace RALDAVIO
             this.ReplaceLastChar = 0;
             this.TypeTileText();
             this.ShowAssociations();
-            bool flag = this.H18 == 1;
-            if (flag)
+            if (this.H18 == 1)
             {
                 this.SymbolPage = 0;
             }
@@ -509,8 +493,7 @@ namespace RALDAVIO
         private void CLX000011_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
             this.CWHXlabel11.Opacity = 0.6;
-            bool flag = K0 != 1;
-            if (!flag)
+            if (K0 == 1)
             {
                 System.Windows.Media.RadialGradientBrush radialGradientBrush = new System.Windows.Media.RadialGradientBrush();
                 radialGradientBrush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Colors.Black, 0.07));
@@ -519,8 +502,7 @@ namespace RALDAVIO
             }
             else
             {
-                flag = K0 != 2;
-                if (!flag)
+                if (K0 == 2)
                 {
                     System.Windows.Media.RadialGradientBrush radialGradientBrush = new System.Windows.Media.RadialGradientBrush();
                     radialGradientBrush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Colors.Black, 1.2));
@@ -574,8 +556,7 @@ namespace RALDAVIO
             this.ReplaceLastChar = 0;
             this.TypeTileText();
             this.ShowAssociations();
-            bool flag = this.H18 == 1;
-            if (flag)
+            if (this.H18 == 1)
             {
                 this.SymbolPage = 0;
             }
@@ -590,8 +571,7 @@ namespace RALDAVIO
         private void CLX000012_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
             this.CWHXlabel12.Opacity = 0.6;
-            bool flag = K0 != 1;
-            if (!flag)
+            if (K0 == 1)
             {
                 System.Windows.Media.RadialGradientBrush radialGradientBrush = new System.Windows.Media.RadialGradientBrush();
                 radialGradientBrush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Colors.Black, 0.07));
@@ -600,8 +580,7 @@ namespace RALDAVIO
             }
             else
             {
-                flag = K0 != 2;
-                if (!flag)
+                if (K0 == 2)
                 {
                     System.Windows.Media.RadialGradientBrush radialGradientBrush = new System.Windows.Media.RadialGradientBrush();
                     radialGradientBrush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Colors.Black, 1.2));
@@ -655,8 +634,7 @@ namespace RALDAVIO
             this.ReplaceLastChar = 0;
             this.TypeTileText();
             this.ShowAssociations();
-            bool flag = this.H18 == 1;
-            if (flag)
+            if (this.H18 == 1)
             {
                 this.SymbolPage = 0;
             }
@@ -671,8 +649,7 @@ namespace RALDAVIO
         private void CLX000013_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
             this.CWHXlabel13.Opacity = 0.6;
-            bool flag = K0 != 1;
-            if (!flag)
+            if (K0 == 1)
             {
                 System.Windows.Media.RadialGradientBrush radialGradientBrush = new System.Windows.Media.RadialGradientBrush();
                 radialGradientBrush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Colors.Black, 0.07));
@@ -681,8 +658,7 @@ namespace RALDAVIO
             }
             else
             {
-                flag = K0 != 2;
-                if (!flag)
+                if (K0 == 2)
                 {
                     System.Windows.Media.RadialGradientBrush radialGradientBrush = new System.Windows.Media.RadialGradientBrush();
                     radialGradientBrush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Colors.Black, 1.2));
@@ -736,8 +712,7 @@ namespace RALDAVIO
             this.ReplaceLastChar = 0;
             this.TypeTileText();
             this.ShowAssociations();
-            bool flag = this.H18 == 1;
-            if (flag)
+            if (this.H18 == 1)
             {
                 this.SymbolPage = 0;
             }
@@ -752,8 +727,7 @@ namespace RALDAVIO
         private void CLX000014_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
             this.CWHXlabel14.Opacity = 0.6;
-            bool flag = K0 != 1;
-            if (!flag)
+            if (K0 == 1)
             {
                 System.Windows.Media.RadialGradientBrush radialGradientBrush = new System.Windows.Media.RadialGradientBrush();
                 radialGradientBrush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Colors.Black, 0.07));
@@ -762,8 +736,7 @@ namespace RALDAVIO
             }
             else
             {
-                flag = K0 != 2;
-                if (!flag)
+                if (K0 == 2)
                 {
                     System.Windows.Media.RadialGradientBrush radialGradientBrush = new System.Windows.Media.RadialGradientBrush();
                     radialGradientBrush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Colors.Black, 1.2));

@@ -405,7 +405,7 @@ namespace RALDAVIO
                         ZH8 = WinHA_Y / WinH_Y;
                         if (ZH7 < ZH8) ZH8 = ZH7;
                         // A ratio of 1 gives 1.0, and a ratio of 1.5 gives 1.6.
-                        ZH33 = ZH8 * 1.2 - 0.2; ;
+                        ZH33 = ZH8 * 1.2 - 0.2;
 
                         PHW11101();
                         PHW11124();
@@ -512,7 +512,7 @@ namespace RALDAVIO
                         ZHS8 = WinJHA_Y / WinJH_Y;
                         if (ZHS7 < ZHS8) ZHS8 = ZHS7;
                         // A ratio of 1 gives 1.45, and a ratio of 2 gives 2.95.
-                        ZHJ3 = ZHS8 * 1.5 - 0.05; ;
+                        ZHJ3 = ZHS8 * 1.5 - 0.05;
 
                         PHJ11101();
                         PHJ11103();
@@ -575,7 +575,7 @@ namespace RALDAVIO
                         ZHS8 = WinSHA_Y / WinSH_Y;
                         if (ZHS7 < ZHS8) ZHS8 = ZHS7;
                         // A ratio of 1 gives 1.45, and a ratio of 2 gives 2.95.
-                        ZHS3 = ZHS8 * 1.5 - 0.05; ;
+                        ZHS3 = ZHS8 * 1.5 - 0.05;
 
                         PSC11101();
                         PSC11102();

@@ -4,7 +4,7 @@ using System.Windows;
 
 namespace RALDAVIO
 {
-    public partial class MainWindow : global::System.Windows.Window, global::System.Windows.Markup.IComponentConnector
+    public partial class MainWindow : Window
 	{
 		/// <summary>
 		/// Reads one INI value from the file at str into a 1024-char buffer, so longer values come
@@ -12,8 +12,8 @@ namespace RALDAVIO
 		/// </summary>
 		public string ContentReader(string area, string key, string def)
 		{
-			global::System.Text.StringBuilder stringBuilderContent = new global::System.Text.StringBuilder(1024);
-			global::RALDAVIO.MainWindow.GetPrivateProfileString(area, key, def, stringBuilderContent, 1024, str);
+			StringBuilder stringBuilderContent = new StringBuilder(1024);
+			GetPrivateProfileString(area, key, def, stringBuilderContent, 1024, str);
 			return stringBuilderContent.ToString();
 		}
 
@@ -52,42 +52,36 @@ namespace RALDAVIO
 		/// Global hook callback for every mouse event. Each one-shot flag below is cleared once
 		/// handled, so move events that keep LastHookButton unchanged do not re-run them.
 		/// </summary>
-		private void m_WJZHook_OnMouseActivity(object sender, global::System.Windows.Forms.MouseEventArgs e)
+		private void m_WJZHook_OnMouseActivity(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			// Only click events update LastHookButton, so move events keep the name of the last button
 			// clicked.
-			bool flag = e.Clicks <= 0;
-			if (!flag)
+			if (e.Clicks > 0)
 			{
-				LastHookButton = string.Format("{0}", e.Button);
+				LastHookButton = e.Button.ToString();
 			}
 			// An XButton1 click ends the armed session: it stops the timers and applies the drag
 			// totals in X1/Y1 as a resize when PressMode is 1.
-			flag = DragArmed == 1 && LastHookButton == "XButton1";
-			if (flag)
+			if (DragArmed == 1 && LastHookButton == "XButton1")
 			{
 				tapTimer.Stop();
 				holdTimer.Stop();
 				DragArmed = 0;
 				MoveButtonDown = 0;
-				flag = PressMode == 1 && CollapseState == 0;
-				if (flag)
+				if (PressMode == 1 && CollapseState == 0)
 				{
-					flag = PanelMode == 1;
-					if (flag)
+					if (PanelMode == 1)
 					{
 						// A downward drag shrinks the height while Top moves down by the same
 						// amount, so the bottom edge stays put. Example: Height 400, MinA_Y 300,
 						// Y1 150 gives 250, so Top moves 100 and Height becomes 300.
-						flag = Y1 > 0;
-						if (flag)
+						if (Y1 > 0)
 						{
-							flag = ATH96.Height - Y1 < MinA_Y;
-							if (flag)
+							if (ATH96.Height - Y1 < MinA_Y)
 							{
 								ATH96.Top += ATH96.Height - MinA_Y;
-								ATH96.Height = (double)MinA_Y;
-								WinB_DY = (double)MinA_Y;
+								ATH96.Height = MinA_Y;
+								WinB_DY = MinA_Y;
 							}
 							else
 							{
@@ -101,12 +95,11 @@ namespace RALDAVIO
 							// An upward drag (Y1 negative) grows the height upward. Example:
 							// Height 400, MaxA_Y 500, Y1 -150 gives 550, so Top moves up 100 and
 							// Height becomes 500.
-							flag = ATH96.Height - Y1 > MaxA_Y;
-							if (flag)
+							if (ATH96.Height - Y1 > MaxA_Y)
 							{
 								ATH96.Top -= MaxA_Y - ATH96.Height;
-								ATH96.Height = (double)MaxA_Y;
-								WinB_DY = (double)MaxA_Y;
+								ATH96.Height = MaxA_Y;
+								WinB_DY = MaxA_Y;
 							}
 							else
 							{
@@ -116,19 +109,17 @@ namespace RALDAVIO
 							}
 						}
 						// Width changes keep the left edge fixed.
-						flag = ATH96.Width + X1 < MinA_X;
-						if (flag)
+						if (ATH96.Width + X1 < MinA_X)
 						{
-							ATH96.Width = (double)MinA_X;
-							WinB_DX = (double)MinA_X;
+							ATH96.Width = MinA_X;
+							WinB_DX = MinA_X;
 						}
 						else
 						{
-							flag = ATH96.Width + X1 > MaxA_X;
-							if (flag)
+							if (ATH96.Width + X1 > MaxA_X)
 							{
-								ATH96.Width = (double)MaxA_X;
-								WinB_DX = (double)MaxA_X;
+								ATH96.Width = MaxA_X;
+								WinB_DX = MaxA_X;
 							}
 							else
 							{
@@ -140,8 +131,7 @@ namespace RALDAVIO
 						// 400/800 = 0.5 and 450/600 = 0.75, so ZH3 = 0.5.
 						ZH7 = WinB_DX / WinA_DX;
 						ZH8 = WinB_DY / WinA_DY;
-						flag = ZH7 < ZH8;
-						if (flag)
+						if (ZH7 < ZH8)
 						{
 							ZH8 = ZH7;
 						}
@@ -151,18 +141,15 @@ namespace RALDAVIO
 					}
 					else
 					{
-						flag = PanelMode == 2;
-						if (flag)
+						if (PanelMode == 2)
 						{
-							flag = Y1 > 0;
-							if (flag)
+							if (Y1 > 0)
 							{
-								flag = ATH96.Height - Y1 < MinH_Y;
-								if (flag)
+								if (ATH96.Height - Y1 < MinH_Y)
 								{
 									ATH96.Top += ATH96.Height - MinH_Y;
-									ATH96.Height = (double)MinH_Y;
-									WinHA_Y = (double)MinH_Y;
+									ATH96.Height = MinH_Y;
+									WinHA_Y = MinH_Y;
 								}
 								else
 								{
@@ -173,12 +160,11 @@ namespace RALDAVIO
 							}
 							else
 							{
-								flag = ATH96.Height - Y1 > MaxH_Y;
-								if (flag)
+								if (ATH96.Height - Y1 > MaxH_Y)
 								{
 									ATH96.Top -= MaxH_Y - ATH96.Height;
-									ATH96.Height = (double)MaxH_Y;
-									WinHA_Y = (double)MaxH_Y;
+									ATH96.Height = MaxH_Y;
+									WinHA_Y = MaxH_Y;
 								}
 								else
 								{
@@ -187,19 +173,17 @@ namespace RALDAVIO
 									ATH96.Top += Y1;
 								}
 							}
-							flag = ATH96.Width + X1 < MinH_X;
-							if (flag)
+							if (ATH96.Width + X1 < MinH_X)
 							{
-								ATH96.Width = (double)MinH_X;
-								WinHA_X = (double)MinH_X;
+								ATH96.Width = MinH_X;
+								WinHA_X = MinH_X;
 							}
 							else
 							{
-								flag = ATH96.Width + X1 > MaxH_X;
-								if (flag)
+								if (ATH96.Width + X1 > MaxH_X)
 								{
-									ATH96.Width = (double)MaxH_X;
-									WinHA_X = (double)MaxH_X;
+									ATH96.Width = MaxH_X;
+									WinHA_X = MaxH_X;
 								}
 								else
 								{
@@ -210,18 +194,15 @@ namespace RALDAVIO
 						}
 						else
 						{
-							flag = PanelMode == 3;
-							if (flag)
+							if (PanelMode == 3)
 							{
-								flag = Y1 > 0;
-								if (flag)
+								if (Y1 > 0)
 								{
-									flag = ATH96.Height - Y1 < MinJH_Y;
-									if (flag)
+									if (ATH96.Height - Y1 < MinJH_Y)
 									{
 										ATH96.Top += ATH96.Height - MinJH_Y;
-										ATH96.Height = (double)MinJH_Y;
-										WinJHA_Y = (double)MinJH_Y;
+										ATH96.Height = MinJH_Y;
+										WinJHA_Y = MinJH_Y;
 									}
 									else
 									{
@@ -232,12 +213,11 @@ namespace RALDAVIO
 								}
 								else
 								{
-									flag = ATH96.Height - Y1 > MaxJH_Y;
-									if (flag)
+									if (ATH96.Height - Y1 > MaxJH_Y)
 									{
 										ATH96.Top -= MaxJH_Y - ATH96.Height;
-										ATH96.Height = (double)MaxJH_Y;
-										WinJHA_Y = (double)MaxJH_Y;
+										ATH96.Height = MaxJH_Y;
+										WinJHA_Y = MaxJH_Y;
 									}
 									else
 									{
@@ -246,19 +226,17 @@ namespace RALDAVIO
 										ATH96.Top += Y1;
 									}
 								}
-								flag = ATH96.Width + X1 < MinJH_X;
-								if (flag)
+								if (ATH96.Width + X1 < MinJH_X)
 								{
-									ATH96.Width = (double)MinJH_X;
-									WinJHA_X = (double)MinJH_X;
+									ATH96.Width = MinJH_X;
+									WinJHA_X = MinJH_X;
 								}
 								else
 								{
-									flag = ATH96.Width + X1 > MaxJH_X;
-									if (flag)
+									if (ATH96.Width + X1 > MaxJH_X)
 									{
-										ATH96.Width = (double)MaxJH_X;
-										WinJHA_X = (double)MaxJH_X;
+										ATH96.Width = MaxJH_X;
+										WinJHA_X = MaxJH_X;
 									}
 									else
 									{
@@ -268,8 +246,7 @@ namespace RALDAVIO
 								}
 								ZH7 = WinB_DX / WinA_DX;
 								ZH8 = WinB_DY / WinA_DY;
-								flag = ZH7 < ZH8;
-								if (flag)
+								if (ZH7 < ZH8)
 								{
 									ZH8 = ZH7;
 								}
@@ -279,18 +256,15 @@ namespace RALDAVIO
 							}
 							else
 							{
-								flag = PanelMode == 4;
-								if (flag)
+								if (PanelMode == 4)
 								{
-									flag = Y1 > 0;
-									if (flag)
+									if (Y1 > 0)
 									{
-										flag = ATH96.Height - Y1 < MinSH_Y;
-										if (flag)
+										if (ATH96.Height - Y1 < MinSH_Y)
 										{
 											ATH96.Top += ATH96.Height - MinSH_Y;
-											ATH96.Height = (double)MinSH_Y;
-											WinSHA_Y = (double)MinSH_Y;
+											ATH96.Height = MinSH_Y;
+											WinSHA_Y = MinSH_Y;
 										}
 										else
 										{
@@ -301,12 +275,11 @@ namespace RALDAVIO
 									}
 									else
 									{
-										flag = ATH96.Height - Y1 > MaxSH_Y;
-										if (flag)
+										if (ATH96.Height - Y1 > MaxSH_Y)
 										{
 											ATH96.Top -= MaxSH_Y - ATH96.Height;
-											ATH96.Height = (double)MaxSH_Y;
-											WinSHA_Y = (double)MaxSH_Y;
+											ATH96.Height = MaxSH_Y;
+											WinSHA_Y = MaxSH_Y;
 										}
 										else
 										{
@@ -315,19 +288,17 @@ namespace RALDAVIO
 											ATH96.Top += Y1;
 										}
 									}
-									flag = ATH96.Width + X1 < MinSH_X;
-									if (flag)
+									if (ATH96.Width + X1 < MinSH_X)
 									{
-										ATH96.Width = (double)MinSH_X;
-										WinSHA_X = (double)MinSH_X;
+										ATH96.Width = MinSH_X;
+										WinSHA_X = MinSH_X;
 									}
 									else
 									{
-										flag = ATH96.Width + X1 > MaxSH_X;
-										if (flag)
+										if (ATH96.Width + X1 > MaxSH_X)
 										{
-											ATH96.Width = (double)MaxSH_X;
-											WinSHA_X = (double)MaxSH_X;
+											ATH96.Width = MaxSH_X;
+											WinSHA_X = MaxSH_X;
 										}
 										else
 										{
@@ -337,8 +308,7 @@ namespace RALDAVIO
 									}
 									ZH7 = WinB_DX / WinA_DX;
 									ZH8 = WinB_DY / WinA_DY;
-									flag = ZH7 < ZH8;
-									if (flag)
+									if (ZH7 < ZH8)
 									{
 										ZH8 = ZH7;
 									}
@@ -365,8 +335,7 @@ namespace RALDAVIO
 				ShowKeyCaptions();
 				// This runs after the resize branch, which needs PressMode == 1, so PressMode must not change
 				// before it.
-				flag = LastHookButton == "XButton1" && PressMode == 1;
-				if (flag)
+				if (LastHookButton == "XButton1" && PressMode == 1)
 				{
 					PressMode = 10;
 					HW11116C.Opacity = 0.0;
@@ -379,105 +348,86 @@ namespace RALDAVIO
 			else
 			{
 				// Mobile is compared as the exact string "true".
-				flag = LastHookButton == "Left" && MoveButtonDown == 1 && Mobile == "true";
-				if (flag)
+				if (LastHookButton == "Left" && MoveButtonDown == 1 && Mobile == "true")
 				{
 					// The first qualifying event only arms the session. Later events do the
 					// moving.
-					flag = DragArmed == 0;
-					if (flag)
+					if (DragArmed == 0)
 					{
 						DragArmed = 1;
 					}
 					else
 					{
-						System.Drawing.Point P = global::System.Windows.Forms.Control.MousePosition;
-						flag = PressMode == 2 || PressMode == 0;
-						if (flag)
+						System.Drawing.Point P = System.Windows.Forms.Control.MousePosition;
+						if (PressMode == 2 || PressMode == 0)
 						{
 							// Shifts the window by the cursor travel since the previous event, in
 							// screen coordinates.
-							ATH96.Left -= (double)(X2 - P.X);
-							ATH96.Top -= (double)(Y2 - P.Y);
-							flag = CollapseState == 0;
-							if (flag)
+							ATH96.Left -= X2 - P.X;
+							ATH96.Top -= Y2 - P.Y;
+							if (CollapseState == 0)
 							{
-								flag = PanelMode == 1;
-								if (flag)
+								if (PanelMode == 1)
 								{
 									// Lower bounds are applied before upper bounds, so for a
 									// window larger than the area the upper bound wins.
-									flag = ATH96.Left < 0.0;
-									if (flag)
+									if (ATH96.Left < 0.0)
 									{
 										ATH96.Left = 0.0;
 									}
-									flag = ATH96.Top < (double)ScreenMargin;
-									if (flag)
+									if (ATH96.Top < ScreenMargin)
 									{
-										ATH96.Top = (double)ScreenMargin;
+										ATH96.Top = ScreenMargin;
 									}
-									flag = ATH96.Left > (double)ScreenWidth - WinB_DX;
-									if (flag)
+									if (ATH96.Left > ScreenWidth - WinB_DX)
 									{
-										ATH96.Left = (double)ScreenWidth - WinB_DX;
+										ATH96.Left = ScreenWidth - WinB_DX;
 									}
-									flag = ATH96.Top > (double)ScreenHeight - WinB_DY - (double)ScreenMargin;
-									if (flag)
+									if (ATH96.Top > ScreenHeight - WinB_DY - ScreenMargin)
 									{
-										ATH96.Top = (double)ScreenHeight - WinB_DY - (double)ScreenMargin;
+										ATH96.Top = ScreenHeight - WinB_DY - ScreenMargin;
 									}
 								}
 								else
 								{
-									flag = PanelMode == 2;
-									if (flag)
+									if (PanelMode == 2)
 									{
-										flag = ATH96.Left < 0.0;
-										if (flag)
+										if (ATH96.Left < 0.0)
 										{
 											ATH96.Left = 0.0;
 										}
-										flag = ATH96.Top < (double)ScreenMargin;
-										if (flag)
+										if (ATH96.Top < ScreenMargin)
 										{
-											ATH96.Top = (double)ScreenMargin;
+											ATH96.Top = ScreenMargin;
 										}
-										flag = ATH96.Left > (double)ScreenWidth - WinHA_X;
-										if (flag)
+										if (ATH96.Left > ScreenWidth - WinHA_X)
 										{
-											ATH96.Left = (double)ScreenWidth - WinHA_X;
+											ATH96.Left = ScreenWidth - WinHA_X;
 										}
-										flag = ATH96.Top > (double)ScreenHeight - WinHA_Y - (double)ScreenMargin;
-										if (flag)
+										if (ATH96.Top > ScreenHeight - WinHA_Y - ScreenMargin)
 										{
-											ATH96.Top = (double)ScreenHeight - WinHA_Y - (double)ScreenMargin;
+											ATH96.Top = ScreenHeight - WinHA_Y - ScreenMargin;
 										}
 									}
 									else
 									{
-										flag = PanelMode == 3;
-										if (flag)
+										if (PanelMode == 3)
 										{
-											flag = ATH96.Left < 0.0;
-											if (flag)
+											if (ATH96.Left < 0.0)
 											{
 												ATH96.Left = 0.0;
 											}
-											flag = ATH96.Top < (double)ScreenMargin;
-											if (flag)
+											if (ATH96.Top < ScreenMargin)
 											{
-												ATH96.Top = (double)ScreenMargin;
+												ATH96.Top = ScreenMargin;
 											}
-											flag = ATH96.Left > (double)ScreenWidth - WinJHA_X;
-											if (flag)
+											if (ATH96.Left > ScreenWidth - WinJHA_X)
 											{
-												ATH96.Left = (double)ScreenWidth - WinJHA_X;
+												ATH96.Left = ScreenWidth - WinJHA_X;
 											}
-											flag = ATH96.Top > (double)ScreenHeight - WinJHA_Y - (double)ScreenMargin;
-											if (flag)
+											if (ATH96.Top > ScreenHeight - WinJHA_Y - ScreenMargin)
 											{
-												ATH96.Top = (double)ScreenHeight - WinJHA_Y - (double)ScreenMargin;
+												ATH96.Top = ScreenHeight - WinJHA_Y - ScreenMargin;
 											}
 										}
 									}
@@ -485,28 +435,23 @@ namespace RALDAVIO
 							}
 							else
 							{
-								flag = CollapseState == 1;
-								if (flag)
+								if (CollapseState == 1)
 								{
-									flag = ATH96.Left < (double)ScreenMargin;
-									if (flag)
+									if (ATH96.Left < ScreenMargin)
 									{
-										ATH96.Left = (double)ScreenMargin;
+										ATH96.Left = ScreenMargin;
 									}
-									flag = ATH96.Top < (double)ScreenMargin;
-									if (flag)
+									if (ATH96.Top < ScreenMargin)
 									{
-										ATH96.Top = (double)ScreenMargin;
+										ATH96.Top = ScreenMargin;
 									}
-									flag = ATH96.Left > (double)(ScreenWidth - WinC_X - ScreenMargin);
-									if (flag)
+									if (ATH96.Left > ScreenWidth - WinC_X - ScreenMargin)
 									{
-										ATH96.Left = (double)(ScreenWidth - WinC_X - ScreenMargin);
+										ATH96.Left = ScreenWidth - WinC_X - ScreenMargin;
 									}
-									flag = ATH96.Top > (double)(ScreenHeight - WinC_Y - ScreenMargin);
-									if (flag)
+									if (ATH96.Top > ScreenHeight - WinC_Y - ScreenMargin)
 									{
-										ATH96.Top = (double)(ScreenHeight - WinC_Y - ScreenMargin);
+										ATH96.Top = ScreenHeight - WinC_Y - ScreenMargin;
 									}
 								}
 							}
@@ -524,18 +469,16 @@ namespace RALDAVIO
 					}
 				}
 			}
-			flag = LastHookButton == "XButton1" && QQQP == 1;
-			if (flag)
+			if (LastHookButton == "XButton1" && QQQP == 1)
 			{
 				QQQP = 0;
-				QQQP1.Visibility = global::System.Windows.Visibility.Hidden;
-				QQQP2.Visibility = global::System.Windows.Visibility.Hidden;
+				QQQP1.Visibility = Visibility.Hidden;
+				QQQP2.Visibility = Visibility.Hidden;
 			}
 			// PenState = 3 makes this run once per click.
-			flag = PenState == 1 && LastHookButton == "XButton1";
-			if (flag)
+			if (PenState == 1 && LastHookButton == "XButton1")
 			{
-				System.Drawing.Point p1 = global::System.Windows.Forms.Control.MousePosition;
+				System.Drawing.Point p1 = System.Windows.Forms.Control.MousePosition;
 				InsertTrackEnd(p1.X, p1.Y);
 				recognizeTimer.Start();
 				PenState = 3;
