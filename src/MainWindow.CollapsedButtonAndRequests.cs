@@ -859,7 +859,7 @@ namespace RALDAVIO
                     {
 
                         if (H14 == 0) SendText(Text2);
-                        WordLength = Text2.ToString().Length;
+                        WordLength = Text2.Length;
                         Text2 = "";
                         if (Char1[ii3] == '\0' || Char1[ii3] == '\uFFFF') break; H14 = 1;
                     }

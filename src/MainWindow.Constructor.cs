@@ -524,7 +524,7 @@ namespace RALDAVIO
                 // Convert.ToInt32(s, 2) throws FormatException if any character is not 0 or 1, or
                 // if the string is empty. It also throws if the string is longer than 32
                 // characters.
-                RecognitionRange = Convert.ToInt32((string)mix_bit16, 2);//换成十进制
+                RecognitionRange = Convert.ToInt32(mix_bit16, 2);//换成十进制
                 mix_bit16 = Convert.ToString(RecognitionRange, 16);//十进制转十六进制
 
             }
@@ -532,7 +532,7 @@ namespace RALDAVIO
             {
                 mixT_bit16 = this.mixT_bit15 + this.mixT_bit14 + this.mixT_bit13 + this.mixT_bit12 + this.mixT_bit11 + this.mixT_bit10 + this.mixT_bit9 + this.mixT_bit8 + this.mixT_bit7 + this.mixT_bit6 + this.mixT_bit5 + this.mixT_bit4 + this.mixT_bit3 + this.mixT_bit2 + this.mixT_bit1 + this.mixT_bit0;
 
-                RecognitionRange = Convert.ToInt32((string)mixT_bit16, 2);//换成十进制
+                RecognitionRange = Convert.ToInt32(mixT_bit16, 2);//换成十进制
                 mixT_bit16 = Convert.ToString(RecognitionRange, 16);//十进制转十六进制
 
             }
@@ -540,14 +540,14 @@ namespace RALDAVIO
             {
                 mixE_bit16 = this.mixE_bit15 + this.mixE_bit14 + this.mixE_bit13 + this.mixE_bit12 + this.mixE_bit11 + this.mixE_bit10 + this.mixE_bit9 + this.mixE_bit8 + this.mixE_bit7 + this.mixE_bit6 + this.mixE_bit5 + this.mixE_bit4 + this.mixE_bit3 + this.mixE_bit2 + this.mixE_bit1 + this.mixE_bit0;
 
-                RecognitionRange = Convert.ToInt32((string)mixE_bit16, 2);//换成十进制
+                RecognitionRange = Convert.ToInt32(mixE_bit16, 2);//换成十进制
                 mixE_bit16 = Convert.ToString(RecognitionRange, 16);//十进制转十六进制
             }
             else if (LanguageR == 3)
             {
                 mixJ_bit16 = this.mixJ_bit15 + this.mixJ_bit14 + this.mixJ_bit13 + this.mixJ_bit12 + this.mixJ_bit11 + this.mixJ_bit10 + this.mixJ_bit9 + this.mixJ_bit8 + this.mixJ_bit7 + this.mixJ_bit6 + this.mixJ_bit5 + this.mixJ_bit4 + this.mixJ_bit3 + this.mixJ_bit2 + this.mixJ_bit1 + this.mixJ_bit0;
 
-                RecognitionRange = Convert.ToInt32((string)mixJ_bit16, 2);//换成十进制
+                RecognitionRange = Convert.ToInt32(mixJ_bit16, 2);//换成十进制
                 mixJ_bit16 = Convert.ToString(RecognitionRange, 16);//十进制转十六进制
 
             }
@@ -555,7 +555,7 @@ namespace RALDAVIO
             {
                 mixK_bit16 = this.mixK_bit15 + this.mixK_bit14 + this.mixK_bit13 + this.mixK_bit12 + this.mixK_bit11 + this.mixK_bit10 + this.mixK_bit9 + this.mixK_bit8 + this.mixK_bit7 + this.mixK_bit6 + this.mixK_bit5 + this.mixK_bit4 + this.mixK_bit3 + this.mixK_bit2 + this.mixK_bit1 + this.mixK_bit0;
 
-                RecognitionRange = Convert.ToInt32((string)mixK_bit16, 2);//换成十进制
+                RecognitionRange = Convert.ToInt32(mixK_bit16, 2);//换成十进制
                 mixK_bit16 = Convert.ToString(RecognitionRange, 16);//十进制转十六进制
 
             }

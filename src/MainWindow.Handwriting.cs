@@ -287,34 +287,34 @@ namespace RALDAVIO
             switch (TileIndex)
             {
                 case 10:
-                    WHlabel10.Content = Text2.ToString();
+                    WHlabel10.Content = Text2;
                     break;
                 case 1:
-                    WHlabel1.Content = Text2.ToString();
+                    WHlabel1.Content = Text2;
                     break;
                 case 2:
-                    WHlabel2.Content = Text2.ToString();
+                    WHlabel2.Content = Text2;
                     break;
                 case 3:
-                    WHlabel3.Content = Text2.ToString();
+                    WHlabel3.Content = Text2;
                     break;
                 case 4:
-                    WHlabel4.Content = Text2.ToString();
+                    WHlabel4.Content = Text2;
                     break;
                 case 5:
-                    WHlabel5.Content = Text2.ToString();
+                    WHlabel5.Content = Text2;
                     break;
                 case 6:
-                    WHlabel6.Content = Text2.ToString();
+                    WHlabel6.Content = Text2;
                     break;
                 case 7:
-                    WHlabel7.Content = Text2.ToString();
+                    WHlabel7.Content = Text2;
                     break;
                 case 8:
-                    WHlabel8.Content = Text2.ToString();
+                    WHlabel8.Content = Text2;
                     break;
                 case 9:
-                    WHlabel9.Content = Text2.ToString();
+                    WHlabel9.Content = Text2;
                     break;
 
             }
@@ -329,47 +329,47 @@ namespace RALDAVIO
             switch (TileIndex)
             {
                 case 10:
-                    WHXlabel11.Content = Text2.ToString();
+                    WHXlabel11.Content = Text2;
                     break;
                 case 1:
-                    WHXlabel2.Content = Text2.ToString();
+                    WHXlabel2.Content = Text2;
                     break;
                 case 2:
-                    WHXlabel3.Content = Text2.ToString();
+                    WHXlabel3.Content = Text2;
                     break;
                 case 3:
-                    WHXlabel4.Content = Text2.ToString();
+                    WHXlabel4.Content = Text2;
                     break;
                 case 4:
-                    WHXlabel5.Content = Text2.ToString();
+                    WHXlabel5.Content = Text2;
                     break;
                 case 5:
-                    WHXlabel6.Content = Text2.ToString();
+                    WHXlabel6.Content = Text2;
                     break;
                 case 6:
-                    WHXlabel7.Content = Text2.ToString();
+                    WHXlabel7.Content = Text2;
                     break;
                 case 7:
-                    WHXlabel8.Content = Text2.ToString();
+                    WHXlabel8.Content = Text2;
                     break;
                 case 8:
-                    WHXlabel9.Content = Text2.ToString();
+                    WHXlabel9.Content = Text2;
                     break;
                 case 9:
-                    WHXlabel10.Content = Text2.ToString();
+                    WHXlabel10.Content = Text2;
                     break;
 
                 case 11:
-                    WHXlabel12.Content = Text2.ToString();
+                    WHXlabel12.Content = Text2;
                     break;
                 case 12:
-                    WHXlabel13.Content = Text2.ToString();
+                    WHXlabel13.Content = Text2;
                     break;
                 case 13:
-                    WHXlabel14.Content = Text2.ToString();
+                    WHXlabel14.Content = Text2;
                     break;
                 case 14:
-                    WHXlabel15.Content = Text2.ToString();
+                    WHXlabel15.Content = Text2;
                     break;
             }
             TileIndex = TileIndex + 1;

@@ -60,7 +60,7 @@ namespace RALDAVIO
                 PK11115D.Foreground = System.Windows.Media.Brushes.White;
                 // FontSize accepts only a positive, finite number. Abs fixes only the sign of the
                 // product, so ZH2 and ZH3 must both be non-zero.
-                PK11115D.FontSize = Math.Abs(ZH2 * ZH3 * 1);
+                PK11115D.FontSize = Math.Abs(ZH2 * ZH3);
                 PK11115D.Margin = new Thickness(ZH9 * ZH3);
                 PK11115D.HorizontalContentAlignment = HorizontalAlignment.Right;
                 PK11115D.VerticalContentAlignment = VerticalAlignment.Bottom;
@@ -108,7 +108,7 @@ namespace RALDAVIO
             #endregion P_A_B
 
             #region P_L_B
-            PK11115D.FontSize = Math.Abs(ZH2 * ZH3 * 1);
+            PK11115D.FontSize = Math.Abs(ZH2 * ZH3);
             PK11115D.Margin = new Thickness(ZH9 * ZH3);
             #endregion P_L_B
 
