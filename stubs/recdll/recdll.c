@@ -1,7 +1,7 @@
 /*
  * Stand-in for recdll.dll, the native handwriting recognition engine, which can't be had here.
  * It recognises nothing: it only lets the program start and run without the engine. It exports the
- * functions that CRecognize (src/MainWindow.xaml.cs) calls, with the signatures declared there.
+ * functions that CRecognize (src/CRecognize.cs) calls, with the signatures declared there.
  * The vendor's recdll.dll put beside the exe replaces it.
  */
 #include <windows.h>
