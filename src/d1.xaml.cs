@@ -14,25 +14,25 @@ namespace RALDAVIO
     public partial class D1 : Window
     {
 
-        private DispatcherTimer ttt000 = null;
-        private DispatcherTimer ttt8000 = null;
+        private DispatcherTimer topmostTimer = null;
+        private DispatcherTimer closeTimer = null;
 
         public D1()
         {
             InitializeComponent();
-            CPU();
+            ShowMachineDetails();
             // DispatcherTimer ticks on the UI thread, so the handlers can change Topmost and call
             // Close directly.
-            ttt000 = new DispatcherTimer();
-            ttt000.Tick += new EventHandler(ttt000_Tick);
-            ttt000.Interval = TimeSpan.FromMilliseconds(2000);
-            ttt000.Start();
-            ttt8000 = new DispatcherTimer();
-            ttt8000.Tick += new EventHandler(ttt8000_Tick);
-            ttt8000.Interval = TimeSpan.FromMilliseconds(10000);
-            ttt8000.Start();
+            topmostTimer = new DispatcherTimer();
+            topmostTimer.Tick += new EventHandler(topmostTimer_Tick);
+            topmostTimer.Interval = TimeSpan.FromMilliseconds(2000);
+            topmostTimer.Start();
+            closeTimer = new DispatcherTimer();
+            closeTimer.Tick += new EventHandler(closeTimer_Tick);
+            closeTimer.Interval = TimeSpan.FromMilliseconds(10000);
+            closeTimer.Start();
         }
-        private void ttt000_Tick(object sender, EventArgs e)
+        private void topmostTimer_Tick(object sender, EventArgs e)
         {
             // Setting Topmost to true while it is already true changes nothing, so it is cleared
             // first to push the window to the front again every 2 s.
@@ -43,30 +43,30 @@ namespace RALDAVIO
         /// <summary>
         /// Closes the window 10 s after construction, and stops both timers with it.
         /// </summary>
-        private void ttt8000_Tick(object sender, EventArgs e)
+        private void closeTimer_Tick(object sender, EventArgs e)
         {
-            ttt000.Stop();
-            ttt8000.Stop();
+            topmostTimer.Stop();
+            closeTimer.Stop();
             this.Close();
         }
         /// <summary>
-        /// Fills label8 to label11 with processor, mainboard and disk details read through WMI.
+        /// Fills the four labels with processor, mainboard and disk details read through WMI.
         /// </summary>
-        private void CPU()
+        private void ShowMachineDetails()
         {
-            String[] result = new String[3];
+            string processorId = null;
             ManagementClass cimobject1 = new ManagementClass("win32_Processor");
             ManagementObjectCollection moc1 = cimobject1.GetInstances();
-            // Only the last processor's ProcessorId is kept; with no instances, result[0] stays
+            // Only the last processor's ProcessorId is kept; with no instances, processorId stays
             // null.
             foreach (ManagementObject mo in moc1)
             {
-                result[0] = mo.Properties["ProcessorId"].Value.ToString();
+                processorId = mo.Properties["ProcessorId"].Value.ToString();
             }
             string hddModel = "";
             ManagementClass mc = new ManagementClass("Win32_DiskDrive");
             ManagementObjectCollection moc = mc.GetInstances();
-            // The last disk's Model wins; with no disks, label11 shows an empty string.
+            // The last disk's Model wins; with no disks, diskModelLabel shows an empty string.
             foreach (ManagementObject mo in moc)
             {
                 hddModel = (string)mo.Properties["Model"].Value;
@@ -75,8 +75,7 @@ namespace RALDAVIO
                 var mbs = new ManagementObjectSearcher("SELECT * FROM Win32_Processor");
                 foreach (ManagementObject mo in mbs.Get())
                 {
-                    string results = mo["Manufacturer"].ToString();
-                    label10.Content = results;
+                    processorMakerLabel.Content = mo["Manufacturer"].ToString();
                 }
 
             }
@@ -84,12 +83,11 @@ namespace RALDAVIO
                 var mbs = new ManagementObjectSearcher("SELECT * FROM Win32_BaseBoard");
                 foreach (ManagementObject mo in mbs.Get())
                 {
-                    string results = mo["Manufacturer"].ToString();
-                    label9.Content = results;
+                    boardMakerLabel.Content = mo["Manufacturer"].ToString();
                 }
             }
-            label11.Content = hddModel.ToString();
-            label8.Content = result[0];
+            diskModelLabel.Content = hddModel;
+            processorIdLabel.Content = processorId;
         }
     }
 }
